@@ -1,0 +1,1222 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Windows.Threading;
+using Hss.Client.Integration;
+internal partial class Module1
+{
+    internal static unsafe FxUI* bvd(FxUI* a, FxUI* A_0)
+    {
+        return a;
+    }
+    internal static unsafe FxUI* drm(FxUI* a, FxUI* A_0)
+    {
+        return a;
+    }
+    internal static unsafe void bvi(std.exception_ptr* a)
+    {
+        __ExceptionPtrDestroy((void*)a);
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.exception_ptr* bvj(std.exception_ptr* a, std.exception_ptr* _Rhs)
+    {
+        __ExceptionPtrCopy((void*)a, (void*)_Rhs);
+        return a;
+    }
+    /// <summary>
+    /// _N counts two-byte characters, so the byte count is _N &lt;&lt; 1.
+    /// </summary>
+    internal static unsafe char* wmemmove(char* _S1, char* _S2, uint _N)
+    {
+        return (char*)memmove(_S1, _S2, _N << 1);
+    }
+    internal static unsafe void* @new(uint _Size, void* _Where)
+    {
+        return _Where;
+    }
+    internal static unsafe void delete(void* A_0, void* A_1)
+    {
+    }
+    /// <summary>
+    /// A zero count returns _First1 without calling memmove.
+    /// </summary>
+    internal static unsafe char* bvp(char* _First1, char* _First2, uint _Count)
+    {
+        char* result;
+        if (_Count == 0) result = _First1; else result = (char*)memmove(_First1, _First2, _Count << 1);
+        return result;
+    }
+    internal static unsafe void bvq(char* _Left, char* _Right)
+    {
+        *((ushort*)_Left) = *((ushort*)_Right);
+    }
+    /// <summary>
+    /// Compares as unsigned bytes even though the parameters are sbyte, so 0x80 sorts above 0x7F.
+    /// Returns -1, 0 or 1, and 0 for a zero count without reading memory.
+    /// </summary>
+    internal static unsafe int bvr(sbyte* _First1, sbyte* _First2, uint _Count)
+    {
+        byte _Left;
+        sbyte* _First2_;
+        int result;
+        uint _Count_;
+        int _Ptrdiff;
+        if (_Count == 0)
+        {
+            result = 0;
+        }
+        else
+        {
+            _Count_ = _Count;
+            _First2_ = _First2;
+            result = -1;
+            _Left = *((byte*)_First1);
+            byte _Right = *((byte*)_First2);
+            if (_Left >= _Right)
+            {
+                // Later bytes of _First1 are reached through this fixed distance from _First2_.
+                _Ptrdiff = (int)_First1 - (int)_First2;
+                while (true)
+                {
+                    if (_Left > _Right)
+                    {
+                        result = 1;
+                        break;
+                    }
+                    if (_Count_ == 1)
+                    {
+                        result = 0;
+                        break;
+                    }
+                    _Count_ = _Count_ - 1;
+                    _First2_ = _First2_ + 1;
+                    _Left = *((byte*)_First2_ + _Ptrdiff);
+                    _Right = *((byte*)_First2_);
+                    if (_Left < _Right)
+                    {
+                        break;
+                    }
+                }
+            }
+        }
+        return result;
+    }
+    /// <summary>
+    /// Counts bytes up to the first zero byte. An empty string returns 0.
+    /// </summary>
+    internal static unsafe uint bvs(sbyte* _First)
+    {
+        sbyte* _Ptr;
+        uint result;
+        if (*((sbyte*)_First) == ((sbyte)0))
+        {
+            result = 0;
+        }
+        else
+        {
+            _Ptr = _First;
+            while (true)
+            {
+                _Ptr = _Ptr + 1;
+                if (!(*((sbyte*)_Ptr) != ((sbyte)0))) break;
+            }
+            result = (uint)(_Ptr - _First);
+        }
+        return result;
+    }
+    internal static unsafe sbyte* bvu(sbyte* _First1, sbyte* _First2, uint _Count)
+    {
+        sbyte* result;
+        if (_Count == 0) result = _First1; else result = (sbyte*)memmove(_First1, _First2, _Count);
+        return result;
+    }
+    internal static unsafe void bvv(sbyte* _Left, sbyte* _Right)
+    {
+        *((sbyte*)_Left) = *((sbyte*)_Right);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bvw(sbyte* _Left, sbyte* _Right)
+    {
+        return *((sbyte*)_Left) == *((sbyte*)_Right) ? true : false;
+    }
+    internal static unsafe sbyte bvx(int* _Meta)
+    {
+        return *((sbyte*)_Meta);
+    }
+    /// <summary>
+    /// Reads the byte as unsigned, so 0xFF gives 255 and never collides with -1.
+    /// </summary>
+    internal static unsafe int bvy(sbyte* _Ch)
+    {
+        return *((byte*)_Ch);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool bvz(int* _Left, int* _Right)
+    {
+        return *((int*)_Left) == *((int*)_Right) ? true : false;
+    }
+    /// <summary>
+    /// Maps -1 to 0 and leaves every other value as it is.
+    /// </summary>
+    internal static unsafe int bwa(int* _Meta)
+    {
+        int value;
+        int result;
+        value = *((int*)_Meta);
+        if (value == -1)
+        {
+            result = 0;
+        }
+        else
+        {
+            result = value;
+        }
+        return result;
+    }
+    internal static int bwb()
+    {
+        return -1;
+    }
+    internal static unsafe void bwc(std._Iterator_base0* a, void* A_0)
+    {
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std._Container_base12* bwd(std._Container_base12* a, std._Container_base12* A_0)
+    {
+        *((int*)a) = 0;
+        return a;
+    }
+    /// <summary>
+    /// Copies the parent's first word only when a parent is given. With null the iterator is left
+    /// as it was.
+    /// </summary>
+    internal static unsafe void bwg(std._Iterator_base12* a, std._Container_base12* _Parent)
+    {
+        if (_Parent != null)
+        {
+            *((int*)a) = *((int*)_Parent);
+        }
+    }
+    /// <summary>
+    /// Returns null for a zero count. A count times size that would overflow 32 bits goes to dqx
+    /// instead of wrapping to a small allocation. With the flag set and at least 4096 bytes, it
+    /// over-allocates by 35 and returns a 32-byte aligned pointer. bwi must be given the same count
+    /// and size to undo this.
+    /// </summary>
+    internal static unsafe void* bwh(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
+    {
+        uint _Block;
+        uint _Bytes;
+        uint _Obj;
+        void* _Ptr;
+        if (_Count == 0)
+        {
+            return null;
+        }
+        if (uint.MaxValue / _Sz < _Count)
+        {
+            dqx();
+        }
+        _Bytes = _Count * _Sz;
+        if ((_Try_aligned_allocation && 4096 <= _Bytes))
+        {
+            // 35 is 31 bytes of alignment slack plus 4 bytes for the stored original pointer. The
+            // check below catches the sum wrapping past uint.MaxValue.
+            _Block = _Bytes + 35;
+            if (_Block <= _Bytes)
+            {
+                dqx();
+            }
+            if ((_Obj = (uint)@new(_Block)) == 0)
+            {
+                _invalid_parameter_noinfo_noreturn();
+            }
+            // Rounds up to a multiple of 32 and leaves at least 4 bytes in front of the result.
+            // For example, _Obj 0x1004 gives 0x1027 & ~31 = 0x1020, and 0x1004 is written at
+            // 0x101C (28 bytes of gap).
+            _Ptr = (void*)(_Obj + 35 & 4294967264);
+            *((int*)((byte*)_Ptr - 4)) = (int)_Obj;
+        }
+        else
+        {
+            if ((_Ptr = @new(_Bytes)) == null)
+            {
+                _invalid_parameter_noinfo_noreturn();
+            }
+        }
+        return _Ptr;
+    }
+    /// <summary>
+    /// Frees memory from bwh. At 4096 bytes or more it recovers the raw block from the 4 bytes
+    /// before _Ptr. So the count and size must match the allocation, or the wrong path is taken.
+    /// </summary>
+    internal static unsafe void bwi(void* _Ptr, uint _Count, uint _Sz)
+    {
+        if (_Count > uint.MaxValue / _Sz)
+        {
+            _invalid_parameter_noinfo_noreturn();
+        }
+        // Each check below matches what bwh can produce: a 32-aligned pointer whose raw block
+        // starts 4 to 35 bytes earlier. Anything else ends in _invalid_parameter_noinfo_noreturn
+        // instead of a free.
+        if (4096 <= _Count * _Sz)
+        {
+            if (((int)_Ptr & 31) != 0)
+            {
+                _invalid_parameter_noinfo_noreturn();
+            }
+            uint _Offset = (uint)(*((int*)((byte*)_Ptr - 4)));
+            if (_Offset >= (uint)_Ptr)
+            {
+                _invalid_parameter_noinfo_noreturn();
+            }
+            uint _Off = (uint)((int)_Ptr - (int)_Offset);
+            if (4 > _Off)
+            {
+                _invalid_parameter_noinfo_noreturn();
+            }
+            if (_Off > 35)
+            {
+                _invalid_parameter_noinfo_noreturn();
+            }
+            _Ptr = (void*)_Offset;
+        }
+        delete(_Ptr);
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.go* bwj(std.go* a, std.go* A_0)
+    {
+        return a;
+    }
+    internal static unsafe std.locale* bwn(std.locale* a)
+    {
+        *((int*)((byte*)a + 4)) = (int)dqu(true);
+        return a;
+    }
+    internal static unsafe boost.gy* bxc(boost.gy* a, sbyte* v)
+    {
+        *((int*)a) = (int)v;
+        return a;
+    }
+    internal static unsafe boost.gz* bxd(boost.gz* a, sbyte* v)
+    {
+        *((int*)a) = (int)v;
+        return a;
+    }
+    internal static unsafe boost.ha* bxe(boost.ha* a, int v)
+    {
+        *((int*)a) = v;
+        return a;
+    }
+    internal static unsafe void bxk(std.exception* A_0)
+    {
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe std.hb* bxp(std.hb* a, std.hb* A_0)
+    {
+        return a;
+    }
+    internal static unsafe boost.none_t* byc(boost.none_t* a, boost.none_t.init_tag A_0)
+    {
+        return a;
+    }
+    internal static unsafe PTreeType bye(PTreeString* a)
+    {
+        return (PTreeType)(*((int*)((byte*)a + 24)));
+    }
+    internal static unsafe void byg(std.hl* a)
+    {
+        std.hl* member = (std.hl*)((byte*)a + 104);
+        cgr(member);
+        dpn((std.mi*)member);
+    }
+    internal static unsafe boost.typeindex.stl_type_index* byj(boost.typeindex.stl_type_index* a, type_info* data)
+    {
+        *((int*)a) = (int)data;
+        return a;
+    }
+    internal static unsafe type_info* byk(boost.typeindex.stl_type_index* a)
+    {
+        return (type_info*)(*((int*)a));
+    }
+    internal static unsafe boost.any* byl(boost.any* a)
+    {
+        *((int*)a) = 0;
+        return a;
+    }
+    internal static unsafe void byx(boost.multi_index.detail.scope_guard_impl_base* a)
+    {
+        *((sbyte*)a) = 1;
+    }
+    /// <summary>
+    /// Copies other's flag, then sets other's flag to 1, so only the new guard keeps the old state.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.multi_index.detail.scope_guard_impl_base* byy(boost.multi_index.detail.scope_guard_impl_base* a, boost.multi_index.detail.scope_guard_impl_base* other)
+    {
+        *((byte*)a) = *((byte*)other);
+        *((sbyte*)other) = 1;
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.serialization.version_type* byz(boost.serialization.version_type* a, boost.serialization.version_type* t_)
+    {
+        *((int*)a) = *((int*)t_);
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.serialization.collection_size_type* bza(boost.serialization.collection_size_type* a, boost.serialization.collection_size_type* t_)
+    {
+        *((int*)a) = *((int*)t_);
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe boost.multi_index.detail.unbounded_helper* bzb(boost.multi_index.detail.unbounded_helper* a, boost.multi_index.detail.unbounded_helper* A_0)
+    {
+        return a;
+    }
+    internal static unsafe PTree* bzc(PTree* a)
+    {
+        cmc((boost.property_tree.ds*)a);
+        return a;
+    }
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe PTree* bzc(PTree* a, PTree* other)
+    {
+        cmc((boost.property_tree.ds*)a, (boost.property_tree.ds*)other);
+        return a;
+    }
+    internal static unsafe PTree* bzc(PTree* a, boost.property_tree.ds* node)
+    {
+        cmc((boost.property_tree.ds*)a, node);
+        return a;
+    }
+    internal static unsafe boost.property_tree.ds* bzd(PTree* a)
+    {
+        return (boost.property_tree.ds*)(a);
+    }
+    /// <summary>
+    /// dfi swaps the string parts. The pointer at offset 28 is then swapped by hand, so nothing is
+    /// copied or allocated.
+    /// </summary>
+    internal static unsafe PTree* bze(PTree* a, PTree* other)
+    {
+        dfi((PTreeString*)a, (PTreeString*)other);
+        void* b = (void*)(*((int*)((byte*)a + 28)));
+        *((int*)((byte*)a + 28)) = *((int*)((byte*)other + 28));
+        *((int*)((byte*)other + 28)) = (int)b;
+        return a;
+    }
+    internal static unsafe PTree* bzg(boost.property_tree.ds* t)
+    {
+        return (PTree*)(t);
+    }
+    internal static unsafe void bzh(PTree* a)
+    {
+        cme((boost.property_tree.ds*)a);
+    }
+    internal static unsafe void bzq(boost.property_tree.json_parser.json_parser_error* a)
+    {
+        bzl((boost.property_tree.file_parser_error*)a);
+    }
+    internal static unsafe void cae(boost.algorithm.detail.is_classifiedF* a)
+    {
+        bwo((std.locale*)((byte*)a + 4));
+    }
+    internal static unsafe void caf(std.ht* os, PTree* root, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    {
+        cmq(os, (boost.property_tree.ds*)root, pretty);
+    }
+    /// <summary>
+    /// With a positive indent, a node whose header field at offset 12 is zero is written through
+    /// cah and returns early. Every other node goes to cms.
+    /// </summary>
+    internal static unsafe void cai(std.ht* stream, boost.property_tree.ds* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    {
+        boost.multi_index.detail.rx* it;
+        if (indent > 0)
+        {
+            it = (boost.multi_index.detail.rx*)(*((int*)((byte*)pt + 28)) + 9);
+            byte* node = it != null ? ((byte*)it - 9) : null;
+            if ((*((int*)(node + 12)) == 0))
+            {
+                cah(stream, (PTreeString*)pt);
+                return;
+            }
+        }
+        cms(stream, (boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type*)pt, indent, pretty);
+    }
+    internal static unsafe PTreeString* caj(PTreeString* a, PTreeString* A_0)
+    {
+        cgn((std.gp*)a, (std.gp*)A_0);
+        *((int*)((byte*)a + 24)) = *((int*)((byte*)A_0 + 24));
+        return a;
+    }
+    /// <summary>
+    /// Returns the number of wide characters needed, including one for the terminator. A count
+    /// above INT_MAX is refused because MultiByteToWideChar takes an int. An empty input returns 1.
+    /// </summary>
+    internal static unsafe uint cam(sbyte* _str, uint _count)
+    {
+        uint _size;
+        if (_count > 2147483647)
+        {
+            throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
+        }
+        _size = (uint)MultiByteToWideChar(3, 0, _str, (int)_count, null, 0);
+        // A zero result only means failure when there was input to convert.
+        if (_size == 0 && _count != 0)
+        {
+            throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
+        }
+        return _size + 1;
+    }
+    /// <summary>
+    /// Converts into _dest and writes a terminator after the converted characters. _size must
+    /// include room for that terminator, as returned by cam.
+    /// </summary>
+    internal static unsafe void can(char* _dest, uint _size, sbyte* _src, uint _count)
+    {
+        uint _written;
+        if (_size > 2147483647)
+        {
+            throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
+        }
+        if (_count > 2147483647)
+        {
+            throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
+        }
+        _written = (uint)MultiByteToWideChar(3, 0, _src, (int)_count, _dest, (int)_size);
+        // _written must stay below _size so the terminator slot at _dest[_written] lies inside the
+        // buffer.
+        if (!(_written < _size))
+        {
+            throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
+        }
+        // Zero written is accepted only for a size of 1, the empty-input case from cam.
+        if (_written == 0 && _size != 1)
+        {
+            throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
+        }
+        *((ushort*)(_dest + _written)) = 0;
+    }
+    /// <summary>
+    /// Multiplies in 64 bits and returns a negative HRESULT if the product exceeds 32 bits.
+    /// *piResult is left unwritten in that case. For example, 65536 * 65536 fails, while 65535 *
+    /// 65537 = 4294967295 succeeds.
+    /// </summary>
+    internal static unsafe int cas(uint* piResult, uint iLeft, uint iRight)
+    {
+        ulong iResult;
+        int result;
+        iResult = ((ulong)iLeft) * ((ulong)iRight);
+        if ((iResult > (ulong)4294967295))
+        {
+            result = -2147024362;
+            return result;
+        }
+        else
+        {
+            *((uint*)piResult) = (uint)iResult;
+            return 0;
+        }
+    }
+    internal static unsafe int cat(uint* piResult, uint iLeft, uint iRight)
+    {
+        ulong iResult;
+        int result;
+        iResult = ((ulong)iLeft) * ((ulong)iRight);
+        if ((iResult > (ulong)4294967295))
+        {
+            result = -2147024362;
+            return result;
+        }
+        else
+        {
+            *((uint*)piResult) = (uint)iResult;
+            return 0;
+        }
+    }
+    internal static unsafe void cau(uint dwExceptionCode, uint dwExceptionFlags)
+    {
+        RaiseException(dwExceptionCode, dwExceptionFlags, 0, null);
+    }
+    internal static unsafe ATL.CAtlException* cav(ATL.CAtlException* a, int hr)
+    {
+        *((int*)a) = hr;
+        return a;
+    }
+    internal static unsafe void cay(ATL.CComCriticalSection* a)
+    {
+    }
+    /// <summary>
+    /// Returns 0 on success. Otherwise GetLastError is turned into an HRESULT: positive codes keep
+    /// their low 16 bits under 0x80070000, so error 5 becomes 0x80070005. Zero or negative values
+    /// pass through unchanged.
+    /// </summary>
+    internal static unsafe int caz(ATL.CComCriticalSection* a)
+    {
+        uint _Error;
+        int result;
+        uint _Hr;
+        result = 0;
+        if (dpe((_RTL_CRITICAL_SECTION*)a, 0, 0) == 0)
+        {
+            _Error = GetLastError();
+            if ((int)_Error <= 0)
+            {
+                _Hr = _Error;
+            }
+            else
+            {
+                _Hr = _Error & 65535 | 2147942400;
+            }
+            result = (int)_Hr;
+        }
+        return result;
+    }
+    internal static unsafe int cba(ATL.CComCriticalSection* a)
+    {
+        DeleteCriticalSection((_RTL_CRITICAL_SECTION*)a);
+        return 0;
+    }
+    internal static unsafe HINSTANCE__* cbb(ATL.CAtlBaseModule* a)
+    {
+        return (HINSTANCE__*)(*((int*)((byte*)a + 4)));
+    }
+    /// <summary>
+    /// A non-null source that yields a null copy can only mean the allocation failed. An empty
+    /// source copies as null with no error.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe ATL.CComBSTR* cbf(ATL.CComBSTR* a, ATL.CComBSTR* src)
+    {
+        char* _WideCharStr;
+        _WideCharStr = cbg(src);
+        *((int*)a) = (int)_WideCharStr;
+        if ((*((int*)src) != 0) && (_WideCharStr == null))
+        {
+            caw(-2147024882);
+        }
+        return a;
+    }
+    internal static unsafe char* cbg(ATL.CComBSTR* a)
+    {
+        uint _Bstr;
+        _Bstr = (uint)(*((int*)a));
+        if ((_Bstr == 0))
+        {
+            return null;
+        }
+        // Copying by byte length keeps the exact length, including embedded zero characters.
+        return SysAllocStringByteLen((sbyte*)(*((int*)a)), SysStringByteLen((char*)_Bstr));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cbh(ATL.CComBSTR* a)
+    {
+        return *((int*)a) == 0 ? true : false;
+    }
+    /// <summary>
+    /// The variant type is zeroed first because VariantCopy clears its destination, and this
+    /// destination holds no valid variant yet. On failure the variant is left as type 10 holding hr
+    /// before caw is called.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe ATL.CComVariant* cco(ATL.CComVariant* a, ATL.CComVariant* varSrc)
+    {
+        *((ushort*)a) = 0;
+        int hr;
+        hr = VariantCopy((tagVARIANT*)a, (tagVARIANT*)varSrc);
+        if (hr < 0)
+        {
+            *((ushort*)a) = 10;
+            *((int*)((byte*)a + 8)) = hr;
+            caw(hr);
+        }
+        return a;
+    }
+    internal static unsafe int ccp(ATL.CComVariant* a, tagVARIANT* pSrc)
+    {
+        return VariantCopy((tagVARIANT*)a, pSrc);
+    }
+    internal static unsafe void ccq(ATL.CComVariant* a, tagVARIANT* pSrc)
+    {
+        int hr;
+        hr = VariantCopy((tagVARIANT*)a, pSrc);
+        if (hr < 0)
+        {
+            *((ushort*)a) = 10;
+            *((int*)((byte*)a + 8)) = hr;
+            caw(hr);
+        }
+    }
+    /// <summary>
+    /// Moves the handle and zeroes the source, so only one object holds it.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe ATL.CHandle* ccr(ATL.CHandle* a, ATL.CHandle* h)
+    {
+        void* _Handle;
+        _Handle = (void*)(*((int*)h));
+        *((int*)h) = 0;
+        *((int*)a) = (int)_Handle;
+        return a;
+    }
+    internal static unsafe void ccs(ATL.CHandle* a, void* h)
+    {
+        *((int*)a) = (int)h;
+    }
+    /// <summary>
+    /// Returns the handle and leaves the object holding zero. The caller then owns the handle.
+    /// </summary>
+    internal static unsafe void* cct(ATL.CHandle* a)
+    {
+        void* _Handle;
+        _Handle = (void*)(*((int*)a));
+        *((int*)a) = 0;
+        return _Handle;
+    }
+    internal static unsafe ATL.CAtlReleaseManagedClassFactories* cdd(ATL.CAtlReleaseManagedClassFactories* a)
+    {
+        return a;
+    }
+    internal static unsafe void cdf()
+    {
+        _atexit_m(&cdg);
+    }
+    /// <summary>
+    /// Takes the key, its value at offset 4 and the pointer at offset 8 from key, then zeroes all
+    /// three in key. Only the destination is left holding the key.
+    /// </summary>
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static unsafe ATL.CRegKey* cdh(ATL.CRegKey* a, ATL.CRegKey* key)
+    {
+        HKEY__* _hKey;
+        uint _result;
+        ATL.CAtlTransactionManager* _spTM;
+        _result = (uint)(*((int*)((byte*)key + 4)));
+        _spTM = (ATL.CAtlTransactionManager*)(*((int*)((byte*)key + 8)));
+        _hKey = (HKEY__*)(*((int*)key));
+        *((int*)key) = 0;
+        *((int*)((byte*)key + 4)) = 0;
+        *((int*)((byte*)key + 8)) = 0;
+        *((int*)a) = (int)_hKey;
+        *((int*)((byte*)a + 4)) = (int)_result;
+        *((int*)((byte*)a + 8)) = (int)_spTM;
+        return a;
+    }
+    /// <summary>
+    /// Gives up the key without closing it, clearing all three fields. The caller owns the returned
+    /// key.
+    /// </summary>
+    internal static unsafe HKEY__* cdi(ATL.CRegKey* a)
+    {
+        HKEY__* _hKey;
+        _hKey = (HKEY__*)(*((int*)a));
+        *((int*)a) = 0;
+        *((int*)((byte*)a + 4)) = 0;
+        *((int*)((byte*)a + 8)) = 0;
+        return _hKey;
+    }
+    internal static unsafe void cdj(ATL.CRegKey* a, HKEY__* hKey)
+    {
+        *((int*)a) = (int)hKey;
+        *((int*)((byte*)a + 4)) = 0;
+        *((int*)((byte*)a + 8)) = 0;
+    }
+    /// <summary>
+    /// Rejects a null module and one whose first field is not 44, the size checked for the expected
+    /// layout. Offset 28 is zeroed before the critical section at offset 4 is initialised.
+    /// </summary>
+    internal static unsafe int cdl(ATL._ATL_WIN_MODULE70* pWinModule)
+    {
+        if (pWinModule == null)
+        {
+            return -2147024809;
+        }
+        if (*((int*)pWinModule) != 44)
+        {
+            return -2147024809;
+        }
+        *((int*)((byte*)pWinModule + 28)) = 0;
+        return caz((ATL.CComCriticalSection*)((byte*)pWinModule + 4));
+    }
+    internal static unsafe void* cdo(ATL.CWin32Heap* a, uint nBytes)
+    {
+        return HeapAlloc((void*)(*((int*)((byte*)a + 4))), 0, nBytes);
+    }
+    /// <summary>
+    /// A null pointer is ignored.
+    /// </summary>
+    internal static unsafe void cdp(ATL.CWin32Heap* a, void* p)
+    {
+        if ((p != null))
+        {
+            HeapFree((void*)(*((int*)((byte*)a + 4))), 0, p);
+        }
+    }
+    internal static unsafe uint cdr(ATL.CWin32Heap* a, void* p)
+    {
+        return HeapSize((void*)(*((int*)((byte*)a + 4))), 0, p);
+    }
+    internal static unsafe ATL.CNilStringData* cdu(ATL.CNilStringData* a)
+    {
+        *((int*)a) = 0;
+        *((int*)((byte*)a + 12)) = 2;
+        *((int*)((byte*)a + 4)) = 0;
+        *((int*)((byte*)a + 8)) = 0;
+        *((ushort*)((byte*)a + 16)) = 0;
+        *((ushort*)((byte*)a + 18)) = 0;
+        return a;
+    }
+    internal static unsafe void cdv(ATL.CNilStringData* a, ATL.IAtlStringMgr* pMgr)
+    {
+        *((int*)a) = (int)pMgr;
+    }
+    internal static unsafe ATL.IAtlStringMgr* ced(ATL.CAtlStringMgr* a)
+    {
+        return (ATL.IAtlStringMgr*)(a);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cee()
+    {
+        cdy();
+        return true;
+    }
+    internal static unsafe void cei()
+    {
+        cdy();
+        bnh = true;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool cet()
+    {
+        return global::Hss.Client.Integration.Application.IsRunning();
+    }
+    /// <summary>
+    /// Commands not listed here are ignored.
+    /// </summary>
+    internal static void ceu(FxCmd cmd)
+    {
+        switch (cmd)
+        {
+            case FxCmd.Activate:
+            global::Hss.Client.Integration.Application.Activate();
+            break;
+            case FxCmd.HideMainWindow:
+            global::Hss.Client.Integration.Application.HideMainWindow();
+            break;
+            case FxCmd.MinimizeMainWindow:
+            global::Hss.Client.Integration.Application.MinimizeMainWindow();
+            break;
+            case FxCmd.NavigateToSettings:
+            global::Hss.Client.Integration.Application.NavigateToSettings();
+            break;
+            case FxCmd.NavigateToSignIn:
+            global::Hss.Client.Integration.Application.NavigateToSignIn();
+            break;
+            default:
+            break;
+        }
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool cev()
+    {
+        return global::Hss.Client.Integration.Application.IsMainWindowVisible();
+    }
+    /// <summary>
+    /// bng is zeroed before Quit, so anything Quit triggers already reads 0.
+    /// </summary>
+    internal static unsafe void cew()
+    {
+        bng = 0;
+        global::Hss.Client.Integration.Application.Quit();
+    }
+    /// <summary>
+    /// Returns the address of two-byte element nIndex after checking it against the count at offset
+    /// 4. Out-of-range indexes raise a structured exception instead of returning an address.
+    /// </summary>
+    internal static unsafe ushort* cex(ATL.jn* a, int nIndex)
+    {
+        if ((nIndex >= 0) && (nIndex < *((int*)((byte*)a + 4))))
+        {
+            return (ushort*)(nIndex * 2 + *((int*)a));
+        }
+        RaiseException(3221225612, 1, 0, null);
+        return null;
+    }
+    /// <summary>
+    /// Frees the buffer and zeroes the pointer and both counts. A second call finds a null pointer
+    /// and frees nothing.
+    /// </summary>
+    internal static unsafe void cey(ATL.jn* a)
+    {
+        if ((*((int*)a) != 0))
+        {
+            free((void*)(*((int*)a)));
+            *((int*)a) = 0;
+        }
+        *((int*)((byte*)a + 4)) = 0;
+        *((int*)((byte*)a + 8)) = 0;
+    }
+    internal static unsafe int cez(ATL.jn* a)
+    {
+        return *((int*)((byte*)a + 4));
+    }
+    internal static unsafe ATL.jn* cfa(ATL.jn* a)
+    {
+        *((int*)a) = 0;
+        *((int*)((byte*)a + 4)) = 0;
+        *((int*)((byte*)a + 8)) = 0;
+        return a;
+    }
+    /// <summary>
+    /// Hands the pointer to the caller and clears it here, so cfh will not free it as well.
+    /// </summary>
+    internal static unsafe sbyte* cff(msclr.interop.details.ju* a)
+    {
+        sbyte* temp;
+        temp = (sbyte*)(*((int*)a));
+        *((int*)a) = 0;
+        return temp;
+    }
+    internal static unsafe sbyte* cfg(msclr.interop.details.ju* a)
+    {
+        return (sbyte*)(*((int*)a));
+    }
+    internal static unsafe void cfh(msclr.interop.details.ju* a)
+    {
+        dqr((void*)(*((int*)a)));
+    }
+    internal static unsafe msclr.interop.details.ju* cfi(msclr.interop.details.ju* a, uint _size)
+    {
+        *((int*)a) = (int)dqp(_size);
+        return a;
+    }
+    internal static unsafe char* cfj(msclr.interop.details.jv* a)
+    {
+        return (char*)(*((int*)a));
+    }
+    internal static unsafe void cfk(msclr.interop.details.jv* a)
+    {
+        dqr((void*)(*((int*)a)));
+    }
+    /// <summary>
+    /// Allocates _size two-byte characters. Above INT_MAX, doubling would overflow, so the request
+    /// is set to uint.MaxValue instead of wrapping to a smaller byte count.
+    /// </summary>
+    internal static unsafe msclr.interop.details.jv* cfl(msclr.interop.details.jv* a, uint _size)
+    {
+        uint _Bytes;
+        if (_size <= 2147483647)
+        {
+            _Bytes = _size << 1;
+        }
+        else
+        {
+            _Bytes = uint.MaxValue;
+        }
+        *((int*)a) = (int)dqp(_Bytes);
+        return a;
+    }
+    internal static unsafe std.hq* cfm(boost.iterators.detail.jz* a)
+    {
+        return (std.hq*)(*((int*)a));
+    }
+    internal static unsafe std.hq* cfn(boost.iterators.detail.ka* a)
+    {
+        return (std.hq*)(*((int*)a));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cfo(boost.kk* a)
+    {
+        return *((int*)a) != 0 ? true : false;
+    }
+    internal static unsafe boost.property_tree.ds* cfp(boost.kk* a)
+    {
+        return (boost.property_tree.ds*)(*((int*)a));
+    }
+    /// <summary>
+    /// The flag byte is cleared before the value is built at offset 4 and set only after. If dsh
+    /// throws, the object stays marked empty.
+    /// </summary>
+    internal static unsafe boost.hk* cfr(boost.hk* a, PTreeString* val)
+    {
+        *((sbyte*)a) = 0;
+        PTreeString* storage = (PTreeString*)((byte*)a + 4);
+        if ((storage != null))
+        {
+            dsh(storage, val);
+        }
+        *((sbyte*)a) = 1;
+        return a;
+    }
+    internal static unsafe boost.exception_detail.error_info_container* cfs(boost.exception_detail.lh* a)
+    {
+        return (boost.exception_detail.error_info_container*)(*((int*)a));
+    }
+    internal static unsafe boost.exception_detail.lh* cft(boost.exception_detail.lh* a, boost.exception_detail.lh* x)
+    {
+        chz(a, (boost.exception_detail.error_info_container*)(*((int*)x)));
+        return a;
+    }
+    internal static unsafe boost.exception_detail.lh* cfv(boost.exception_detail.lh* a)
+    {
+        *((int*)a) = 0;
+        return a;
+    }
+    internal static unsafe sbyte cfz(std.lj* a)
+    {
+        return *((sbyte*)((byte*)a + 13));
+    }
+    internal static unsafe sbyte cga(std.lj* a)
+    {
+        return *((sbyte*)((byte*)a + 12));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cgg(std.gp* a)
+    {
+        return *((int*)((byte*)a + 16)) == 0 ? true : false;
+    }
+    internal static unsafe void cgh(std.gp* a, uint _Newsize)
+    {
+        cgh(a, _Newsize, (sbyte)0);
+    }
+    internal static unsafe uint cgi(std.gp* a)
+    {
+        return (uint)(*((int*)((byte*)a + 16)));
+    }
+    internal static unsafe std.gp* cgl(std.gp* a, sbyte* _Ptr)
+    {
+        sbyte* _End;
+        uint _Length;
+        if ((*((sbyte*)_Ptr) == ((sbyte)0)))
+        {
+            _Length = 0;
+        }
+        else
+        {
+            _End = _Ptr;
+            while (true)
+            {
+                _End = _End + 1;
+                if (!(*((sbyte*)_End) != ((sbyte)0))) break;
+            }
+            _Length = (uint)(_End - _Ptr);
+        }
+        return cgl(a, _Ptr, _Length);
+    }
+    internal static unsafe std.gp* cgl(std.gp* a, std.gp* _Right)
+    {
+        return cgl(a, _Right, 0, uint.MaxValue);
+    }
+    internal static unsafe std.gp* cgm(std.gp* a, sbyte _Ch)
+    {
+        return cgl(a, 1, _Ch);
+    }
+    internal static unsafe std.gp* cgn(std.gp* a, sbyte* _Ptr)
+    {
+        sbyte* _End;
+        uint _Length;
+        if ((*((sbyte*)_Ptr) == ((sbyte)0)))
+        {
+            _Length = 0;
+        }
+        else
+        {
+            _End = _Ptr;
+            while (true)
+            {
+                _End = _End + 1;
+                if (!(*((sbyte*)_End) != ((sbyte)0))) break;
+            }
+            _Length = (uint)(_End - _Ptr);
+        }
+        return ciw(a, _Ptr, _Length);
+    }
+    /// <summary>
+    /// Assigning a string to itself does nothing. Otherwise the old contents are released by cip
+    /// before cix copies _Right.
+    /// </summary>
+    internal static unsafe std.gp* cgn(std.gp* a, std.gp* _Right)
+    {
+        if ((a != _Right))
+        {
+            cip(a, true, 0);
+            cix(a, _Right);
+        }
+        return a;
+    }
+    /// <summary>
+    /// Returns the current byte without advancing, or -1. At the read end it may first move the end
+    /// up to the mark kept at offset 56, as long as bit 4 of the flags at offset 60 is clear. The
+    /// mark is raised to at least dpw's value before use.
+    /// </summary>
+    internal static unsafe int cgv(std.mb* a)
+    {
+        std.mh* buffer = (std.mh*)a;
+        if (dpy(buffer) == null)
+        {
+            return -1;
+        }
+        if (dpy(buffer) < dpv(buffer))
+        {
+            return *((byte*)dpy(buffer));
+        }
+        if ((*((int*)((byte*)a + 60)) & 4) == 0 && dpw(buffer) != null)
+        {
+            if (dpw(buffer) > dpy(buffer) || (uint)(*((int*)((byte*)a + 56))) > (uint)dpy(buffer))
+            {
+                if (!((uint)(*((int*)((byte*)a + 56))) >= (uint)dpw(buffer)))
+                {
+                    *((int*)((byte*)a + 56)) = (int)dpw(buffer);
+                }
+                dpt(buffer, dpz(buffer), dpy(buffer), (sbyte*)(*((int*)((byte*)a + 56))));
+                return *((byte*)dpy(buffer));
+            }
+        }
+        return -1;
+    }
+    /// <summary>
+    /// Steps the read position back one byte and optionally stores _Meta there. If bit 2 of the
+    /// flags at offset 60 is set, a byte different from the one already there is refused with -1.
+    /// </summary>
+    internal static unsafe int cgw(std.mb* a, int _Meta)
+    {
+        std.mh* buffer = (std.mh*)a;
+        if (dpy(buffer) != null && dpy(buffer) > dpz(buffer))
+        {
+            if (-1 != _Meta)
+            {
+                sbyte* previous = dpy(buffer) - 1;
+                if ((sbyte)_Meta != *previous && (*((int*)((byte*)a + 60)) & 2) != 0)
+                {
+                    return -1;
+                }
+            }
+            dpu(buffer, -1);
+            if (-1 != _Meta)
+            {
+                *dpy(buffer) = (sbyte)_Meta;
+            }
+            int result;
+            // A successful put-back of -1 returns 0, so success is never confused with the -1
+            // failure value.
+            if (_Meta == -1)
+            {
+                result = 0;
+            }
+            else
+            {
+                result = _Meta;
+            }
+            return result;
+        }
+        return -1;
+    }
+    internal static unsafe std.md* cgz(std.md* a)
+    {
+        return a;
+    }
+    internal static unsafe void chb(std.mp* a)
+    {
+    }
+    internal static unsafe void chc(std.mq* a)
+    {
+    }
+    internal static unsafe void chf(std.mt* a)
+    {
+    }
+    internal static unsafe void chg(std.mu* a)
+    {
+    }
+    internal static unsafe void chh(std.mx* a)
+    {
+    }
+    internal static unsafe void chi(std.my* a)
+    {
+    }
+    internal static unsafe std.hq* chk(std.hq* x)
+    {
+        return x;
+    }
+    internal static unsafe boost.property_tree.ds.const_iterator* chl(boost.iterators.detail.jz* a)
+    {
+        return (boost.property_tree.ds.const_iterator*)(a);
+    }
+    internal static unsafe std.hq* chm(boost.iterators.detail.jz* a)
+    {
+        return (std.hq*)(*((int*)a));
+    }
+    internal static unsafe std.hq* chn(std.hq* x)
+    {
+        return x;
+    }
+    internal static unsafe boost.property_tree.ds.iterator* cho(boost.iterators.detail.ka* a)
+    {
+        return (boost.property_tree.ds.iterator*)(a);
+    }
+    internal static unsafe std.hq* chp(boost.iterators.detail.ka* a)
+    {
+        return (std.hq*)(*((int*)a));
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool chq(boost.kk* a)
+    {
+        return *((int*)a) == 0 ? true : false;
+    }
+    internal static unsafe boost.optional_detail.kn* chs(boost.optional_detail.kn* a, PTreeString* val)
+    {
+        *((sbyte*)a) = 0;
+        boost.optional_detail.kn* storage = (boost.optional_detail.kn*)((byte*)a + 4);
+        if ((storage != null))
+        {
+            dsh((PTreeString*)storage, val);
+        }
+        *((sbyte*)a) = 1;
+        return a;
+    }
+    internal static unsafe void cht(std.mx._Bxty* a)
+    {
+    }
+    internal static unsafe uint* chu(std.mp* a)
+    {
+        return (uint*)((byte*)a + 16);
+    }
+    internal static unsafe std.ng* chv(std.mp* a)
+    {
+        return (std.ng*)(a);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool cia(std.ht.sentry* a)
+    {
+        return *((byte*)a + 4) != 0;
+    }
+    /// <summary>
+    /// Frees the three buffers at offsets 8, 16 and 20.
+    /// </summary>
+    internal static unsafe void cid(std.lj* a)
+    {
+        free((void*)(*((int*)((byte*)a + 8))));
+        free((void*)(*((int*)((byte*)a + 16))));
+        free((void*)(*((int*)((byte*)a + 20))));
+    }
+    internal static unsafe void cie(std.my._Bxty* a)
+    {
+    }
+    internal static unsafe sbyte* cif(std.di* a)
+    {
+        return (sbyte*)(*((int*)a));
+    }
+    internal static unsafe std.ni* cig(std.ni* a, std.ni* b, std._Nil A_0)
+    {
+        return b;
+    }
+    internal static unsafe uint* cih(std.mq* a)
+    {
+        return (uint*)((byte*)a + 16);
+    }
+    internal static unsafe std.ni* cii(std.mq* a)
+    {
+        return (std.ni*)(a);
+    }
+}
