@@ -1219,4 +1219,707 @@ internal partial class Module1
     {
         return (std.ni*)(a);
     }
+    internal static bool bnh;
+    internal static int bng;
+    /// <summary>
+    /// The shared locale implementation that dqu hands out, or 0 while nobody holds it.
+    /// </summary>
+    internal static int bni;
+    /// <summary>
+    /// The module's ATL window module, set up by cdy and torn down by cdg.
+    /// </summary>
+    internal static int bnj;
+    /// <summary>
+    /// A count times size that does not fit in 32 bits.
+    /// </summary>
+    internal static void dqx()
+    {
+        throw new OutOfMemoryException("bad array new length");
+    }
+    internal static unsafe void* dqp(uint _Size)
+    {
+        return @new(_Size);
+    }
+    internal static unsafe void dqr(void* _Ptr)
+    {
+        delete(_Ptr);
+    }
+    /// <summary>
+    /// Returns the first of _N bytes that equals _C as a byte, or null.
+    /// </summary>
+    internal static unsafe void* dsx(void* _Pv, int _C, uint _N)
+    {
+        for (byte* _Ptr = (byte*)_Pv; _N != 0; _Ptr = _Ptr + 1, _N = _N - 1)
+        {
+            if (*_Ptr == (byte)_C)
+            {
+                return _Ptr;
+            }
+        }
+        return null;
+    }
+    /// <summary>
+    /// Returns the first character in [_First, _Last) equal to *_Val, or _Last if there is none.
+    /// </summary>
+    internal static unsafe sbyte* dhk(sbyte* _First, sbyte* _Last, sbyte* _Val, std.dt A_3)
+    {
+        sbyte* _Found = (sbyte*)dsx(_First, *((byte*)_Val), (uint)(_Last - _First));
+        return _Found != null ? _Found : _Last;
+    }
+    /// <summary>
+    /// Compares as unsigned bytes over the shorter length, then the shorter string is less.
+    /// </summary>
+    internal static unsafe int cgf(std.gp* a, std.gp* _Right)
+    {
+        uint _Left_size = cgi(a);
+        uint _Right_size = cgi(_Right);
+        int result = bvr(cgj(a), cgj(_Right), _Left_size < _Right_size ? _Left_size : _Right_size);
+        if (result == 0 && _Left_size != _Right_size)
+        {
+            result = _Left_size < _Right_size ? -1 : 1;
+        }
+        return result;
+    }
+    /// <summary>
+    /// The text: inline at offset 0 while the capacity at offset 20 is under 16, else on the heap.
+    /// </summary>
+    internal static unsafe sbyte* cgj(std.gp* a)
+    {
+        if ((uint)(*((int*)((byte*)a + 20))) < 16)
+        {
+            return (sbyte*)a;
+        }
+        return (sbyte*)(*((int*)a));
+    }
+    /// <summary>
+    /// Replaces _N0 characters at _Off with _Count characters from _Ptr. The result is built in a
+    /// new block before the old text is touched, so _Ptr may point into this string. Past the
+    /// capacity the new block becomes the text; otherwise it is copied back and freed.
+    /// </summary>
+    internal static unsafe std.gp* cgk(std.gp* a, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    {
+        uint _Oldsize = cgi(a);
+        uint _Oldcap = (uint)(*((int*)((byte*)a + 20)));
+        sbyte* _Old = cgj(a);
+        uint _Newsize = _Oldsize - _N0 + _Count;
+        uint _Newcap = _Newsize <= _Oldcap ? _Oldcap : _Newsize | 15;
+        sbyte* _New = (sbyte*)@new(_Newcap + 1);
+        memmove(_New, _Old, _Off);
+        memmove(_New + _Off, _Ptr, _Count);
+        memmove(_New + _Off + _Count, _Old + _Off + _N0, _Oldsize - _Off - _N0);
+        *(_New + _Newsize) = 0;
+        if (_Newcap == _Oldcap)
+        {
+            memmove(_Old, _New, _Newsize + 1);
+            delete(_New);
+        }
+        else
+        {
+            if (_Oldcap >= 16)
+            {
+                delete(_Old);
+            }
+            *((int*)a) = (int)_New;
+            *((int*)((byte*)a + 20)) = (int)_Newcap;
+        }
+        *((int*)((byte*)a + 16)) = (int)_Newsize;
+        return a;
+    }
+    internal static unsafe std.gp* ciw(std.gp* a, sbyte* _Ptr, uint _Count)
+    {
+        return cgk(a, 0, cgi(a), _Ptr, _Count);
+    }
+    /// <summary>
+    /// With _Built false, turns raw memory into an empty string. With _Built true, releases a heap
+    /// buffer and keeps its first _Newsize characters inline.
+    /// </summary>
+    internal static unsafe void cip(std.gp* a, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
+    {
+        if (_Built && 16 <= (uint)(*((int*)((byte*)a + 20))))
+        {
+            sbyte* _Ptr = (sbyte*)(*((int*)a));
+            bvu((sbyte*)a, _Ptr, _Newsize);
+            delete(_Ptr);
+        }
+        *((int*)((byte*)a + 20)) = 15;
+        *((int*)((byte*)a + 16)) = (int)_Newsize;
+        *((sbyte*)a + _Newsize) = 0;
+    }
+    internal static unsafe void cix(std.gp* a, std.gp* _Right)
+    {
+        ciw(a, cgj(_Right), cgi(_Right));
+    }
+    internal static unsafe std.gp* cgl(std.gp* a, sbyte* _Ptr, uint _Count)
+    {
+        return cgk(a, cgi(a), 0, _Ptr, _Count);
+    }
+    /// <summary>
+    /// Appends at most _Count characters of _Right from _Roff.
+    /// </summary>
+    internal static unsafe std.gp* cgl(std.gp* a, std.gp* _Right, uint _Roff, uint _Count)
+    {
+        uint _Num = cgi(_Right) - _Roff;
+        return cgl(a, cgj(_Right) + _Roff, _Count < _Num ? _Count : _Num);
+    }
+    internal static unsafe std.gp* cgl(std.gp* a, uint _Count, sbyte _Ch)
+    {
+        cgh(a, cgi(a) + _Count, _Ch);
+        return a;
+    }
+    /// <summary>
+    /// Shrinks to _Newsize, or grows to it with copies of _Ch.
+    /// </summary>
+    internal static unsafe void cgh(std.gp* a, uint _Newsize, sbyte _Ch)
+    {
+        uint _Oldsize = cgi(a);
+        if (_Newsize <= _Oldsize)
+        {
+            *((int*)((byte*)a + 16)) = (int)_Newsize;
+            *(cgj(a) + _Newsize) = 0;
+            return;
+        }
+        sbyte* _Fill = (sbyte*)@new(_Newsize - _Oldsize);
+        for (uint _Idx = 0; _Idx < _Newsize - _Oldsize; _Idx++)
+        {
+            *(_Fill + _Idx) = _Ch;
+        }
+        cgk(a, _Oldsize, 0, _Fill, _Newsize - _Oldsize);
+        delete(_Fill);
+    }
+    /// <summary>
+    /// Inserts at most _Count characters of _Right from _Roff at _Off.
+    /// </summary>
+    internal static unsafe std.gp* dhh(std.gp* a, uint _Off, std.gp* _Right, uint _Roff, uint _Count)
+    {
+        uint _Num = cgi(_Right) - _Roff;
+        return cgk(a, _Off, 0, cgj(_Right) + _Roff, _Count < _Num ? _Count : _Num);
+    }
+    internal static unsafe std.gp* drq(std.gp* a, std.gp* _Right)
+    {
+        if (a != _Right)
+        {
+            cix(a, _Right);
+        }
+        return a;
+    }
+    /// <summary>
+    /// Swaps the two values, text and type. A string holds no pointer into itself, so its 28
+    /// bytes are swapped as they are.
+    /// </summary>
+    internal static unsafe void dfi(PTreeString* a, PTreeString* _Right)
+    {
+        for (int _Idx = 0; _Idx < 28; _Idx += 4)
+        {
+            int _Word = *((int*)((byte*)a + _Idx));
+            *((int*)((byte*)a + _Idx)) = *((int*)((byte*)_Right + _Idx));
+            *((int*)((byte*)_Right + _Idx)) = _Word;
+        }
+    }
+    internal static unsafe void dsh(PTreeString* a, PTreeString* _Right)
+    {
+        cip((std.gp*)a, false, 0);
+        caj(a, _Right);
+    }
+    internal static unsafe void dsu(boost.optional_detail.rn* a, std.gp* val)
+    {
+        std.gp* storage = (std.gp*)((byte*)a + 4);
+        cip(storage, false, 0);
+        cix(storage, val);
+        *((sbyte*)a) = 1;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dgp(PTreeString* a, std.gp* result)
+    {
+        drq(result, (std.gp*)a);
+        return true;
+    }
+    /// <summary>
+    /// An empty tree: empty String data and a children container (16 bytes: header node pointer
+    /// at 4, node count at 12) whose header node has no root and links to itself in insertion
+    /// order.
+    /// </summary>
+    internal static unsafe void cmc(boost.property_tree.ds* a)
+    {
+        cip((std.gp*)a, false, 0);
+        *((int*)((byte*)a + 24)) = (int)PTreeType.String;
+        byte* container = (byte*)@new(16);
+        byte* header = (byte*)@new(76);
+        *((int*)(header + 56)) = 0;
+        *((int*)(header + 68)) = (int)(header + 68);
+        *((int*)(header + 72)) = (int)(header + 68);
+        *((int*)(container + 4)) = (int)header;
+        *((int*)(container + 12)) = 0;
+        *((int*)((byte*)a + 28)) = (int)container;
+    }
+    /// <summary>
+    /// A deep copy: the data, then each child in insertion order through cmd.
+    /// </summary>
+    internal static unsafe void cmc(boost.property_tree.ds* a, boost.property_tree.ds* other)
+    {
+        cmc(a);
+        caj((PTreeString*)a, (PTreeString*)other);
+        byte* header = (byte*)(*((int*)((byte*)(*((int*)((byte*)other + 28))) + 4)));
+        for (byte* link = (byte*)(*((int*)(header + 72))); link != header + 68; link = (byte*)(*((int*)(link + 4))))
+        {
+            cmd(a, (std.hq*)(link - 68));
+        }
+    }
+    /// <summary>
+    /// Adds a copy of v as the last child: allocates the node, links it through ddi and counts it
+    /// at offset 12 of the children container.
+    /// </summary>
+    internal static unsafe boost.multi_index.detail.sm* cmd(boost.property_tree.ds* a, std.hq* v)
+    {
+        byte* container = (byte*)(*((int*)((byte*)a + 28)));
+        boost.multi_index.detail.sm* node = (boost.multi_index.detail.sm*)@new(76);
+        boost.multi_index.detail.sm* result = ddi((boost.multi_index.detail.rx*)(container + 9), v, &node, default(boost.multi_index.detail.lvalue_tag));
+        *((int*)(container + 12)) += 1;
+        return result;
+    }
+    /// <summary>
+    /// Destroys each child (key, tree, node), then the header, the container and the data.
+    /// </summary>
+    internal static unsafe void cme(boost.property_tree.ds* a)
+    {
+        byte* container = (byte*)(*((int*)((byte*)a + 28)));
+        byte* header = (byte*)(*((int*)(container + 4)));
+        byte* link = (byte*)(*((int*)(header + 72)));
+        while (link != header + 68)
+        {
+            byte* node = link - 68;
+            link = (byte*)(*((int*)(link + 4)));
+            cip((std.gp*)node, true, 0);
+            cme((boost.property_tree.ds*)(node + 24));
+            delete(node);
+        }
+        delete(header);
+        delete(container);
+        cip((std.gp*)a, true, 0);
+    }
+    /// <summary>
+    /// The root: the header node's parent link, or null in an empty tree.
+    /// </summary>
+    internal static unsafe boost.multi_index.detail.sp* cwe(boost.multi_index.detail.rw* a)
+    {
+        byte* header = (byte*)(*((int*)((byte*)a - 9 + 4)));
+        int root = *((int*)(header + 56));
+        return root != 0 ? (boost.multi_index.detail.sp*)(root - 56) : null;
+    }
+    /// <summary>
+    /// Finds the link point with dhb, copies v into the node the caller allocated and links it
+    /// there as a leaf; under the header it becomes the root.
+    /// </summary>
+    internal static unsafe boost.multi_index.detail.sm* dgb(boost.multi_index.detail.rw* a, std.hq* v, boost.multi_index.detail.sm** x, boost.multi_index.detail.lvalue_tag variant)
+    {
+        long inf;
+        dhb(a, (std.gp*)v, (boost.multi_index.detail.rw.link_info*)&inf, default(boost.multi_index.detail.ordered_non_unique_tag));
+        byte* node = (byte*)(*x);
+        cip((std.gp*)node, false, 0);
+        cix((std.gp*)node, (std.gp*)v);
+        cmc((boost.property_tree.ds*)(node + 24), (boost.property_tree.ds*)((byte*)v + 24));
+        byte* parent = (byte*)(*((int*)((byte*)&inf + 4)));
+        byte* header = (byte*)(*((int*)((byte*)a - 9 + 4)));
+        *((int*)(node + 56)) = (int)parent;
+        *((int*)(node + 60)) = 0;
+        *((int*)(node + 64)) = 0;
+        if (parent == header + 56)
+        {
+            *((int*)(header + 56)) = (int)(node + 56);
+        }
+        else if (*((boost.multi_index.detail.ordered_index_side*)&inf) == boost.multi_index.detail.ordered_index_side.to_left)
+        {
+            *((int*)(parent + 4)) = (int)(node + 56);
+        }
+        else
+        {
+            *((int*)(parent + 8)) = (int)(node + 56);
+        }
+        return *x;
+    }
+    /// <summary>
+    /// Links node x last in insertion order, between the header's prior link and the header.
+    /// </summary>
+    internal static unsafe void del(boost.multi_index.detail.rx* a, uint x)
+    {
+        byte* header = (byte*)(*((int*)((byte*)a - 9 + 4)));
+        byte* link = (byte*)x + 68;
+        byte* last = (byte*)(*((int*)(header + 68)));
+        *((int*)link) = (int)last;
+        *((int*)(link + 4)) = (int)(header + 68);
+        *((int*)(last + 4)) = (int)link;
+        *((int*)(header + 68)) = (int)link;
+    }
+    /// <summary>
+    /// Sorts _Count 8-byte entries by their first word, compared unsigned through dic.
+    /// </summary>
+    internal static unsafe void dhz(boost.multi_index.detail.sv* _First, boost.multi_index.detail.sv* _Last, int _Count, std.em* _Pred)
+    {
+        for (int _Idx = 1; _Idx < _Count; _Idx++)
+        {
+            long _Val = *((long*)((byte*)_First + _Idx * 8));
+            int _Hole = _Idx;
+            while (_Hole > 0 && dic(_Pred, (boost.multi_index.detail.sv*)&_Val, (boost.multi_index.detail.sv*)((byte*)_First + (_Hole - 1) * 8)))
+            {
+                *((long*)((byte*)_First + _Hole * 8)) = *((long*)((byte*)_First + (_Hole - 1) * 8));
+                _Hole = _Hole - 1;
+            }
+            *((long*)((byte*)_First + _Hole * 8)) = _Val;
+        }
+    }
+    internal static unsafe sbyte* dpz(std.mh* a)
+    {
+        return (sbyte*)(*((int*)a));
+    }
+    internal static unsafe sbyte* dpy(std.mh* a)
+    {
+        return (sbyte*)(*((int*)((byte*)a + 4)));
+    }
+    internal static unsafe sbyte* dpv(std.mh* a)
+    {
+        return (sbyte*)(*((int*)((byte*)a + 8)));
+    }
+    internal static unsafe sbyte* dpw(std.mh* a)
+    {
+        return (sbyte*)(*((int*)((byte*)a + 16)));
+    }
+    internal static unsafe void dpt(std.mh* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    {
+        *((int*)a) = (int)_First;
+        *((int*)((byte*)a + 4)) = (int)_Next;
+        *((int*)((byte*)a + 8)) = (int)_Last;
+    }
+    internal static unsafe void dpu(std.mh* a, int _Off)
+    {
+        *((int*)((byte*)a + 4)) += _Off;
+    }
+    /// <summary>
+    /// An empty string stream: its ostream at 0 points at its stringbuf at 4, which has no buffer.
+    /// </summary>
+    internal static unsafe std.sh* dpo(std.sh* a)
+    {
+        for (int _Idx = 4; _Idx < 68; _Idx += 4)
+        {
+            *((int*)((byte*)a + _Idx)) = 0;
+        }
+        *((int*)a) = (int)des(a);
+        return a;
+    }
+    /// <summary>
+    /// Writes _Count copies of _Ch into the stringbuf's put area (pbase at 12, pptr at 16, epptr
+    /// at 20), moving to a block twice as large when it is full. The get area moves with it.
+    /// </summary>
+    internal static unsafe void dpp(std.ht* os, sbyte _Ch, uint _Count)
+    {
+        std.mh* buffer = (std.mh*)(*((int*)os));
+        sbyte* _Base = (sbyte*)(*((int*)((byte*)buffer + 12)));
+        uint _Used = (uint)(dpw(buffer) - _Base);
+        uint _Size = (uint)((sbyte*)(*((int*)((byte*)buffer + 20))) - _Base);
+        if (_Used + _Count > _Size)
+        {
+            uint _Newsize = _Size * 2 < _Used + _Count + 32 ? _Used + _Count + 32 : _Size * 2;
+            sbyte* _New = (sbyte*)@new(_Newsize);
+            memmove(_New, _Base, _Used);
+            if (dpy(buffer) == null)
+            {
+                dpt(buffer, _New, _New, _New);
+            }
+            else
+            {
+                dpt(buffer, _New, _New + (dpy(buffer) - _Base), _New + (dpv(buffer) - _Base));
+            }
+            if (*((int*)((byte*)buffer + 56)) != 0)
+            {
+                *((int*)((byte*)buffer + 56)) += (int)_New - (int)_Base;
+            }
+            delete(_Base);
+            _Base = _New;
+            *((int*)((byte*)buffer + 12)) = (int)_New;
+            *((int*)((byte*)buffer + 20)) = (int)(_New + _Newsize);
+        }
+        for (uint _Idx = 0; _Idx < _Count; _Idx++)
+        {
+            *(_Base + _Used + _Idx) = _Ch;
+        }
+        *((int*)((byte*)buffer + 16)) = (int)(_Base + _Used + _Count);
+    }
+    internal static unsafe void dpq(std.sh* a)
+    {
+        delete((void*)(*((int*)((byte*)a + 4 + 12))));
+        dpo(a);
+    }
+    /// <summary>
+    /// Writes the root as an object, and in the pretty form a newline after it.
+    /// </summary>
+    internal static unsafe void cmq(std.ht* stream, boost.property_tree.ds* pt, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    {
+        cai(stream, pt, 0, pretty);
+        if (pretty)
+        {
+            dpp(stream, (sbyte)'\n', 1);
+        }
+    }
+    /// <summary>
+    /// Below the root, a node whose children all have empty keys is an array; any other is an
+    /// object. Children are written in insertion order, indented by four spaces a level when
+    /// pretty.
+    /// </summary>
+    internal static unsafe void cms(std.ht* stream, boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    {
+        byte* header = (byte*)(*((int*)((byte*)(*((int*)((byte*)pt + 28))) + 4)));
+        bool array = indent > 0;
+        for (byte* link = (byte*)(*((int*)(header + 72))); link != header + 68; link = (byte*)(*((int*)(link + 4))))
+        {
+            if (!cgg((std.gp*)(link - 68)))
+            {
+                array = false;
+            }
+        }
+        dpp(stream, (sbyte)(array ? '[' : '{'), 1);
+        if (pretty)
+        {
+            dpp(stream, (sbyte)'\n', 1);
+        }
+        for (byte* link = (byte*)(*((int*)(header + 72))); link != header + 68; link = (byte*)(*((int*)(link + 4))))
+        {
+            if (pretty)
+            {
+                dpp(stream, (sbyte)' ', (uint)(4 * (indent + 1)));
+            }
+            if (!array)
+            {
+                dpp(stream, (sbyte)'"', 1);
+                cak(stream, (std.gp*)(link - 68));
+                dpp(stream, (sbyte)'"', 1);
+                dpp(stream, (sbyte)':', 1);
+                if (pretty)
+                {
+                    dpp(stream, (sbyte)' ', 1);
+                }
+            }
+            cai(stream, (boost.property_tree.ds*)(link - 68 + 24), indent + 1, pretty);
+            if ((byte*)(*((int*)(link + 4))) != header + 68)
+            {
+                dpp(stream, (sbyte)',', 1);
+            }
+            if (pretty)
+            {
+                dpp(stream, (sbyte)'\n', 1);
+            }
+        }
+        if (pretty)
+        {
+            dpp(stream, (sbyte)' ', (uint)(4 * indent));
+        }
+        dpp(stream, (sbyte)(array ? ']' : '}'), 1);
+    }
+    /// <summary>
+    /// A value: Int data bare, String data quoted with its escapes.
+    /// </summary>
+    internal static unsafe void cah(std.ht* stream, PTreeString* data)
+    {
+        if (bye(data) == PTreeType.Int)
+        {
+            sbyte* _Ptr = cgj((std.gp*)data);
+            for (uint _Idx = 0; _Idx < cgi((std.gp*)data); _Idx++)
+            {
+                dpp(stream, *(_Ptr + _Idx), 1);
+            }
+            return;
+        }
+        dpp(stream, (sbyte)'"', 1);
+        cak(stream, (std.gp*)data);
+        dpp(stream, (sbyte)'"', 1);
+    }
+    /// <summary>
+    /// Writes the text with ", \ and / escaped, \b \f \n \r \t by name and other control
+    /// characters as \u00XX.
+    /// </summary>
+    internal static unsafe void cak(std.ht* stream, std.gp* text)
+    {
+        sbyte* _Ptr = cgj(text);
+        for (uint _Idx = 0; _Idx < cgi(text); _Idx++)
+        {
+            byte _Ch = *((byte*)_Ptr + _Idx);
+            int _Named = "\"\\/\b\f\n\r\t".IndexOf((char)_Ch);
+            if (_Named >= 0)
+            {
+                dpp(stream, (sbyte)'\\', 1);
+                dpp(stream, (sbyte)"\"\\/bfnrt"[_Named], 1);
+            }
+            else if (_Ch < 32)
+            {
+                dpp(stream, (sbyte)'\\', 1);
+                dpp(stream, (sbyte)'u', 1);
+                dpp(stream, (sbyte)'0', 2);
+                dpp(stream, (sbyte)"0123456789ABCDEF"[_Ch >> 4], 1);
+                dpp(stream, (sbyte)"0123456789ABCDEF"[_Ch & 15], 1);
+            }
+            else
+            {
+                dpp(stream, (sbyte)_Ch, 1);
+            }
+        }
+    }
+    /// <summary>
+    /// Writes the number into a we buffer through djw and djt, then assigns the text.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool djs(int* arg, std.gp* result)
+    {
+        byte* buffer = stackalloc byte[32];
+        boost.detail.we* interpreter = djw((boost.detail.we*)buffer);
+        if (!djt(interpreter, *arg))
+        {
+            return false;
+        }
+        ciw(result, djv(interpreter), (uint)(dju(interpreter) - djv(interpreter)));
+        return true;
+    }
+    /// <summary>
+    /// Writes the digits backwards from the end at offset 28, then '-' before a negative, and
+    /// moves the begin at offset 24 to the first character.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dkh(boost.detail.we* a, int n)
+    {
+        byte* writer = stackalloc byte[16];
+        dkj((boost.detail.wj*)writer, dkt(n), dju(a));
+        sbyte* start = dkk((boost.detail.wj*)writer);
+        if (n < 0)
+        {
+            start = start - 1;
+            *start = (sbyte)'-';
+        }
+        *((int*)((byte*)a + 24)) = (int)start;
+        return true;
+    }
+    /// <summary>
+    /// Writes the last digit of the value before the cursor and divides the value by ten. Returns
+    /// whether digits are left.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe bool dkl(boost.detail.wj* a)
+    {
+        uint value = *((uint*)a);
+        sbyte* cursor = *((sbyte**)((byte*)a + 4)) - 1;
+        *cursor = (sbyte)(*((int*)((byte*)a + 12)) + (int)(value % 10));
+        *((int*)((byte*)a + 4)) = (int)cursor;
+        *((uint*)a) = value / 10;
+        return value / 10 != 0;
+    }
+    /// <summary>
+    /// Throws for a failed HRESULT.
+    /// </summary>
+    internal static void caw(int hr)
+    {
+        throw new COMException("The operation failed with HRESULT 0x" + hr.ToString("X8") + ".", hr);
+    }
+    /// <summary>
+    /// Initialises the critical section: no debug info, lock count -1, no owner, the spin count.
+    /// Returns nonzero on success.
+    /// </summary>
+    internal static unsafe int dpe(_RTL_CRITICAL_SECTION* a, uint dwSpinCount, uint Flags)
+    {
+        *((int*)a) = 0;
+        *((int*)((byte*)a + 4)) = -1;
+        *((int*)((byte*)a + 8)) = 0;
+        *((int*)((byte*)a + 12)) = 0;
+        *((int*)((byte*)a + 16)) = 0;
+        *((int*)((byte*)a + 20)) = (int)dwSpinCount;
+        return 1;
+    }
+    /// <summary>
+    /// The module's static initialisers, run once: the ATL window module (size 44) through cdl,
+    /// then cdf, which registers cdg for the unload.
+    /// </summary>
+    internal static unsafe void cdy()
+    {
+        if (bnj != 0)
+        {
+            return;
+        }
+        bnj = (int)@new(44);
+        for (int _Idx = 0; _Idx < 44; _Idx += 4)
+        {
+            *((int*)((byte*)bnj + _Idx)) = 0;
+        }
+        *((int*)bnj) = 44;
+        cdl((ATL._ATL_WIN_MODULE70*)bnj);
+        cdf();
+    }
+    /// <summary>
+    /// Tears the window module down: its atom array at 32, its critical section at 4, its memory.
+    /// </summary>
+    internal static unsafe void cdg()
+    {
+        cey((ATL.jn*)((byte*)bnj + 32));
+        cba((ATL.CComCriticalSection*)((byte*)bnj + 4));
+        delete((void*)bnj);
+        bnj = 0;
+    }
+    /// <summary>
+    /// The shared locale implementation (its count at 0), made on first use; with _Incref the
+    /// caller takes a reference.
+    /// </summary>
+    internal static unsafe void* dqu([MarshalAs(UnmanagedType.U1)] bool _Incref)
+    {
+        if (bni == 0)
+        {
+            bni = (int)@new(4);
+            *((int*)bni) = 0;
+        }
+        if (_Incref)
+        {
+            *((int*)bni) += 1;
+        }
+        return (void*)bni;
+    }
+    /// <summary>
+    /// Releases the locale's reference; the last one frees the implementation.
+    /// </summary>
+    internal static unsafe void bwo(std.locale* a)
+    {
+        int* impl = (int*)(*((int*)((byte*)a + 4)));
+        if (impl != null && (*impl -= 1) == 0)
+        {
+            delete(impl);
+            if ((int)impl == bni)
+            {
+                bni = 0;
+            }
+        }
+    }
+    /// <summary>
+    /// Takes a counted reference to the container (its count at 0).
+    /// </summary>
+    internal static unsafe void chz(boost.exception_detail.lh* a, boost.exception_detail.error_info_container* x)
+    {
+        *((int*)a) = (int)x;
+        if (x != null)
+        {
+            *((int*)x) += 1;
+        }
+    }
+    /// <summary>
+    /// The basic_ios part lets go of its stream buffer at offset 8.
+    /// </summary>
+    internal static unsafe void cgr(std.hl* a)
+    {
+        *((int*)((byte*)a + 8)) = 0;
+    }
+    /// <summary>
+    /// The ios_base part releases its locale at offset 0.
+    /// </summary>
+    internal static unsafe void dpn(std.mi* a)
+    {
+        bwo((std.locale*)a);
+    }
+    /// <summary>
+    /// Releases the message and file name strings at 0 and 24.
+    /// </summary>
+    internal static unsafe void bzl(boost.property_tree.file_parser_error* a)
+    {
+        cip((std.gp*)a, true, 0);
+        cip((std.gp*)((byte*)a + 24), true, 0);
+    }
 }

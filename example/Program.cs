@@ -1,0 +1,64 @@
+using System;
+using System.Runtime.InteropServices;
+using std;
+
+// Does the host's part: starts the module, drives the client application through it, writes a
+// small settings tree as JSON and quits.
+internal static unsafe class Example
+{
+    private static void Main()
+    {
+        Module1.cei();
+        Module1.ceu(FxCmd.Activate);
+        Module1.ceu(FxCmd.NavigateToSettings);
+        Console.WriteLine("running: " + Module1.cet() + ", main window visible: " + Module1.cev());
+
+        PTree* settings = (PTree*)Marshal.AllocHGlobal(32);
+        Module1.bzc(settings);
+        Add(settings, "user", "ana@example.org", 0);
+        Add(settings, "port", null, 443);
+        PTree* servers = Add(settings, "servers", "", 0);
+        Add(servers, "", "eu", 0);
+        Add(servers, "", "us", 0);
+
+        sh* stream = Module1.dpo((sh*)Marshal.AllocHGlobal(68));
+        Module1.caf((ht*)stream, settings, true);
+        mb* buffer = Module1.des(stream);
+        for (int ch = Module1.cgv(buffer); ch != -1; ch = Module1.cgv(buffer))
+        {
+            Console.Write((char)ch);
+            Module1.dpu((mh*)buffer, 1);
+        }
+        Module1.dpq(stream);
+        Module1.bzh(settings);
+
+        Module1.cew();
+        Console.WriteLine("running: " + Module1.cet());
+    }
+
+    /// <summary>
+    /// Adds a child with a text, or with a number when text is null.
+    /// </summary>
+    private static PTree* Add(PTree* parent, string key, string text, int number)
+    {
+        byte* value = (byte*)Marshal.AllocHGlobal(56);
+        Module1.cip((gp*)value, false, 0);
+        Module1.cgn((gp*)value, (sbyte*)Marshal.StringToHGlobalAnsi(key));
+        PTree* data = (PTree*)(value + 24);
+        Module1.bzc(data);
+        if (text == null)
+        {
+            Module1.djp(&number, (gp*)data);
+            *(PTreeType*)((byte*)data + 24) = Module1.dih(&number);
+        }
+        else
+        {
+            Module1.cgn((gp*)data, (sbyte*)Marshal.StringToHGlobalAnsi(text));
+        }
+        byte* node = (byte*)Module1.cmd((boost.property_tree.ds*)parent, (hq*)value);
+        Module1.bzh(data);
+        Module1.cip((gp*)value, true, 0);
+        Marshal.FreeHGlobal((IntPtr)value);
+        return (PTree*)(node + 24);
+    }
+}

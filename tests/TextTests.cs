@@ -1,0 +1,93 @@
+using System;
+using System.Runtime.InteropServices;
+using msclr.interop.details;
+using Xunit;
+using static Native;
+
+public unsafe class TextTests
+{
+    [Fact]
+    public void MovesComparesCountsAndFindsRawText()
+    {
+        sbyte* text = C("abcdef");
+        Assert.True(Module1.bvu(text + 2, text, 4) == text + 2);
+        Assert.Equal("ababcd", Marshal.PtrToStringAnsi((IntPtr)text));
+        Assert.True(Module1.bvu(text, null, 0) == text);
+        char* wide = (char*)Marshal.StringToHGlobalUni("abcd");
+        Assert.True(Module1.bvp(wide + 1, wide, 2) == wide + 1);
+        Assert.True(Module1.wmemmove(wide, wide + 2, 2) == wide);
+        Assert.Equal("bdbd", new string(wide));
+
+        byte[] high = { 0x80, 0x7F };
+        fixed (byte* h = high)
+        {
+            Assert.Equal(1, Module1.bvr((sbyte*)h, (sbyte*)h + 1, 1));
+            Assert.Equal(-1, Module1.bvr((sbyte*)h + 1, (sbyte*)h, 1));
+            Assert.Equal(0, Module1.bvr((sbyte*)h, (sbyte*)h + 1, 0));
+        }
+        Assert.Equal(6u, Module1.bvs(text));
+        Assert.Equal(0u, Module1.bvs(C("")));
+
+        sbyte* letters = C("hello");
+        sbyte l = (sbyte)'l', z = (sbyte)'z';
+        Assert.True(Module1.memchr(letters, 'l', 5) == letters + 2);
+        Assert.True(Module1.memchr(letters, 'z', 5) == null);
+        Assert.True(Module1.dfb(letters, letters + 5, &l) == letters + 2);
+        Assert.True(Module1.dfb(letters, letters + 5, &z) == letters + 5);
+    }
+
+    [Fact]
+    public void AllocatesAlignedBlocksAndRefusesBadOnes()
+    {
+        Assert.True(Module1.bwh(0, 8, true) == null);
+        void* small = Module1.bwh(10, 8, true);
+        Assert.True(small != null);
+        Module1.bwi(small, 10, 8);
+
+        byte* large = (byte*)Module1.bwh(1024, 4, true);
+        Assert.Equal(0, (int)large & 31);
+        int offset = (int)large - *(int*)(large - 4);
+        Assert.InRange(offset, 4, 35);
+        Module1.bwi(large, 1024, 4);
+
+        Assert.Throws<OutOfMemoryException>(() => Module1.bwh(65536, 65536, true));
+        byte* plain = (byte*)Module1.bwh(4096, 1, false);
+        Assert.Throws<ArgumentException>(() => Module1.bwi(plain + 1, 4096, 1));
+        Module1.bwi(plain, 1, 1);
+    }
+
+    [Fact]
+    public void ConvertsTextToWideCharacters()
+    {
+        sbyte* text = C("hello");
+        Assert.Equal(6u, Module1.cam(text, 5));
+        Assert.Equal(1u, Module1.cam(text, 0));
+        char* wide = stackalloc char[6];
+        Module1.can(wide, 6, text, 5);
+        Assert.Equal("hello", new string(wide));
+        Module1.can(wide, 1, text, 0);
+        Assert.Equal(0, wide[0]);
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.cam(text, 2147483648));
+        Assert.Throws<ArgumentException>(() => Module1.can(wide, 3, text, 5));
+    }
+
+    [Fact]
+    public void HandsOverAndFreesMarshalBuffers()
+    {
+        ju narrow;
+        Module1.cfi(&narrow, 8);
+        sbyte* held = Module1.cfg(&narrow);
+        Assert.True(held != null);
+        Assert.True(Module1.cff(&narrow) == held);
+        Assert.True(Module1.cfg(&narrow) == null);
+        Module1.cfh(&narrow);
+        Module1.dqr(held);
+
+        jv wide;
+        Module1.cfl(&wide, 3);
+        char* chars = Module1.cfj(&wide);
+        chars[0] = 'a'; chars[1] = 'b'; chars[2] = '\0';
+        Assert.Equal("ab", new string(chars));
+        Module1.cfk(&wide);
+    }
+}
