@@ -21,9 +21,12 @@ internal static unsafe class Native
     {
         return (sbyte*)Marshal.StringToHGlobalAnsi(text);
     }
+    /// <summary>
+    /// A string with room after it for a PTreeString's type (String).
+    /// </summary>
     internal static gp* Str(string text)
     {
-        gp* s = (gp*)Alloc(24);
+        gp* s = (gp*)Alloc(28);
         Module1.cip(s, false, 0);
         Module1.cgn(s, C(text));
         return s;
