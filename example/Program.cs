@@ -42,22 +42,22 @@ internal static unsafe class Example
     private static PTree* Add(PTree* parent, string key, string text, int number)
     {
         byte* value = (byte*)Marshal.AllocHGlobal(56);
-        Module1.cip((gp*)value, false, 0);
-        Module1.cgn((gp*)value, (sbyte*)Marshal.StringToHGlobalAnsi(key));
+        Module1.basic_string_Tidy((basic_string*)value, false, 0);
+        Module1.basic_string_operator_assign((basic_string*)value, (sbyte*)Marshal.StringToHGlobalAnsi(key));
         PTree* data = (PTree*)(value + 24);
         Module1.bzc(data);
         if (text == null)
         {
-            Module1.djp(&number, (gp*)data);
+            Module1.djp(&number, (basic_string*)data);
             *(PTreeType*)((byte*)data + 24) = Module1.dih(&number);
         }
         else
         {
-            Module1.cgn((gp*)data, (sbyte*)Marshal.StringToHGlobalAnsi(text));
+            Module1.basic_string_operator_assign((basic_string*)data, (sbyte*)Marshal.StringToHGlobalAnsi(text));
         }
         byte* node = (byte*)Module1.cmd((boost.property_tree.ds*)parent, (hq*)value);
         Module1.bzh(data);
-        Module1.cip((gp*)value, true, 0);
+        Module1.basic_string_Tidy((basic_string*)value, true, 0);
         Marshal.FreeHGlobal((IntPtr)value);
         return (PTree*)(node + 24);
     }

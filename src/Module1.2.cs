@@ -40,7 +40,7 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal static unsafe ug* dbz(ug* a, sp* top, sp* y, tu* key, gp* x, tv* comp)
+	internal static unsafe ug* dbz(ug* a, sp* top, sp* y, tu* key, basic_string* x, tv* comp)
 	{
 		en tag = default(en);
 		Module1.dbz(a, top, y, key, x, comp, tag);
@@ -65,7 +65,7 @@ internal partial class Module1
 		return *(int*)f1 == *(int*)f2;
 	}
 
-	internal static unsafe gp* dcf(gp* A_0)
+	internal static unsafe basic_string* dcf(basic_string* A_0)
 	{
 		return A_0;
 	}
@@ -101,7 +101,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dcp(sbyte** arg, gp* result)
+	internal static unsafe bool dcp(sbyte** arg, basic_string* result)
 	{
 		sbyte* b = *arg;
 		uint s;
@@ -119,7 +119,7 @@ internal partial class Module1
 			while (*i != 0);
 			s = (uint)(i - b);
 		}
-		Module1.ciw(result, b, s);
+		Module1.basic_string_assign(result, b, s);
 		return true;
 	}
 
@@ -222,7 +222,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe PTreeString* drn(PTreeString* a, PTreeString* A_0)
 	{
-		Module1.drq((gp*)a, (gp*)A_0);
+		Module1.basic_string_assign((basic_string*)a, (basic_string*)A_0);
 		*(int*)((byte*)a + 24) = *(int*)((byte*)A_0 + 24);
 		return a;
 	}
@@ -279,7 +279,7 @@ internal partial class Module1
 	/// The flag byte is cleared before dsu stores the value, so the optional is marked empty until
 	/// then.
 	/// </summary>
-	internal static unsafe qy* dsr(qy* a, gp* val)
+	internal static unsafe qy* dsr(qy* a, basic_string* val)
 	{
 		*(sbyte*)a = 0;
 		Module1.dsu((rn*)a, val);
@@ -303,7 +303,7 @@ internal partial class Module1
 		return (PTreeString*)((byte*)a + 4);
 	}
 
-	internal static unsafe rn* dss(rn* a, gp* val)
+	internal static unsafe rn* dss(rn* a, basic_string* val)
 	{
 		*(sbyte*)a = 0;
 		Module1.dsu(a, val);
@@ -327,13 +327,13 @@ internal partial class Module1
 		return *(byte*)a != 0;
 	}
 
-	internal static unsafe sbyte* dfb(sbyte* _First, sbyte* _Last, sbyte* _Val)
+	internal static unsafe sbyte* _Find_unchecked(sbyte* _First, sbyte* _Last, sbyte* _Val)
 	{
-		dt tag = default(dt);
-		return Module1.dhk(_First, _Last, _Val, tag);
+		true_type tag = default(true_type);
+		return Module1._Find_unchecked1(_First, _Last, _Val, tag);
 	}
 
-	internal static unsafe sp* dfc(sp* top, sp* y, tu* key, gp* x, tv* comp)
+	internal static unsafe sp* dfc(sp* top, sp* y, tu* key, basic_string* x, tv* comp)
 	{
 		en tag = default(en);
 		return Module1.dfc(top, y, key, x, comp, tag);
@@ -349,11 +349,11 @@ internal partial class Module1
 	/// each pointing 56 bytes into the next node, hence the -56 to recover the node start. Writes
 	/// the pair (lower, upper) into a; if no node compares equal, both halves are y.
 	/// </summary>
-	internal static unsafe ug* dbz(ug* a, sp* top, sp* y, tu* key, gp* x, tv* comp, en A_6)
+	internal static unsafe ug* dbz(ug* a, sp* top, sp* y, tu* key, basic_string* x, tv* comp, en A_6)
 	{
 		while (top != null)
 		{
-			if (Module1.cgf((gp*)top, x) < 0)
+			if (Module1.basic_string_compare((basic_string*)top, x) < 0)
 			{
 				int num = *(int*)((byte*)top + 64);
 				if (num == 0)
@@ -367,7 +367,7 @@ internal partial class Module1
 				// Here top is not less than x; if x is also not less than top, top is equal to x,
 				// so the range is split into a lower-bound search of the left subtree and an
 				// upper-bound search of the right subtree.
-				if (Module1.cgf(x, (gp*)top) >= 0)
+				if (Module1.basic_string_compare(x, (basic_string*)top) >= 0)
 				{
 					int num3 = *(int*)((byte*)top + 64);
 					sp* value = num3 != 0 ? (sp*)(num3 - 56) : null;
@@ -418,7 +418,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dft(sbyte** arg, gp* result)
+	internal static unsafe bool dft(sbyte** arg, basic_string* result)
 	{
 		sbyte* b = *arg;
 		uint s;
@@ -436,7 +436,7 @@ internal partial class Module1
 			while (*i != 0);
 			s = (uint)(i - b);
 		}
-		Module1.ciw(result, b, s);
+		Module1.basic_string_assign(result, b, s);
 		return true;
 	}
 
@@ -500,17 +500,17 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dgg(PTreeString* arg, gp* result)
+	internal static unsafe bool dgg(PTreeString* arg, basic_string* result)
 	{
 		return Module1.dgp(arg, result);
 	}
 
-	internal static unsafe gp* dgi(gp* t)
+	internal static unsafe basic_string* dgi(basic_string* t)
 	{
 		return t;
 	}
 
-	internal static unsafe gp* dgj(gp* t)
+	internal static unsafe basic_string* dgj(basic_string* t)
 	{
 		return t;
 	}
@@ -536,13 +536,13 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe gp* dgz(vn* a, hq* x)
+	internal static unsafe basic_string* dgz(vn* a, hq* x)
 	{
-		return (gp*)x;
+		return (basic_string*)x;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dhb(rw* a, gp* k, rw.link_info* inf, ordered_non_unique_tag A_3)
+	internal unsafe static bool dhb(rw* a, basic_string* k, rw.link_info* inf, ordered_non_unique_tag A_3)
 	{
 		// The header is taken at 9 bytes before the index pointer; a null index gives a null
 		// header, which is then dereferenced.
@@ -553,7 +553,7 @@ internal partial class Module1
 		while (ptr2 != null)
 		{
 			ptr = ptr2;
-			toLeft = Module1.cgf(k, (gp*)ptr2) < 0;
+			toLeft = Module1.basic_string_compare(k, (basic_string*)ptr2) < 0;
 			int child = toLeft ? *(int*)((byte*)ptr2 + 60) : *(int*)((byte*)ptr2 + 64);
 			if (child == 0)
 			{
@@ -568,9 +568,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dhd(tv* a, gp* _Left, gp* _Right)
+	internal static unsafe bool dhd(tv* a, basic_string* _Left, basic_string* _Right)
 	{
-		return Module1.cgf(_Left, _Right) < 0;
+		return Module1.basic_string_compare(_Left, _Right) < 0;
 	}
 
 	internal static unsafe sbyte* dhe(dk* a)
@@ -584,12 +584,12 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe gp* dhh(gp* a, uint _Off, gp* _Right)
+	internal static unsafe basic_string* basic_string_insert(basic_string* a, uint _Off, basic_string* _Right)
 	{
-		return Module1.dhh(a, _Off, _Right, 0U, uint.MaxValue);
+		return Module1.basic_string_insert(a, _Off, _Right, 0U, uint.MaxValue);
 	}
 
-	internal static unsafe gp* cgm(gp* a, sbyte* _Ptr)
+	internal static unsafe basic_string* basic_string_operator_append(basic_string* a, sbyte* _Ptr)
 	{
 		uint _Count;
 		if (*_Ptr == 0)
@@ -606,21 +606,21 @@ internal partial class Module1
 			while (*i != 0);
 			_Count = (uint)(i - _Ptr);
 		}
-		return Module1.cgl(a, _Ptr, _Count);
+		return Module1.basic_string_append(a, _Ptr, _Count);
 	}
 
 	/// <summary>
 	/// Lower-bound search that returns y unchanged unless the found node compares equal to x, so it
 	/// acts as a find: the caller's end marker means "no match".
 	/// </summary>
-	internal unsafe static sp* dfc(sp* top, sp* y, tu* key, gp* x, tv* comp, en A_5)
+	internal unsafe static sp* dfc(sp* top, sp* y, tu* key, basic_string* x, tv* comp, en A_5)
 	{
 		sp* ptr = y;
 		if (top != null)
 		{
 			do
 			{
-				if (Module1.cgf((gp*)top, x) >= 0)
+				if (Module1.basic_string_compare((basic_string*)top, x) >= 0)
 				{
 					y = top;
 					int num = *(int*)((byte*)top + 60);
@@ -643,7 +643,7 @@ internal partial class Module1
 			while (top != null);
 			// y moved only if some node was not less than x; the second compare confirms equality,
 			// since the first loop alone yields the first node not less than x.
-			if (y != ptr && Module1.cgf(x, (gp*)y) >= 0)
+			if (y != ptr && Module1.basic_string_compare(x, (basic_string*)y) >= 0)
 			{
 				return y;
 			}
@@ -667,7 +667,7 @@ internal partial class Module1
 		return result != 0;
 	}
 
-	internal static unsafe gp* dhm(gp* A_0)
+	internal static unsafe basic_string* dhm(basic_string* A_0)
 	{
 		return A_0;
 	}
@@ -681,13 +681,13 @@ internal partial class Module1
 	/// Lower bound: the last node visited that is not less than x, or the incoming y when every
 	/// node is less.
 	/// </summary>
-	internal unsafe static sp* dho(sp* top, sp* y, tu* key, gp* x, tv* comp, en A_5)
+	internal unsafe static sp* dho(sp* top, sp* y, tu* key, basic_string* x, tv* comp, en A_5)
 	{
 		if (top != null)
 		{
 			do
 			{
-				if (Module1.cgf((gp*)top, x) >= 0)
+				if (Module1.basic_string_compare((basic_string*)top, x) >= 0)
 				{
 					y = top;
 					int num = *(int*)((byte*)top + 60);
@@ -716,13 +716,13 @@ internal partial class Module1
 	/// Upper bound: the last node visited that x is strictly less than, or the incoming y when none
 	/// is greater.
 	/// </summary>
-	internal unsafe static sp* dhp(sp* top, sp* y, tu* key, gp* x, tv* comp, en A_5)
+	internal unsafe static sp* dhp(sp* top, sp* y, tu* key, basic_string* x, tv* comp, en A_5)
 	{
 		if (top != null)
 		{
 			do
 			{
-				if (Module1.cgf(x, (gp*)top) < 0)
+				if (Module1.basic_string_compare(x, (basic_string*)top) < 0)
 				{
 					y = top;
 					int num = *(int*)((byte*)top + 60);
@@ -795,7 +795,7 @@ internal partial class Module1
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal static unsafe PTreeType dif(gp* val)
+	internal static unsafe PTreeType dif(basic_string* val)
 	{
 		return PTreeType.String;
 	}
@@ -806,9 +806,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dii(si* a, gp* str)
+	internal static unsafe bool dii(basic_string_view* a, basic_string* str)
 	{
-		Module1.ciw(str, *(sbyte**)a, *(uint*)((byte*)a + 4));
+		Module1.basic_string_assign(str, *(sbyte**)a, *(uint*)((byte*)a + 4));
 		return true;
 	}
 
@@ -817,9 +817,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dik(gp* _Left, gp* _Right)
+	internal unsafe static bool dik(basic_string* _Left, basic_string* _Right)
 	{
-		return Module1.cgf(_Left, _Right) < 0;
+		return Module1.basic_string_compare(_Left, _Right) < 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -834,7 +834,7 @@ internal partial class Module1
 		return (uint)(*(int*)A_1) < (uint)(*(int*)A_2);
 	}
 
-	internal unsafe static _Any_tag* dja(_Any_tag* A_0, dt* A_1)
+	internal unsafe static _Any_tag* dja(_Any_tag* A_0, true_type* A_1)
 	{
 		return A_0;
 	}
@@ -856,7 +856,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool djc(sbyte* _Val, dt _Any_tag0_1, dt _Any_tag0_2, _Any_tag A_3)
+	internal unsafe static bool djc(sbyte* _Val, true_type _Any_tag0_1, true_type _Any_tag0_2, _Any_tag A_3)
 	{
 		sbyte b = *_Val;
 		int result;
@@ -892,14 +892,14 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool djn(gp* arg, gp* result)
+	internal static unsafe bool djn(basic_string* arg, basic_string* result)
 	{
-		Module1.drq(result, arg);
+		Module1.basic_string_assign(result, arg);
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool djp(int* arg, gp* result)
+	internal static unsafe bool djp(int* arg, basic_string* result)
 	{
 		return Module1.djs(arg, result);
 	}
@@ -960,9 +960,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dkf(gp* arg, gp* result)
+	internal static unsafe bool dkf(basic_string* arg, basic_string* result)
 	{
-		Module1.drq(result, arg);
+		Module1.basic_string_assign(result, arg);
 		return true;
 	}
 
@@ -1033,7 +1033,7 @@ internal partial class Module1
 
 	internal unsafe static void* memchr(void* _Pv, int _C, uint _N)
 	{
-		return Module1.dsx(_Pv, _C, _N);
+		return Module1.find_byte(_Pv, _C, _N);
 	}
 
 	/// <summary>

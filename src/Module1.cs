@@ -39,13 +39,13 @@ internal partial class Module1
     /// <summary>
     /// A zero count returns _First1 without calling memmove.
     /// </summary>
-    internal static unsafe char* bvp(char* _First1, char* _First2, uint _Count)
+    internal static unsafe char* wchar_traits_move(char* _First1, char* _First2, uint _Count)
     {
         char* result;
         if (_Count == 0) result = _First1; else result = (char*)memmove(_First1, _First2, _Count << 1);
         return result;
     }
-    internal static unsafe void bvq(char* _Left, char* _Right)
+    internal static unsafe void wchar_traits_assign(char* _Left, char* _Right)
     {
         *((ushort*)_Left) = *((ushort*)_Right);
     }
@@ -53,7 +53,7 @@ internal partial class Module1
     /// Compares as unsigned bytes even though the parameters are sbyte, so 0x80 sorts above 0x7F.
     /// Returns -1, 0 or 1, and 0 for a zero count without reading memory.
     /// </summary>
-    internal static unsafe int bvr(sbyte* _First1, sbyte* _First2, uint _Count)
+    internal static unsafe int char_traits_compare(sbyte* _First1, sbyte* _First2, uint _Count)
     {
         byte _Left;
         sbyte* _First2_;
@@ -103,7 +103,7 @@ internal partial class Module1
     /// <summary>
     /// Counts bytes up to the first zero byte. An empty string returns 0.
     /// </summary>
-    internal static unsafe uint bvs(sbyte* _First)
+    internal static unsafe uint char_traits_length(sbyte* _First)
     {
         sbyte* _Ptr;
         uint result;
@@ -123,41 +123,41 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe sbyte* bvu(sbyte* _First1, sbyte* _First2, uint _Count)
+    internal static unsafe sbyte* char_traits_move(sbyte* _First1, sbyte* _First2, uint _Count)
     {
         sbyte* result;
         if (_Count == 0) result = _First1; else result = (sbyte*)memmove(_First1, _First2, _Count);
         return result;
     }
-    internal static unsafe void bvv(sbyte* _Left, sbyte* _Right)
+    internal static unsafe void char_traits_assign(sbyte* _Left, sbyte* _Right)
     {
         *((sbyte*)_Left) = *((sbyte*)_Right);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bvw(sbyte* _Left, sbyte* _Right)
+    internal static unsafe bool char_traits_eq(sbyte* _Left, sbyte* _Right)
     {
         return *((sbyte*)_Left) == *((sbyte*)_Right) ? true : false;
     }
-    internal static unsafe sbyte bvx(int* _Meta)
+    internal static unsafe sbyte char_traits_to_char_type(int* _Meta)
     {
         return *((sbyte*)_Meta);
     }
     /// <summary>
     /// Reads the byte as unsigned, so 0xFF gives 255 and never collides with -1.
     /// </summary>
-    internal static unsafe int bvy(sbyte* _Ch)
+    internal static unsafe int char_traits_to_int_type(sbyte* _Ch)
     {
         return *((byte*)_Ch);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool bvz(int* _Left, int* _Right)
+    internal static unsafe bool char_traits_eq_int_type(int* _Left, int* _Right)
     {
         return *((int*)_Left) == *((int*)_Right) ? true : false;
     }
     /// <summary>
     /// Maps -1 to 0 and leaves every other value as it is.
     /// </summary>
-    internal static unsafe int bwa(int* _Meta)
+    internal static unsafe int char_traits_not_eof(int* _Meta)
     {
         int value;
         int result;
@@ -172,15 +172,15 @@ internal partial class Module1
         }
         return result;
     }
-    internal static int bwb()
+    internal static int char_traits_eof()
     {
         return -1;
     }
-    internal static unsafe void bwc(std._Iterator_base0* a, void* A_0)
+    internal static unsafe void _Iterator_base0_Adopt(std._Iterator_base0* a, void* A_0)
     {
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std._Container_base12* bwd(std._Container_base12* a, std._Container_base12* A_0)
+    internal static unsafe std._Container_base12* _Container_base12_ctor(std._Container_base12* a, std._Container_base12* A_0)
     {
         *((int*)a) = 0;
         return a;
@@ -189,7 +189,7 @@ internal partial class Module1
     /// Copies the parent's first word only when a parent is given. With null the iterator is left
     /// as it was.
     /// </summary>
-    internal static unsafe void bwg(std._Iterator_base12* a, std._Container_base12* _Parent)
+    internal static unsafe void _Iterator_base12_Adopt(std._Iterator_base12* a, std._Container_base12* _Parent)
     {
         if (_Parent != null)
         {
@@ -197,12 +197,12 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Returns null for a zero count. A count times size that would overflow 32 bits goes to dqx
-    /// instead of wrapping to a small allocation. With the flag set and at least 4096 bytes, it
-    /// over-allocates by 35 and returns a 32-byte aligned pointer. bwi must be given the same count
-    /// and size to undo this.
+    /// Returns null for a zero count. A count times size that would overflow 32 bits goes to
+    /// _Throw_bad_array_new_length instead of wrapping to a small allocation. With the flag set and
+    /// at least 4096 bytes, it over-allocates by 35 and returns a 32-byte aligned pointer.
+    /// _Deallocate must be given the same count and size to undo this.
     /// </summary>
-    internal static unsafe void* bwh(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
+    internal static unsafe void* _Allocate(uint _Count, uint _Sz, [MarshalAs(UnmanagedType.U1)] bool _Try_aligned_allocation)
     {
         uint _Block;
         uint _Bytes;
@@ -214,7 +214,7 @@ internal partial class Module1
         }
         if (uint.MaxValue / _Sz < _Count)
         {
-            dqx();
+            _Throw_bad_array_new_length();
         }
         _Bytes = _Count * _Sz;
         if ((_Try_aligned_allocation && 4096 <= _Bytes))
@@ -224,7 +224,7 @@ internal partial class Module1
             _Block = _Bytes + 35;
             if (_Block <= _Bytes)
             {
-                dqx();
+                _Throw_bad_array_new_length();
             }
             if ((_Obj = (uint)@new(_Block)) == 0)
             {
@@ -246,16 +246,17 @@ internal partial class Module1
         return _Ptr;
     }
     /// <summary>
-    /// Frees memory from bwh. At 4096 bytes or more it recovers the raw block from the 4 bytes
-    /// before _Ptr. So the count and size must match the allocation, or the wrong path is taken.
+    /// Frees memory from _Allocate. At 4096 bytes or more it recovers the raw block from the 4
+    /// bytes before _Ptr. So the count and size must match the allocation, or the wrong path is
+    /// taken.
     /// </summary>
-    internal static unsafe void bwi(void* _Ptr, uint _Count, uint _Sz)
+    internal static unsafe void _Deallocate(void* _Ptr, uint _Count, uint _Sz)
     {
         if (_Count > uint.MaxValue / _Sz)
         {
             _invalid_parameter_noinfo_noreturn();
         }
-        // Each check below matches what bwh can produce: a 32-aligned pointer whose raw block
+        // Each check below matches what _Allocate can produce: a 32-aligned pointer whose raw block
         // starts 4 to 35 bytes earlier. Anything else ends in _invalid_parameter_noinfo_noreturn
         // instead of a free.
         if (4096 <= _Count * _Sz)
@@ -447,7 +448,7 @@ internal partial class Module1
     }
     internal static unsafe PTreeString* caj(PTreeString* a, PTreeString* A_0)
     {
-        cgn((std.gp*)a, (std.gp*)A_0);
+        basic_string_operator_assign((std.basic_string*)a, (std.basic_string*)A_0);
         *((int*)((byte*)a + 24)) = *((int*)((byte*)A_0 + 24));
         return a;
     }
@@ -973,19 +974,19 @@ internal partial class Module1
         return *((sbyte*)((byte*)a + 12));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cgg(std.gp* a)
+    internal static unsafe bool basic_string_empty(std.basic_string* a)
     {
         return *((int*)((byte*)a + 16)) == 0 ? true : false;
     }
-    internal static unsafe void cgh(std.gp* a, uint _Newsize)
+    internal static unsafe void basic_string_resize(std.basic_string* a, uint _Newsize)
     {
-        cgh(a, _Newsize, (sbyte)0);
+        basic_string_resize(a, _Newsize, (sbyte)0);
     }
-    internal static unsafe uint cgi(std.gp* a)
+    internal static unsafe uint basic_string_size(std.basic_string* a)
     {
         return (uint)(*((int*)((byte*)a + 16)));
     }
-    internal static unsafe std.gp* cgl(std.gp* a, sbyte* _Ptr)
+    internal static unsafe std.basic_string* basic_string_append(std.basic_string* a, sbyte* _Ptr)
     {
         sbyte* _End;
         uint _Length;
@@ -1003,17 +1004,17 @@ internal partial class Module1
             }
             _Length = (uint)(_End - _Ptr);
         }
-        return cgl(a, _Ptr, _Length);
+        return basic_string_append(a, _Ptr, _Length);
     }
-    internal static unsafe std.gp* cgl(std.gp* a, std.gp* _Right)
+    internal static unsafe std.basic_string* basic_string_append(std.basic_string* a, std.basic_string* _Right)
     {
-        return cgl(a, _Right, 0, uint.MaxValue);
+        return basic_string_append(a, _Right, 0, uint.MaxValue);
     }
-    internal static unsafe std.gp* cgm(std.gp* a, sbyte _Ch)
+    internal static unsafe std.basic_string* basic_string_operator_append(std.basic_string* a, sbyte _Ch)
     {
-        return cgl(a, 1, _Ch);
+        return basic_string_append(a, 1, _Ch);
     }
-    internal static unsafe std.gp* cgn(std.gp* a, sbyte* _Ptr)
+    internal static unsafe std.basic_string* basic_string_operator_assign(std.basic_string* a, sbyte* _Ptr)
     {
         sbyte* _End;
         uint _Length;
@@ -1031,18 +1032,18 @@ internal partial class Module1
             }
             _Length = (uint)(_End - _Ptr);
         }
-        return ciw(a, _Ptr, _Length);
+        return basic_string_assign(a, _Ptr, _Length);
     }
     /// <summary>
-    /// Assigning a string to itself does nothing. Otherwise the old contents are released by cip
-    /// before cix copies _Right.
+    /// Assigning a string to itself does nothing. Otherwise the old contents are released by
+    /// basic_string_Tidy before basic_string_copy_contents copies _Right.
     /// </summary>
-    internal static unsafe std.gp* cgn(std.gp* a, std.gp* _Right)
+    internal static unsafe std.basic_string* basic_string_operator_assign(std.basic_string* a, std.basic_string* _Right)
     {
         if ((a != _Right))
         {
-            cip(a, true, 0);
-            cix(a, _Right);
+            basic_string_Tidy(a, true, 0);
+            basic_string_copy_contents(a, _Right);
         }
         return a;
     }
@@ -1232,7 +1233,7 @@ internal partial class Module1
     /// <summary>
     /// A count times size that does not fit in 32 bits.
     /// </summary>
-    internal static void dqx()
+    internal static void _Throw_bad_array_new_length()
     {
         throw new OutOfMemoryException("bad array new length");
     }
@@ -1247,7 +1248,7 @@ internal partial class Module1
     /// <summary>
     /// Returns the first of _N bytes that equals _C as a byte, or null.
     /// </summary>
-    internal static unsafe void* dsx(void* _Pv, int _C, uint _N)
+    internal static unsafe void* find_byte(void* _Pv, int _C, uint _N)
     {
         for (byte* _Ptr = (byte*)_Pv; _N != 0; _Ptr = _Ptr + 1, _N = _N - 1)
         {
@@ -1261,19 +1262,19 @@ internal partial class Module1
     /// <summary>
     /// Returns the first character in [_First, _Last) equal to *_Val, or _Last if there is none.
     /// </summary>
-    internal static unsafe sbyte* dhk(sbyte* _First, sbyte* _Last, sbyte* _Val, std.dt A_3)
+    internal static unsafe sbyte* _Find_unchecked1(sbyte* _First, sbyte* _Last, sbyte* _Val, std.true_type A_3)
     {
-        sbyte* _Found = (sbyte*)dsx(_First, *((byte*)_Val), (uint)(_Last - _First));
+        sbyte* _Found = (sbyte*)find_byte(_First, *((byte*)_Val), (uint)(_Last - _First));
         return _Found != null ? _Found : _Last;
     }
     /// <summary>
     /// Compares as unsigned bytes over the shorter length, then the shorter string is less.
     /// </summary>
-    internal static unsafe int cgf(std.gp* a, std.gp* _Right)
+    internal static unsafe int basic_string_compare(std.basic_string* a, std.basic_string* _Right)
     {
-        uint _Left_size = cgi(a);
-        uint _Right_size = cgi(_Right);
-        int result = bvr(cgj(a), cgj(_Right), _Left_size < _Right_size ? _Left_size : _Right_size);
+        uint _Left_size = basic_string_size(a);
+        uint _Right_size = basic_string_size(_Right);
+        int result = char_traits_compare(basic_string_c_str(a), basic_string_c_str(_Right), _Left_size < _Right_size ? _Left_size : _Right_size);
         if (result == 0 && _Left_size != _Right_size)
         {
             result = _Left_size < _Right_size ? -1 : 1;
@@ -1283,7 +1284,7 @@ internal partial class Module1
     /// <summary>
     /// The text: inline at offset 0 while the capacity at offset 20 is under 16, else on the heap.
     /// </summary>
-    internal static unsafe sbyte* cgj(std.gp* a)
+    internal static unsafe sbyte* basic_string_c_str(std.basic_string* a)
     {
         if ((uint)(*((int*)((byte*)a + 20))) < 16)
         {
@@ -1296,11 +1297,11 @@ internal partial class Module1
     /// new block before the old text is touched, so _Ptr may point into this string. Past the
     /// capacity the new block becomes the text; otherwise it is copied back and freed.
     /// </summary>
-    internal static unsafe std.gp* cgk(std.gp* a, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.basic_string* basic_string_replace(std.basic_string* a, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
-        uint _Oldsize = cgi(a);
+        uint _Oldsize = basic_string_size(a);
         uint _Oldcap = (uint)(*((int*)((byte*)a + 20)));
-        sbyte* _Old = cgj(a);
+        sbyte* _Old = basic_string_c_str(a);
         uint _Newsize = _Oldsize - _N0 + _Count;
         uint _Newcap = _Newsize <= _Oldcap ? _Oldcap : _Newsize | 15;
         sbyte* _New = (sbyte*)@new(_Newcap + 1);
@@ -1325,57 +1326,57 @@ internal partial class Module1
         *((int*)((byte*)a + 16)) = (int)_Newsize;
         return a;
     }
-    internal static unsafe std.gp* ciw(std.gp* a, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.basic_string* basic_string_assign(std.basic_string* a, sbyte* _Ptr, uint _Count)
     {
-        return cgk(a, 0, cgi(a), _Ptr, _Count);
+        return basic_string_replace(a, 0, basic_string_size(a), _Ptr, _Count);
     }
     /// <summary>
     /// With _Built false, turns raw memory into an empty string. With _Built true, releases a heap
     /// buffer and keeps its first _Newsize characters inline.
     /// </summary>
-    internal static unsafe void cip(std.gp* a, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
+    internal static unsafe void basic_string_Tidy(std.basic_string* a, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
     {
         if (_Built && 16 <= (uint)(*((int*)((byte*)a + 20))))
         {
             sbyte* _Ptr = (sbyte*)(*((int*)a));
-            bvu((sbyte*)a, _Ptr, _Newsize);
+            char_traits_move((sbyte*)a, _Ptr, _Newsize);
             delete(_Ptr);
         }
         *((int*)((byte*)a + 20)) = 15;
         *((int*)((byte*)a + 16)) = (int)_Newsize;
         *((sbyte*)a + _Newsize) = 0;
     }
-    internal static unsafe void cix(std.gp* a, std.gp* _Right)
+    internal static unsafe void basic_string_copy_contents(std.basic_string* a, std.basic_string* _Right)
     {
-        ciw(a, cgj(_Right), cgi(_Right));
+        basic_string_assign(a, basic_string_c_str(_Right), basic_string_size(_Right));
     }
-    internal static unsafe std.gp* cgl(std.gp* a, sbyte* _Ptr, uint _Count)
+    internal static unsafe std.basic_string* basic_string_append(std.basic_string* a, sbyte* _Ptr, uint _Count)
     {
-        return cgk(a, cgi(a), 0, _Ptr, _Count);
+        return basic_string_replace(a, basic_string_size(a), 0, _Ptr, _Count);
     }
     /// <summary>
     /// Appends at most _Count characters of _Right from _Roff.
     /// </summary>
-    internal static unsafe std.gp* cgl(std.gp* a, std.gp* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.basic_string* basic_string_append(std.basic_string* a, std.basic_string* _Right, uint _Roff, uint _Count)
     {
-        uint _Num = cgi(_Right) - _Roff;
-        return cgl(a, cgj(_Right) + _Roff, _Count < _Num ? _Count : _Num);
+        uint _Num = basic_string_size(_Right) - _Roff;
+        return basic_string_append(a, basic_string_c_str(_Right) + _Roff, _Count < _Num ? _Count : _Num);
     }
-    internal static unsafe std.gp* cgl(std.gp* a, uint _Count, sbyte _Ch)
+    internal static unsafe std.basic_string* basic_string_append(std.basic_string* a, uint _Count, sbyte _Ch)
     {
-        cgh(a, cgi(a) + _Count, _Ch);
+        basic_string_resize(a, basic_string_size(a) + _Count, _Ch);
         return a;
     }
     /// <summary>
     /// Shrinks to _Newsize, or grows to it with copies of _Ch.
     /// </summary>
-    internal static unsafe void cgh(std.gp* a, uint _Newsize, sbyte _Ch)
+    internal static unsafe void basic_string_resize(std.basic_string* a, uint _Newsize, sbyte _Ch)
     {
-        uint _Oldsize = cgi(a);
+        uint _Oldsize = basic_string_size(a);
         if (_Newsize <= _Oldsize)
         {
             *((int*)((byte*)a + 16)) = (int)_Newsize;
-            *(cgj(a) + _Newsize) = 0;
+            *(basic_string_c_str(a) + _Newsize) = 0;
             return;
         }
         sbyte* _Fill = (sbyte*)@new(_Newsize - _Oldsize);
@@ -1383,22 +1384,22 @@ internal partial class Module1
         {
             *(_Fill + _Idx) = _Ch;
         }
-        cgk(a, _Oldsize, 0, _Fill, _Newsize - _Oldsize);
+        basic_string_replace(a, _Oldsize, 0, _Fill, _Newsize - _Oldsize);
         delete(_Fill);
     }
     /// <summary>
     /// Inserts at most _Count characters of _Right from _Roff at _Off.
     /// </summary>
-    internal static unsafe std.gp* dhh(std.gp* a, uint _Off, std.gp* _Right, uint _Roff, uint _Count)
+    internal static unsafe std.basic_string* basic_string_insert(std.basic_string* a, uint _Off, std.basic_string* _Right, uint _Roff, uint _Count)
     {
-        uint _Num = cgi(_Right) - _Roff;
-        return cgk(a, _Off, 0, cgj(_Right) + _Roff, _Count < _Num ? _Count : _Num);
+        uint _Num = basic_string_size(_Right) - _Roff;
+        return basic_string_replace(a, _Off, 0, basic_string_c_str(_Right) + _Roff, _Count < _Num ? _Count : _Num);
     }
-    internal static unsafe std.gp* drq(std.gp* a, std.gp* _Right)
+    internal static unsafe std.basic_string* basic_string_assign(std.basic_string* a, std.basic_string* _Right)
     {
         if (a != _Right)
         {
-            cix(a, _Right);
+            basic_string_copy_contents(a, _Right);
         }
         return a;
     }
@@ -1417,20 +1418,20 @@ internal partial class Module1
     }
     internal static unsafe void dsh(PTreeString* a, PTreeString* _Right)
     {
-        cip((std.gp*)a, false, 0);
+        basic_string_Tidy((std.basic_string*)a, false, 0);
         caj(a, _Right);
     }
-    internal static unsafe void dsu(boost.optional_detail.rn* a, std.gp* val)
+    internal static unsafe void dsu(boost.optional_detail.rn* a, std.basic_string* val)
     {
-        std.gp* storage = (std.gp*)((byte*)a + 4);
-        cip(storage, false, 0);
-        cix(storage, val);
+        std.basic_string* storage = (std.basic_string*)((byte*)a + 4);
+        basic_string_Tidy(storage, false, 0);
+        basic_string_copy_contents(storage, val);
         *((sbyte*)a) = 1;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dgp(PTreeString* a, std.gp* result)
+    internal static unsafe bool dgp(PTreeString* a, std.basic_string* result)
     {
-        drq(result, (std.gp*)a);
+        basic_string_assign(result, (std.basic_string*)a);
         return true;
     }
     /// <summary>
@@ -1440,7 +1441,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void cmc(boost.property_tree.ds* a)
     {
-        cip((std.gp*)a, false, 0);
+        basic_string_Tidy((std.basic_string*)a, false, 0);
         *((int*)((byte*)a + 24)) = (int)PTreeType.String;
         byte* container = (byte*)@new(16);
         byte* header = (byte*)@new(76);
@@ -1488,13 +1489,13 @@ internal partial class Module1
         {
             byte* node = link - 68;
             link = (byte*)(*((int*)(link + 4)));
-            cip((std.gp*)node, true, 0);
+            basic_string_Tidy((std.basic_string*)node, true, 0);
             cme((boost.property_tree.ds*)(node + 24));
             delete(node);
         }
         delete(header);
         delete(container);
-        cip((std.gp*)a, true, 0);
+        basic_string_Tidy((std.basic_string*)a, true, 0);
     }
     /// <summary>
     /// The root: the header node's parent link, or null in an empty tree.
@@ -1512,10 +1513,10 @@ internal partial class Module1
     internal static unsafe boost.multi_index.detail.sm* dgb(boost.multi_index.detail.rw* a, std.hq* v, boost.multi_index.detail.sm** x, boost.multi_index.detail.lvalue_tag variant)
     {
         long inf;
-        dhb(a, (std.gp*)v, (boost.multi_index.detail.rw.link_info*)&inf, default(boost.multi_index.detail.ordered_non_unique_tag));
+        dhb(a, (std.basic_string*)v, (boost.multi_index.detail.rw.link_info*)&inf, default(boost.multi_index.detail.ordered_non_unique_tag));
         byte* node = (byte*)(*x);
-        cip((std.gp*)node, false, 0);
-        cix((std.gp*)node, (std.gp*)v);
+        basic_string_Tidy((std.basic_string*)node, false, 0);
+        basic_string_copy_contents((std.basic_string*)node, (std.basic_string*)v);
         cmc((boost.property_tree.ds*)(node + 24), (boost.property_tree.ds*)((byte*)v + 24));
         byte* parent = (byte*)(*((int*)((byte*)&inf + 4)));
         byte* header = (byte*)(*((int*)((byte*)a - 9 + 4)));
@@ -1669,7 +1670,7 @@ internal partial class Module1
         bool array = indent > 0;
         for (byte* link = (byte*)(*((int*)(header + 72))); link != header + 68; link = (byte*)(*((int*)(link + 4))))
         {
-            if (!cgg((std.gp*)(link - 68)))
+            if (!basic_string_empty((std.basic_string*)(link - 68)))
             {
                 array = false;
             }
@@ -1688,7 +1689,7 @@ internal partial class Module1
             if (!array)
             {
                 dpp(stream, (sbyte)'"', 1);
-                cak(stream, (std.gp*)(link - 68));
+                cak(stream, (std.basic_string*)(link - 68));
                 dpp(stream, (sbyte)'"', 1);
                 dpp(stream, (sbyte)':', 1);
                 if (pretty)
@@ -1719,25 +1720,25 @@ internal partial class Module1
     {
         if (bye(data) == PTreeType.Int)
         {
-            sbyte* _Ptr = cgj((std.gp*)data);
-            for (uint _Idx = 0; _Idx < cgi((std.gp*)data); _Idx++)
+            sbyte* _Ptr = basic_string_c_str((std.basic_string*)data);
+            for (uint _Idx = 0; _Idx < basic_string_size((std.basic_string*)data); _Idx++)
             {
                 dpp(stream, *(_Ptr + _Idx), 1);
             }
             return;
         }
         dpp(stream, (sbyte)'"', 1);
-        cak(stream, (std.gp*)data);
+        cak(stream, (std.basic_string*)data);
         dpp(stream, (sbyte)'"', 1);
     }
     /// <summary>
     /// Writes the text with ", \ and / escaped, \b \f \n \r \t by name and other control
     /// characters as \u00XX.
     /// </summary>
-    internal static unsafe void cak(std.ht* stream, std.gp* text)
+    internal static unsafe void cak(std.ht* stream, std.basic_string* text)
     {
-        sbyte* _Ptr = cgj(text);
-        for (uint _Idx = 0; _Idx < cgi(text); _Idx++)
+        sbyte* _Ptr = basic_string_c_str(text);
+        for (uint _Idx = 0; _Idx < basic_string_size(text); _Idx++)
         {
             byte _Ch = *((byte*)_Ptr + _Idx);
             int _Named = "\"\\/\b\f\n\r\t".IndexOf((char)_Ch);
@@ -1764,7 +1765,7 @@ internal partial class Module1
     /// Writes the number into a we buffer through djw and djt, then assigns the text.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djs(int* arg, std.gp* result)
+    internal static unsafe bool djs(int* arg, std.basic_string* result)
     {
         byte* buffer = stackalloc byte[32];
         boost.detail.we* interpreter = djw((boost.detail.we*)buffer);
@@ -1772,7 +1773,7 @@ internal partial class Module1
         {
             return false;
         }
-        ciw(result, djv(interpreter), (uint)(dju(interpreter) - djv(interpreter)));
+        basic_string_assign(result, djv(interpreter), (uint)(dju(interpreter) - djv(interpreter)));
         return true;
     }
     /// <summary>
@@ -1919,7 +1920,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void bzl(boost.property_tree.file_parser_error* a)
     {
-        cip((std.gp*)a, true, 0);
-        cip((std.gp*)((byte*)a + 24), true, 0);
+        basic_string_Tidy((std.basic_string*)a, true, 0);
+        basic_string_Tidy((std.basic_string*)((byte*)a + 24), true, 0);
     }
 }

@@ -63,7 +63,7 @@ namespace std
     /// 0; size at 16; always terminated.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct gp
+    internal struct basic_string
     {
     }
     /// <summary>
@@ -205,7 +205,7 @@ namespace std
     internal struct nv
     {
     }
-    internal struct dt
+    internal struct true_type
     {
     }
     internal struct _Any_tag
@@ -224,7 +224,7 @@ namespace std
     /// A string view: char* at 0, length at 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct si
+    internal struct basic_string_view
     {
     }
 }

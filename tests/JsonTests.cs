@@ -29,7 +29,7 @@ public unsafe class JsonTests
     [InlineData(int.MinValue, "-2147483648")]
     public void WritesIntegersAsText(int number, string text)
     {
-        gp* result = Str("old");
+        basic_string* result = Str("old");
         Assert.True(Module1.djp(&number, result));
         Assert.Equal(text, Text(result));
     }

@@ -24,22 +24,22 @@ internal static unsafe class Native
     /// <summary>
     /// A string with room after it for a PTreeString's type (String).
     /// </summary>
-    internal static gp* Str(string text)
+    internal static basic_string* Str(string text)
     {
-        gp* s = (gp*)Alloc(28);
-        Module1.cip(s, false, 0);
-        Module1.cgn(s, C(text));
+        basic_string* s = (basic_string*)Alloc(28);
+        Module1.basic_string_Tidy(s, false, 0);
+        Module1.basic_string_operator_assign(s, C(text));
         return s;
     }
-    internal static string Text(gp* s)
+    internal static string Text(basic_string* s)
     {
-        return Marshal.PtrToStringAnsi((IntPtr)Module1.cgj(s), (int)Module1.cgi(s));
+        return Marshal.PtrToStringAnsi((IntPtr)Module1.basic_string_c_str(s), (int)Module1.basic_string_size(s));
     }
     internal static PTree* Tree(string data)
     {
         PTree* tree = (PTree*)Alloc(32);
         Module1.bzc(tree);
-        Module1.cgn((gp*)tree, C(data));
+        Module1.basic_string_operator_assign((basic_string*)tree, C(data));
         return tree;
     }
     /// <summary>
@@ -48,19 +48,19 @@ internal static unsafe class Native
     internal static PTree* Add(PTree* parent, string key, string data)
     {
         byte* value = Alloc(56);
-        Module1.cip((gp*)value, false, 0);
-        Module1.cgn((gp*)value, C(key));
+        Module1.basic_string_Tidy((basic_string*)value, false, 0);
+        Module1.basic_string_operator_assign((basic_string*)value, C(key));
         Module1.bzc((PTree*)(value + 24));
-        Module1.cgn((gp*)(value + 24), C(data));
+        Module1.basic_string_operator_assign((basic_string*)(value + 24), C(data));
         byte* node = (byte*)Module1.cmd((boost.property_tree.ds*)parent, (hq*)value);
         Module1.bzh((PTree*)(value + 24));
-        Module1.cip((gp*)value, true, 0);
+        Module1.basic_string_Tidy((basic_string*)value, true, 0);
         return (PTree*)(node + 24);
     }
     internal static PTree* Add(PTree* parent, string key, int number)
     {
         PTree* child = Add(parent, key, "");
-        Module1.djp(&number, (gp*)child);
+        Module1.djp(&number, (basic_string*)child);
         *(PTreeType*)((byte*)child + 24) = Module1.dih(&number);
         return child;
     }

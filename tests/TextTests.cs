@@ -10,50 +10,50 @@ public unsafe class TextTests
     public void MovesComparesCountsAndFindsRawText()
     {
         sbyte* text = C("abcdef");
-        Assert.True(Module1.bvu(text + 2, text, 4) == text + 2);
+        Assert.True(Module1.char_traits_move(text + 2, text, 4) == text + 2);
         Assert.Equal("ababcd", Marshal.PtrToStringAnsi((IntPtr)text));
-        Assert.True(Module1.bvu(text, null, 0) == text);
+        Assert.True(Module1.char_traits_move(text, null, 0) == text);
         char* wide = (char*)Marshal.StringToHGlobalUni("abcd");
-        Assert.True(Module1.bvp(wide + 1, wide, 2) == wide + 1);
+        Assert.True(Module1.wchar_traits_move(wide + 1, wide, 2) == wide + 1);
         Assert.True(Module1.wmemmove(wide, wide + 2, 2) == wide);
         Assert.Equal("bdbd", new string(wide));
 
         byte[] high = { 0x80, 0x7F };
         fixed (byte* h = high)
         {
-            Assert.Equal(1, Module1.bvr((sbyte*)h, (sbyte*)h + 1, 1));
-            Assert.Equal(-1, Module1.bvr((sbyte*)h + 1, (sbyte*)h, 1));
-            Assert.Equal(0, Module1.bvr((sbyte*)h, (sbyte*)h + 1, 0));
+            Assert.Equal(1, Module1.char_traits_compare((sbyte*)h, (sbyte*)h + 1, 1));
+            Assert.Equal(-1, Module1.char_traits_compare((sbyte*)h + 1, (sbyte*)h, 1));
+            Assert.Equal(0, Module1.char_traits_compare((sbyte*)h, (sbyte*)h + 1, 0));
         }
-        Assert.Equal(6u, Module1.bvs(text));
-        Assert.Equal(0u, Module1.bvs(C("")));
+        Assert.Equal(6u, Module1.char_traits_length(text));
+        Assert.Equal(0u, Module1.char_traits_length(C("")));
 
         sbyte* letters = C("hello");
         sbyte l = (sbyte)'l', z = (sbyte)'z';
         Assert.True(Module1.memchr(letters, 'l', 5) == letters + 2);
         Assert.True(Module1.memchr(letters, 'z', 5) == null);
-        Assert.True(Module1.dfb(letters, letters + 5, &l) == letters + 2);
-        Assert.True(Module1.dfb(letters, letters + 5, &z) == letters + 5);
+        Assert.True(Module1._Find_unchecked(letters, letters + 5, &l) == letters + 2);
+        Assert.True(Module1._Find_unchecked(letters, letters + 5, &z) == letters + 5);
     }
 
     [Fact]
     public void AllocatesAlignedBlocksAndRefusesBadOnes()
     {
-        Assert.True(Module1.bwh(0, 8, true) == null);
-        void* small = Module1.bwh(10, 8, true);
+        Assert.True(Module1._Allocate(0, 8, true) == null);
+        void* small = Module1._Allocate(10, 8, true);
         Assert.True(small != null);
-        Module1.bwi(small, 10, 8);
+        Module1._Deallocate(small, 10, 8);
 
-        byte* large = (byte*)Module1.bwh(1024, 4, true);
+        byte* large = (byte*)Module1._Allocate(1024, 4, true);
         Assert.Equal(0, (int)large & 31);
         int offset = (int)large - *(int*)(large - 4);
         Assert.InRange(offset, 4, 35);
-        Module1.bwi(large, 1024, 4);
+        Module1._Deallocate(large, 1024, 4);
 
-        Assert.Throws<OutOfMemoryException>(() => Module1.bwh(65536, 65536, true));
-        byte* plain = (byte*)Module1.bwh(4096, 1, false);
-        Assert.Throws<ArgumentException>(() => Module1.bwi(plain + 1, 4096, 1));
-        Module1.bwi(plain, 1, 1);
+        Assert.Throws<OutOfMemoryException>(() => Module1._Allocate(65536, 65536, true));
+        byte* plain = (byte*)Module1._Allocate(4096, 1, false);
+        Assert.Throws<ArgumentException>(() => Module1._Deallocate(plain + 1, 4096, 1));
+        Module1._Deallocate(plain, 1, 1);
     }
 
     [Fact]

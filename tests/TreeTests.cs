@@ -20,12 +20,12 @@ public unsafe class TreeTests
         PTree* copy = (PTree*)Alloc(32);
         Module1.bzc(copy, tree);
         Add(nested, "y", "5");
-        Module1.cgn((gp*)tree, C("changed"));
-        Assert.Equal("root", Text((gp*)copy));
+        Module1.basic_string_operator_assign((basic_string*)tree, C("changed"));
+        Assert.Equal("root", Text((basic_string*)copy));
         Assert.Equal("{\"b\":\"1\",\"a\":{\"x\":\"3\"},\"b\":\"4\"}", Json(copy, false));
 
         Module1.bze(copy, empty);
-        Assert.Equal("root", Text((gp*)empty));
+        Assert.Equal("root", Text((basic_string*)empty));
         Assert.Equal("{}", Json(copy, false));
         Assert.Equal("{\"b\":\"1\",\"a\":{\"x\":\"3\"},\"b\":\"4\"}", Json(empty, false));
         Module1.bzh(empty);
@@ -47,16 +47,16 @@ public unsafe class TreeTests
         sp* end = *(sp**)(container + 4);
 
         sp* found = Module1.dfc(root, end, null, Str("c"), null);
-        Assert.Equal("c", Text((gp*)found));
+        Assert.Equal("c", Text((basic_string*)found));
         Assert.True(Module1.dfc(root, end, null, Str("bb"), null) == end);
 
         ug range;
         Module1.dbz(&range, root, end, null, Str("b"), null);
-        Assert.Equal("first", Text((gp*)(*(byte**)&range + 24)));
-        Assert.Equal("c", Text(*(gp**)((byte*)&range + 4)));
+        Assert.Equal("first", Text((basic_string*)(*(byte**)&range + 24)));
+        Assert.Equal("c", Text(*(basic_string**)((byte*)&range + 4)));
         Module1.dbz(&range, root, end, null, Str("d"), null);
         Assert.True(*(sp**)&range == end && *(sp**)((byte*)&range + 4) == end);
-        Assert.Equal("c", Text((gp*)Module1.dho(root, end, null, Str("bb"), null, default)));
+        Assert.Equal("c", Text((basic_string*)Module1.dho(root, end, null, Str("bb"), null, default)));
         Assert.True(Module1.dhp(root, end, null, Str("c"), null, default) == end);
     }
 
