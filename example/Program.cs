@@ -21,15 +21,15 @@ internal static unsafe class Example
         Add(servers, "", "eu", 0);
         Add(servers, "", "us", 0);
 
-        sh* stream = Module1.dpo((sh*)Marshal.AllocHGlobal(68));
-        Module1.caf((ht*)stream, settings, true);
-        mb* buffer = Module1.des(stream);
-        for (int ch = Module1.cgv(buffer); ch != -1; ch = Module1.cgv(buffer))
+        basic_ostringstream* stream = Module1.basic_ostringstream_ctor((basic_ostringstream*)Marshal.AllocHGlobal(68));
+        Module1.caf((basic_ostream*)stream, settings, true);
+        basic_stringbuf* buffer = Module1.basic_ostringstream_rdbuf(stream);
+        for (int ch = Module1.basic_stringbuf_underflow(buffer); ch != -1; ch = Module1.basic_stringbuf_underflow(buffer))
         {
             Console.Write((char)ch);
-            Module1.dpu((mh*)buffer, 1);
+            Module1.basic_streambuf_gbump((basic_streambuf*)buffer, 1);
         }
-        Module1.dpq(stream);
+        Module1.basic_ostringstream_dtor(stream);
         Module1.bzh(settings);
 
         Module1.cew();

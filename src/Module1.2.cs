@@ -270,9 +270,9 @@ internal partial class Module1
 		return a;
 	}
 
-	internal static unsafe mb* des(sh* a)
+	internal static unsafe basic_stringbuf* basic_ostringstream_rdbuf(basic_ostringstream* a)
 	{
-		return (mb*)((byte*)a + 4);
+		return (basic_stringbuf*)((byte*)a + 4);
 	}
 
 	/// <summary>

@@ -288,9 +288,9 @@ internal partial class Module1
     {
         return a;
     }
-    internal static unsafe std.locale* bwn(std.locale* a)
+    internal static unsafe std.locale* locale_ctor(std.locale* a)
     {
-        *((int*)((byte*)a + 4)) = (int)dqu(true);
+        *((int*)((byte*)a + 4)) = (int)locale_Init(true);
         return a;
     }
     internal static unsafe boost.gy* bxc(boost.gy* a, sbyte* v)
@@ -324,11 +324,11 @@ internal partial class Module1
     {
         return (PTreeType)(*((int*)((byte*)a + 24)));
     }
-    internal static unsafe void byg(std.hl* a)
+    internal static unsafe void byg(std.basic_ios* a)
     {
-        std.hl* member = (std.hl*)((byte*)a + 104);
-        cgr(member);
-        dpn((std.mi*)member);
+        std.basic_ios* member = (std.basic_ios*)((byte*)a + 104);
+        basic_ios_dtor(member);
+        ios_base_dtor((std.ios_base*)member);
     }
     internal static unsafe boost.typeindex.stl_type_index* byj(boost.typeindex.stl_type_index* a, type_info* data)
     {
@@ -421,9 +421,9 @@ internal partial class Module1
     }
     internal static unsafe void cae(boost.algorithm.detail.is_classifiedF* a)
     {
-        bwo((std.locale*)((byte*)a + 4));
+        locale_dtor((std.locale*)((byte*)a + 4));
     }
-    internal static unsafe void caf(std.ht* os, PTree* root, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void caf(std.basic_ostream* os, PTree* root, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
         cmq(os, (boost.property_tree.ds*)root, pretty);
     }
@@ -431,7 +431,7 @@ internal partial class Module1
     /// With a positive indent, a node whose header field at offset 12 is zero is written through
     /// cah and returns early. Every other node goes to cms.
     /// </summary>
-    internal static unsafe void cai(std.ht* stream, boost.property_tree.ds* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void cai(std.basic_ostream* stream, boost.property_tree.ds* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
         boost.multi_index.detail.rx* it;
         if (indent > 0)
@@ -965,11 +965,11 @@ internal partial class Module1
         *((int*)a) = 0;
         return a;
     }
-    internal static unsafe sbyte cfz(std.lj* a)
+    internal static unsafe sbyte numpunct_do_thousands_sep(std.numpunct* a)
     {
         return *((sbyte*)((byte*)a + 13));
     }
-    internal static unsafe sbyte cga(std.lj* a)
+    internal static unsafe sbyte numpunct_do_decimal_point(std.numpunct* a)
     {
         return *((sbyte*)((byte*)a + 12));
     }
@@ -1050,29 +1050,29 @@ internal partial class Module1
     /// <summary>
     /// Returns the current byte without advancing, or -1. At the read end it may first move the end
     /// up to the mark kept at offset 56, as long as bit 4 of the flags at offset 60 is clear. The
-    /// mark is raised to at least dpw's value before use.
+    /// mark is raised to at least basic_streambuf_pptr's value before use.
     /// </summary>
-    internal static unsafe int cgv(std.mb* a)
+    internal static unsafe int basic_stringbuf_underflow(std.basic_stringbuf* a)
     {
-        std.mh* buffer = (std.mh*)a;
-        if (dpy(buffer) == null)
+        std.basic_streambuf* buffer = (std.basic_streambuf*)a;
+        if (basic_streambuf_gptr(buffer) == null)
         {
             return -1;
         }
-        if (dpy(buffer) < dpv(buffer))
+        if (basic_streambuf_gptr(buffer) < basic_streambuf_egptr(buffer))
         {
-            return *((byte*)dpy(buffer));
+            return *((byte*)basic_streambuf_gptr(buffer));
         }
-        if ((*((int*)((byte*)a + 60)) & 4) == 0 && dpw(buffer) != null)
+        if ((*((int*)((byte*)a + 60)) & 4) == 0 && basic_streambuf_pptr(buffer) != null)
         {
-            if (dpw(buffer) > dpy(buffer) || (uint)(*((int*)((byte*)a + 56))) > (uint)dpy(buffer))
+            if (basic_streambuf_pptr(buffer) > basic_streambuf_gptr(buffer) || (uint)(*((int*)((byte*)a + 56))) > (uint)basic_streambuf_gptr(buffer))
             {
-                if (!((uint)(*((int*)((byte*)a + 56))) >= (uint)dpw(buffer)))
+                if (!((uint)(*((int*)((byte*)a + 56))) >= (uint)basic_streambuf_pptr(buffer)))
                 {
-                    *((int*)((byte*)a + 56)) = (int)dpw(buffer);
+                    *((int*)((byte*)a + 56)) = (int)basic_streambuf_pptr(buffer);
                 }
-                dpt(buffer, dpz(buffer), dpy(buffer), (sbyte*)(*((int*)((byte*)a + 56))));
-                return *((byte*)dpy(buffer));
+                basic_streambuf_setg(buffer, basic_streambuf_eback(buffer), basic_streambuf_gptr(buffer), (sbyte*)(*((int*)((byte*)a + 56))));
+                return *((byte*)basic_streambuf_gptr(buffer));
             }
         }
         return -1;
@@ -1081,23 +1081,23 @@ internal partial class Module1
     /// Steps the read position back one byte and optionally stores _Meta there. If bit 2 of the
     /// flags at offset 60 is set, a byte different from the one already there is refused with -1.
     /// </summary>
-    internal static unsafe int cgw(std.mb* a, int _Meta)
+    internal static unsafe int basic_stringbuf_pbackfail(std.basic_stringbuf* a, int _Meta)
     {
-        std.mh* buffer = (std.mh*)a;
-        if (dpy(buffer) != null && dpy(buffer) > dpz(buffer))
+        std.basic_streambuf* buffer = (std.basic_streambuf*)a;
+        if (basic_streambuf_gptr(buffer) != null && basic_streambuf_gptr(buffer) > basic_streambuf_eback(buffer))
         {
             if (-1 != _Meta)
             {
-                sbyte* previous = dpy(buffer) - 1;
+                sbyte* previous = basic_streambuf_gptr(buffer) - 1;
                 if ((sbyte)_Meta != *previous && (*((int*)((byte*)a + 60)) & 2) != 0)
                 {
                     return -1;
                 }
             }
-            dpu(buffer, -1);
+            basic_streambuf_gbump(buffer, -1);
             if (-1 != _Meta)
             {
-                *dpy(buffer) = (sbyte)_Meta;
+                *basic_streambuf_gptr(buffer) = (sbyte)_Meta;
             }
             int result;
             // A successful put-back of -1 returns 0, so success is never confused with the -1
@@ -1188,14 +1188,14 @@ internal partial class Module1
         return (std.ng*)(a);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cia(std.ht.sentry* a)
+    internal static unsafe bool basic_ostream_sentry_operator_bool(std.basic_ostream.sentry* a)
     {
         return *((byte*)a + 4) != 0;
     }
     /// <summary>
     /// Frees the three buffers at offsets 8, 16 and 20.
     /// </summary>
-    internal static unsafe void cid(std.lj* a)
+    internal static unsafe void numpunct_Tidy(std.numpunct* a)
     {
         free((void*)(*((int*)((byte*)a + 8))));
         free((void*)(*((int*)((byte*)a + 16))));
@@ -1223,9 +1223,9 @@ internal partial class Module1
     internal static bool bnh;
     internal static int bng;
     /// <summary>
-    /// The shared locale implementation that dqu hands out, or 0 while nobody holds it.
+    /// The shared locale implementation that locale_Init hands out, or 0 while nobody holds it.
     /// </summary>
-    internal static int bni;
+    internal static int shared_locale_impl;
     /// <summary>
     /// The module's ATL window module, set up by cdy and torn down by cdg.
     /// </summary>
@@ -1567,66 +1567,66 @@ internal partial class Module1
             *((long*)((byte*)_First + _Hole * 8)) = _Val;
         }
     }
-    internal static unsafe sbyte* dpz(std.mh* a)
+    internal static unsafe sbyte* basic_streambuf_eback(std.basic_streambuf* a)
     {
         return (sbyte*)(*((int*)a));
     }
-    internal static unsafe sbyte* dpy(std.mh* a)
+    internal static unsafe sbyte* basic_streambuf_gptr(std.basic_streambuf* a)
     {
         return (sbyte*)(*((int*)((byte*)a + 4)));
     }
-    internal static unsafe sbyte* dpv(std.mh* a)
+    internal static unsafe sbyte* basic_streambuf_egptr(std.basic_streambuf* a)
     {
         return (sbyte*)(*((int*)((byte*)a + 8)));
     }
-    internal static unsafe sbyte* dpw(std.mh* a)
+    internal static unsafe sbyte* basic_streambuf_pptr(std.basic_streambuf* a)
     {
         return (sbyte*)(*((int*)((byte*)a + 16)));
     }
-    internal static unsafe void dpt(std.mh* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
+    internal static unsafe void basic_streambuf_setg(std.basic_streambuf* a, sbyte* _First, sbyte* _Next, sbyte* _Last)
     {
         *((int*)a) = (int)_First;
         *((int*)((byte*)a + 4)) = (int)_Next;
         *((int*)((byte*)a + 8)) = (int)_Last;
     }
-    internal static unsafe void dpu(std.mh* a, int _Off)
+    internal static unsafe void basic_streambuf_gbump(std.basic_streambuf* a, int _Off)
     {
         *((int*)((byte*)a + 4)) += _Off;
     }
     /// <summary>
     /// An empty string stream: its ostream at 0 points at its stringbuf at 4, which has no buffer.
     /// </summary>
-    internal static unsafe std.sh* dpo(std.sh* a)
+    internal static unsafe std.basic_ostringstream* basic_ostringstream_ctor(std.basic_ostringstream* a)
     {
         for (int _Idx = 4; _Idx < 68; _Idx += 4)
         {
             *((int*)((byte*)a + _Idx)) = 0;
         }
-        *((int*)a) = (int)des(a);
+        *((int*)a) = (int)basic_ostringstream_rdbuf(a);
         return a;
     }
     /// <summary>
     /// Writes _Count copies of _Ch into the stringbuf's put area (pbase at 12, pptr at 16, epptr
     /// at 20), moving to a block twice as large when it is full. The get area moves with it.
     /// </summary>
-    internal static unsafe void dpp(std.ht* os, sbyte _Ch, uint _Count)
+    internal static unsafe void basic_ostream_put(std.basic_ostream* os, sbyte _Ch, uint _Count)
     {
-        std.mh* buffer = (std.mh*)(*((int*)os));
+        std.basic_streambuf* buffer = (std.basic_streambuf*)(*((int*)os));
         sbyte* _Base = (sbyte*)(*((int*)((byte*)buffer + 12)));
-        uint _Used = (uint)(dpw(buffer) - _Base);
+        uint _Used = (uint)(basic_streambuf_pptr(buffer) - _Base);
         uint _Size = (uint)((sbyte*)(*((int*)((byte*)buffer + 20))) - _Base);
         if (_Used + _Count > _Size)
         {
             uint _Newsize = _Size * 2 < _Used + _Count + 32 ? _Used + _Count + 32 : _Size * 2;
             sbyte* _New = (sbyte*)@new(_Newsize);
             memmove(_New, _Base, _Used);
-            if (dpy(buffer) == null)
+            if (basic_streambuf_gptr(buffer) == null)
             {
-                dpt(buffer, _New, _New, _New);
+                basic_streambuf_setg(buffer, _New, _New, _New);
             }
             else
             {
-                dpt(buffer, _New, _New + (dpy(buffer) - _Base), _New + (dpv(buffer) - _Base));
+                basic_streambuf_setg(buffer, _New, _New + (basic_streambuf_gptr(buffer) - _Base), _New + (basic_streambuf_egptr(buffer) - _Base));
             }
             if (*((int*)((byte*)buffer + 56)) != 0)
             {
@@ -1643,20 +1643,20 @@ internal partial class Module1
         }
         *((int*)((byte*)buffer + 16)) = (int)(_Base + _Used + _Count);
     }
-    internal static unsafe void dpq(std.sh* a)
+    internal static unsafe void basic_ostringstream_dtor(std.basic_ostringstream* a)
     {
         delete((void*)(*((int*)((byte*)a + 4 + 12))));
-        dpo(a);
+        basic_ostringstream_ctor(a);
     }
     /// <summary>
     /// Writes the root as an object, and in the pretty form a newline after it.
     /// </summary>
-    internal static unsafe void cmq(std.ht* stream, boost.property_tree.ds* pt, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void cmq(std.basic_ostream* stream, boost.property_tree.ds* pt, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
         cai(stream, pt, 0, pretty);
         if (pretty)
         {
-            dpp(stream, (sbyte)'\n', 1);
+            basic_ostream_put(stream, (sbyte)'\n', 1);
         }
     }
     /// <summary>
@@ -1664,7 +1664,7 @@ internal partial class Module1
     /// object. Children are written in insertion order, indented by four spaces a level when
     /// pretty.
     /// </summary>
-    internal static unsafe void cms(std.ht* stream, boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void cms(std.basic_ostream* stream, boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
         byte* header = (byte*)(*((int*)((byte*)(*((int*)((byte*)pt + 28))) + 4)));
         bool array = indent > 0;
@@ -1675,67 +1675,67 @@ internal partial class Module1
                 array = false;
             }
         }
-        dpp(stream, (sbyte)(array ? '[' : '{'), 1);
+        basic_ostream_put(stream, (sbyte)(array ? '[' : '{'), 1);
         if (pretty)
         {
-            dpp(stream, (sbyte)'\n', 1);
+            basic_ostream_put(stream, (sbyte)'\n', 1);
         }
         for (byte* link = (byte*)(*((int*)(header + 72))); link != header + 68; link = (byte*)(*((int*)(link + 4))))
         {
             if (pretty)
             {
-                dpp(stream, (sbyte)' ', (uint)(4 * (indent + 1)));
+                basic_ostream_put(stream, (sbyte)' ', (uint)(4 * (indent + 1)));
             }
             if (!array)
             {
-                dpp(stream, (sbyte)'"', 1);
+                basic_ostream_put(stream, (sbyte)'"', 1);
                 cak(stream, (std.basic_string*)(link - 68));
-                dpp(stream, (sbyte)'"', 1);
-                dpp(stream, (sbyte)':', 1);
+                basic_ostream_put(stream, (sbyte)'"', 1);
+                basic_ostream_put(stream, (sbyte)':', 1);
                 if (pretty)
                 {
-                    dpp(stream, (sbyte)' ', 1);
+                    basic_ostream_put(stream, (sbyte)' ', 1);
                 }
             }
             cai(stream, (boost.property_tree.ds*)(link - 68 + 24), indent + 1, pretty);
             if ((byte*)(*((int*)(link + 4))) != header + 68)
             {
-                dpp(stream, (sbyte)',', 1);
+                basic_ostream_put(stream, (sbyte)',', 1);
             }
             if (pretty)
             {
-                dpp(stream, (sbyte)'\n', 1);
+                basic_ostream_put(stream, (sbyte)'\n', 1);
             }
         }
         if (pretty)
         {
-            dpp(stream, (sbyte)' ', (uint)(4 * indent));
+            basic_ostream_put(stream, (sbyte)' ', (uint)(4 * indent));
         }
-        dpp(stream, (sbyte)(array ? ']' : '}'), 1);
+        basic_ostream_put(stream, (sbyte)(array ? ']' : '}'), 1);
     }
     /// <summary>
     /// A value: Int data bare, String data quoted with its escapes.
     /// </summary>
-    internal static unsafe void cah(std.ht* stream, PTreeString* data)
+    internal static unsafe void cah(std.basic_ostream* stream, PTreeString* data)
     {
         if (bye(data) == PTreeType.Int)
         {
             sbyte* _Ptr = basic_string_c_str((std.basic_string*)data);
             for (uint _Idx = 0; _Idx < basic_string_size((std.basic_string*)data); _Idx++)
             {
-                dpp(stream, *(_Ptr + _Idx), 1);
+                basic_ostream_put(stream, *(_Ptr + _Idx), 1);
             }
             return;
         }
-        dpp(stream, (sbyte)'"', 1);
+        basic_ostream_put(stream, (sbyte)'"', 1);
         cak(stream, (std.basic_string*)data);
-        dpp(stream, (sbyte)'"', 1);
+        basic_ostream_put(stream, (sbyte)'"', 1);
     }
     /// <summary>
     /// Writes the text with ", \ and / escaped, \b \f \n \r \t by name and other control
     /// characters as \u00XX.
     /// </summary>
-    internal static unsafe void cak(std.ht* stream, std.basic_string* text)
+    internal static unsafe void cak(std.basic_ostream* stream, std.basic_string* text)
     {
         sbyte* _Ptr = basic_string_c_str(text);
         for (uint _Idx = 0; _Idx < basic_string_size(text); _Idx++)
@@ -1744,20 +1744,20 @@ internal partial class Module1
             int _Named = "\"\\/\b\f\n\r\t".IndexOf((char)_Ch);
             if (_Named >= 0)
             {
-                dpp(stream, (sbyte)'\\', 1);
-                dpp(stream, (sbyte)"\"\\/bfnrt"[_Named], 1);
+                basic_ostream_put(stream, (sbyte)'\\', 1);
+                basic_ostream_put(stream, (sbyte)"\"\\/bfnrt"[_Named], 1);
             }
             else if (_Ch < 32)
             {
-                dpp(stream, (sbyte)'\\', 1);
-                dpp(stream, (sbyte)'u', 1);
-                dpp(stream, (sbyte)'0', 2);
-                dpp(stream, (sbyte)"0123456789ABCDEF"[_Ch >> 4], 1);
-                dpp(stream, (sbyte)"0123456789ABCDEF"[_Ch & 15], 1);
+                basic_ostream_put(stream, (sbyte)'\\', 1);
+                basic_ostream_put(stream, (sbyte)'u', 1);
+                basic_ostream_put(stream, (sbyte)'0', 2);
+                basic_ostream_put(stream, (sbyte)"0123456789ABCDEF"[_Ch >> 4], 1);
+                basic_ostream_put(stream, (sbyte)"0123456789ABCDEF"[_Ch & 15], 1);
             }
             else
             {
-                dpp(stream, (sbyte)_Ch, 1);
+                basic_ostream_put(stream, (sbyte)_Ch, 1);
             }
         }
     }
@@ -1862,31 +1862,31 @@ internal partial class Module1
     /// The shared locale implementation (its count at 0), made on first use; with _Incref the
     /// caller takes a reference.
     /// </summary>
-    internal static unsafe void* dqu([MarshalAs(UnmanagedType.U1)] bool _Incref)
+    internal static unsafe void* locale_Init([MarshalAs(UnmanagedType.U1)] bool _Incref)
     {
-        if (bni == 0)
+        if (shared_locale_impl == 0)
         {
-            bni = (int)@new(4);
-            *((int*)bni) = 0;
+            shared_locale_impl = (int)@new(4);
+            *((int*)shared_locale_impl) = 0;
         }
         if (_Incref)
         {
-            *((int*)bni) += 1;
+            *((int*)shared_locale_impl) += 1;
         }
-        return (void*)bni;
+        return (void*)shared_locale_impl;
     }
     /// <summary>
     /// Releases the locale's reference; the last one frees the implementation.
     /// </summary>
-    internal static unsafe void bwo(std.locale* a)
+    internal static unsafe void locale_dtor(std.locale* a)
     {
         int* impl = (int*)(*((int*)((byte*)a + 4)));
         if (impl != null && (*impl -= 1) == 0)
         {
             delete(impl);
-            if ((int)impl == bni)
+            if ((int)impl == shared_locale_impl)
             {
-                bni = 0;
+                shared_locale_impl = 0;
             }
         }
     }
@@ -1904,16 +1904,16 @@ internal partial class Module1
     /// <summary>
     /// The basic_ios part lets go of its stream buffer at offset 8.
     /// </summary>
-    internal static unsafe void cgr(std.hl* a)
+    internal static unsafe void basic_ios_dtor(std.basic_ios* a)
     {
         *((int*)((byte*)a + 8)) = 0;
     }
     /// <summary>
     /// The ios_base part releases its locale at offset 0.
     /// </summary>
-    internal static unsafe void dpn(std.mi* a)
+    internal static unsafe void ios_base_dtor(std.ios_base* a)
     {
-        bwo((std.locale*)a);
+        locale_dtor((std.locale*)a);
     }
     /// <summary>
     /// Releases the message and file name strings at 0 and 24.

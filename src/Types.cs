@@ -70,7 +70,7 @@ namespace std
     /// streambuf: eback at 0, gptr at 4, egptr at 8, pbase at 12, pptr at 16, epptr at 20.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 56)]
-    internal struct mh
+    internal struct basic_streambuf
     {
     }
     /// <summary>
@@ -78,21 +78,21 @@ namespace std
     /// 2 = constant).
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 64)]
-    internal struct mb
+    internal struct basic_stringbuf
     {
     }
     /// <summary>
     /// A string stream: its ostream at 0 (a pointer to the stringbuf) and the stringbuf at 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 68)]
-    internal struct sh
+    internal struct basic_ostringstream
     {
     }
     /// <summary>
     /// ostream: a pointer to the streambuf it writes to.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct ht
+    internal struct basic_ostream
     {
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal struct sentry
@@ -107,7 +107,7 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct lj
+    internal struct numpunct
     {
     }
     /// <summary>
@@ -121,14 +121,14 @@ namespace std
     /// ios_base: its locale at 0.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct mi
+    internal struct ios_base
     {
     }
     /// <summary>
     /// basic_ios: the ios_base, then the streambuf pointer at 8.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct hl
+    internal struct basic_ios
     {
     }
     /// <summary>

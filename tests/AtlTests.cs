@@ -102,15 +102,15 @@ public unsafe class AtlTests
     {
         int* first = stackalloc int[3];
         int* second = stackalloc int[2];
-        Module1.bwn((std.locale*)(first + 1));
-        Module1.bwn((std.locale*)second);
+        Module1.locale_ctor((std.locale*)(first + 1));
+        Module1.locale_ctor((std.locale*)second);
         int* impl = (int*)first[2];
         Assert.True(impl == (int*)second[1]);
         Assert.Equal(2, *impl);
         Module1.cae((boost.algorithm.detail.is_classifiedF*)first);
         Assert.Equal(1, *impl);
-        Module1.bwo((std.locale*)second);
-        Assert.Equal(0, Module1.bni);
+        Module1.locale_dtor((std.locale*)second);
+        Assert.Equal(0, Module1.shared_locale_impl);
 
         int* block = (int*)Module1.@new(4);
         *block = 1;

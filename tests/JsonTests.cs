@@ -37,28 +37,28 @@ public unsafe class JsonTests
     [Fact]
     public void PeeksAndPutsBackBytes()
     {
-        sh* stream = Module1.dpo((sh*)Alloc(68));
-        mb* buffer = Module1.des(stream);
-        Assert.Equal(-1, Module1.cgv(buffer));
-        Module1.dpp((ht*)stream, (sbyte)'a', 1);
-        Module1.dpp((ht*)stream, unchecked((sbyte)0xFF), 1);
-        Assert.Equal(-1, Module1.cgw(buffer, 'a'));
-        Assert.Equal('a', Module1.cgv(buffer));
-        Module1.dpu((mh*)buffer, 1);
-        Assert.Equal(255, Module1.cgv(buffer));
+        basic_ostringstream* stream = Module1.basic_ostringstream_ctor((basic_ostringstream*)Alloc(68));
+        basic_stringbuf* buffer = Module1.basic_ostringstream_rdbuf(stream);
+        Assert.Equal(-1, Module1.basic_stringbuf_underflow(buffer));
+        Module1.basic_ostream_put((basic_ostream*)stream, (sbyte)'a', 1);
+        Module1.basic_ostream_put((basic_ostream*)stream, unchecked((sbyte)0xFF), 1);
+        Assert.Equal(-1, Module1.basic_stringbuf_pbackfail(buffer, 'a'));
+        Assert.Equal('a', Module1.basic_stringbuf_underflow(buffer));
+        Module1.basic_streambuf_gbump((basic_streambuf*)buffer, 1);
+        Assert.Equal(255, Module1.basic_stringbuf_underflow(buffer));
 
-        Assert.Equal('z', Module1.cgw(buffer, 'z'));
-        Assert.Equal('z', Module1.cgv(buffer));
-        Module1.dpu((mh*)buffer, 1);
+        Assert.Equal('z', Module1.basic_stringbuf_pbackfail(buffer, 'z'));
+        Assert.Equal('z', Module1.basic_stringbuf_underflow(buffer));
+        Module1.basic_streambuf_gbump((basic_streambuf*)buffer, 1);
         *(int*)((byte*)buffer + 60) = 2;
-        Assert.Equal(-1, Module1.cgw(buffer, 'q'));
-        Assert.Equal(0, Module1.cgw(buffer, -1));
-        Assert.Equal('z', Module1.cgv(buffer));
+        Assert.Equal(-1, Module1.basic_stringbuf_pbackfail(buffer, 'q'));
+        Assert.Equal(0, Module1.basic_stringbuf_pbackfail(buffer, -1));
+        Assert.Equal('z', Module1.basic_stringbuf_underflow(buffer));
 
         *(int*)((byte*)buffer + 60) = 4;
-        Module1.dpu((mh*)buffer, 2);
-        Module1.dpp((ht*)stream, (sbyte)'b', 1);
-        Assert.Equal(-1, Module1.cgv(buffer));
-        Module1.dpq(stream);
+        Module1.basic_streambuf_gbump((basic_streambuf*)buffer, 2);
+        Module1.basic_ostream_put((basic_ostream*)stream, (sbyte)'b', 1);
+        Assert.Equal(-1, Module1.basic_stringbuf_underflow(buffer));
+        Module1.basic_ostringstream_dtor(stream);
     }
 }

@@ -65,23 +65,24 @@ internal static unsafe class Native
         return child;
     }
     /// <summary>
-    /// Writes the tree through caf into a string stream and reads the text back through cgv.
+    /// Writes the tree through caf into a string stream and reads the text back through
+    /// basic_stringbuf_underflow.
     /// </summary>
     internal static string Json(PTree* tree, bool pretty)
     {
-        sh* stream = Module1.dpo((sh*)Alloc(68));
-        Module1.caf((ht*)stream, tree, pretty);
-        string text = ReadAll(Module1.des(stream));
-        Module1.dpq(stream);
+        basic_ostringstream* stream = Module1.basic_ostringstream_ctor((basic_ostringstream*)Alloc(68));
+        Module1.caf((basic_ostream*)stream, tree, pretty);
+        string text = ReadAll(Module1.basic_ostringstream_rdbuf(stream));
+        Module1.basic_ostringstream_dtor(stream);
         return text;
     }
-    internal static string ReadAll(mb* buffer)
+    internal static string ReadAll(basic_stringbuf* buffer)
     {
         var text = new System.Text.StringBuilder();
-        for (int ch = Module1.cgv(buffer); ch != -1; ch = Module1.cgv(buffer))
+        for (int ch = Module1.basic_stringbuf_underflow(buffer); ch != -1; ch = Module1.basic_stringbuf_underflow(buffer))
         {
             text.Append((char)ch);
-            Module1.dpu((mh*)buffer, 1);
+            Module1.basic_streambuf_gbump((basic_streambuf*)buffer, 1);
         }
         return text.ToString();
     }
