@@ -14,7 +14,7 @@ internal static unsafe class Example
         Console.WriteLine("running: " + Module1.cet() + ", main window visible: " + Module1.cev());
 
         PTree* settings = (PTree*)Marshal.AllocHGlobal(32);
-        Module1.bzc(settings);
+        Module1.PTree_ctor(settings);
         Add(settings, "user", "ana@example.org", 0);
         Add(settings, "port", null, 443);
         PTree* servers = Add(settings, "servers", "", 0);
@@ -30,7 +30,7 @@ internal static unsafe class Example
             Module1.basic_streambuf_gbump((basic_streambuf*)buffer, 1);
         }
         Module1.basic_ostringstream_dtor(stream);
-        Module1.bzh(settings);
+        Module1.PTree_dtor(settings);
 
         Module1.cew();
         Console.WriteLine("running: " + Module1.cet());
@@ -45,18 +45,18 @@ internal static unsafe class Example
         Module1.basic_string_Tidy((basic_string*)value, false, 0);
         Module1.basic_string_operator_assign((basic_string*)value, (sbyte*)Marshal.StringToHGlobalAnsi(key));
         PTree* data = (PTree*)(value + 24);
-        Module1.bzc(data);
+        Module1.PTree_ctor(data);
         if (text == null)
         {
-            Module1.djp(&number, (basic_string*)data);
-            *(PTreeType*)((byte*)data + 24) = Module1.dih(&number);
+            Module1.try_lexical_convert(&number, (basic_string*)data);
+            *(PTreeType*)((byte*)data + 24) = Module1.PTreeType_of(&number);
         }
         else
         {
             Module1.basic_string_operator_assign((basic_string*)data, (sbyte*)Marshal.StringToHGlobalAnsi(text));
         }
-        byte* node = (byte*)Module1.cmd((boost.property_tree.ds*)parent, (hq*)value);
-        Module1.bzh(data);
+        byte* node = (byte*)Module1.basic_ptree_push_back((boost.property_tree.basic_ptree*)parent, (pair*)value);
+        Module1.PTree_dtor(data);
         Module1.basic_string_Tidy((basic_string*)value, true, 0);
         Marshal.FreeHGlobal((IntPtr)value);
         return (PTree*)(node + 24);

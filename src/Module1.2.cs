@@ -30,9 +30,9 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal static unsafe void dbx(PTreeString* left, PTreeString* right)
+	internal static unsafe void swap(PTreeString* left, PTreeString* right)
 	{
-		Module1.dfi(left, right);
+		Module1.PTreeString_swap(left, right);
 	}
 
 	internal static unsafe void** dby(void** A_0)
@@ -40,14 +40,14 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal static unsafe ug* dbz(ug* a, sp* top, sp* y, tu* key, basic_string* x, tv* comp)
+	internal static unsafe node_pair* ordered_index_equal_range(node_pair* a, ordered_index_node* top, ordered_index_node* y, key_from_value* key, basic_string* x, key_compare* comp)
 	{
-		en tag = default(en);
-		Module1.dbz(a, top, y, key, x, comp, tag);
+		false_ tag = default(false_);
+		Module1.ordered_index_equal_range(a, top, y, key, x, comp, tag);
 		return a;
 	}
 
-	internal static unsafe ds* dcc(ds* v)
+	internal static unsafe basic_ptree* dcc(basic_ptree* v)
 	{
 		return v;
 	}
@@ -60,7 +60,7 @@ internal partial class Module1
 	/// Iterators compare equal when their first 32-bit word, the node pointer, is the same.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dce(ds.assoc_iterator* f1, ds.assoc_iterator* f2, ec A_2)
+	internal static unsafe bool iterator_facade_equal(basic_ptree.assoc_iterator* f1, basic_ptree.assoc_iterator* f2, true_ A_2)
 	{
 		return *(int*)f1 == *(int*)f2;
 	}
@@ -71,7 +71,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dci(ds.const_assoc_iterator* f1, ds.const_assoc_iterator* f2, ec A_2)
+	internal static unsafe bool iterator_facade_equal(basic_ptree.const_assoc_iterator* f1, basic_ptree.const_assoc_iterator* f2, true_ A_2)
 	{
 		return *(int*)f1 == *(int*)f2;
 	}
@@ -95,13 +95,13 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dco(ds.const_iterator* f1, ds.const_iterator* f2, ec A_2)
+	internal static unsafe bool iterator_facade_equal(basic_ptree.const_iterator* f1, basic_ptree.const_iterator* f2, true_ A_2)
 	{
 		return *(int*)f1 == *(int*)f2;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dcp(sbyte** arg, basic_string* result)
+	internal static unsafe bool try_lexical_convert(sbyte** arg, basic_string* result)
 	{
 		sbyte* b = *arg;
 		uint s;
@@ -147,12 +147,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe sm* dda(sm** p, ec A_1)
+	internal static unsafe final_node* dda(final_node** p, true_ A_1)
 	{
 		return *p;
 	}
 
-	internal static unsafe sv* ddb(sv** p, ec A_1)
+	internal static unsafe copy_map_entry* ddb(copy_map_entry** p, true_ A_1)
 	{
 		return *p;
 	}
@@ -167,32 +167,32 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal static unsafe ss* ddf(ss** p, ec A_1)
+	internal static unsafe ss* ddf(ss** p, true_ A_1)
 	{
 		return *p;
 	}
 
-	internal static unsafe sv* dag(sv** p, en A_1)
+	internal static unsafe copy_map_entry* dag(copy_map_entry** p, false_ A_1)
 	{
 		return *p;
 	}
 
-	internal static unsafe tf* ddh(tf** p, ec A_1)
+	internal static unsafe tf* ddh(tf** p, true_ A_1)
 	{
 		return *p;
 	}
 
 	/// <summary>
 	/// Delegates the insert; if the returned node equals the one passed in x, that node was linked
-	/// into the index, and del is called with it before the result is returned.
+	/// into the index, and sequenced_index_link is called with it before the result is returned.
 	/// </summary>
-	internal static unsafe sm* ddi(rx* a, hq* v, sm** x, lvalue_tag variant)
+	internal static unsafe final_node* sequenced_index_insert_(sequenced_index* a, pair* v, final_node** x, lvalue_tag variant)
 	{
-		sm* result = Module1.dgb((rw*)a, v, x, variant);
+		final_node* result = Module1.ordered_index_insert_((ordered_index*)a, v, x, variant);
 		uint inserted = (uint)(*(int*)x);
-		if (result == (sm*)inserted)
+		if (result == (final_node*)inserted)
 		{
-			Module1.del(a, inserted);
+			Module1.sequenced_index_link(a, inserted);
 		}
 		return result;
 	}
@@ -200,19 +200,19 @@ internal partial class Module1
 	/// <summary>
 	/// Lays out an (iterator, bool) pair: a 4-byte pointer followed by a flag byte at offset 4.
 	/// </summary>
-	internal static unsafe sx* ddj(sx* a, sm** _Val1, bool* _Val2)
+	internal static unsafe sx* ddj(sx* a, final_node** _Val1, bool* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*((byte*)a + 4) = *(byte*)_Val2;
 		return a;
 	}
 
-	internal static unsafe en* ddk(en* p)
+	internal static unsafe false_* ddk(false_* p)
 	{
 		return p;
 	}
 
-	internal static unsafe ec* ddl(ec* p)
+	internal static unsafe true_* ddl(true_* p)
 	{
 		return p;
 	}
@@ -220,36 +220,36 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the string part first, then the 32-bit field at offset 24 that follows it.
 	/// </summary>
-	internal static unsafe PTreeString* drn(PTreeString* a, PTreeString* A_0)
+	internal static unsafe PTreeString* PTreeString_assign(PTreeString* a, PTreeString* A_0)
 	{
 		Module1.basic_string_assign((basic_string*)a, (basic_string*)A_0);
 		*(int*)((byte*)a + 24) = *(int*)((byte*)A_0 + 24);
 		return a;
 	}
 
-	internal static unsafe ds* ddy(ux* a)
+	internal static unsafe basic_ptree* ddy(ux* a)
 	{
-		return *(ds**)a;
+		return *(basic_ptree**)a;
 	}
 
-	internal static unsafe ux* ddz(ux* a, ds* v)
+	internal static unsafe ux* ddz(ux* a, basic_ptree* v)
 	{
-		*(ds**)a = v;
+		*(basic_ptree**)a = v;
 		return a;
 	}
 
-	internal static unsafe ds* dea(ds* v, int A_1)
+	internal static unsafe basic_ptree* dea(basic_ptree* v, int A_1)
 	{
 		return v;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool den(hk* a)
+	internal static unsafe bool optional_PTreeString_is_initialized(optional_PTreeString* a)
 	{
 		return *(byte*)a != 0;
 	}
 
-	internal static unsafe PTreeString* deo(hk* a)
+	internal static unsafe PTreeString* optional_PTreeString_get(optional_PTreeString* a)
 	{
 		return (PTreeString*)((byte*)a + 4);
 	}
@@ -276,53 +276,53 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The flag byte is cleared before dsu stores the value, so the optional is marked empty until
-	/// then.
+	/// The flag byte is cleared before optional_base_string_construct stores the value, so the
+	/// optional is marked empty until then.
 	/// </summary>
-	internal static unsafe qy* dsr(qy* a, basic_string* val)
+	internal static unsafe optional_string* optional_string_ctor(optional_string* a, basic_string* val)
 	{
 		*(sbyte*)a = 0;
-		Module1.dsu((rn*)a, val);
+		Module1.optional_base_string_construct((optional_base_string*)a, val);
 		return a;
 	}
 
-	internal static unsafe qy* ctq(qy* a, none_t none_)
+	internal static unsafe optional_string* optional_string_ctor(optional_string* a, none_t none_)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dex(hk* a)
+	internal static unsafe bool optional_PTreeString_operator_not(optional_PTreeString* a)
 	{
 		return *(byte*)a == 0;
 	}
 
-	internal static unsafe PTreeString* dey(hk* a)
+	internal static unsafe PTreeString* optional_PTreeString_dereference(optional_PTreeString* a)
 	{
 		return (PTreeString*)((byte*)a + 4);
 	}
 
-	internal static unsafe rn* dss(rn* a, basic_string* val)
+	internal static unsafe optional_base_string* optional_base_string_ctor(optional_base_string* a, basic_string* val)
 	{
 		*(sbyte*)a = 0;
-		Module1.dsu(a, val);
+		Module1.optional_base_string_construct(a, val);
 		return a;
 	}
 
-	internal static unsafe rn* cug(rn* a, none_t A_0)
+	internal static unsafe optional_base_string* optional_base_string_ctor(optional_base_string* a, none_t A_0)
 	{
 		*(sbyte*)a = 0;
 		return a;
 	}
 
-	internal static unsafe PTreeString* dez(kn* a)
+	internal static unsafe PTreeString* optional_base_PTreeString_get_impl(optional_base_PTreeString* a)
 	{
 		return (PTreeString*)((byte*)a + 4);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dfa(kn* a)
+	internal static unsafe bool optional_base_PTreeString_is_initialized(optional_base_PTreeString* a)
 	{
 		return *(byte*)a != 0;
 	}
@@ -333,10 +333,10 @@ internal partial class Module1
 		return Module1._Find_unchecked1(_First, _Last, _Val, tag);
 	}
 
-	internal static unsafe sp* dfc(sp* top, sp* y, tu* key, basic_string* x, tv* comp)
+	internal static unsafe ordered_index_node* ordered_index_find(ordered_index_node* top, ordered_index_node* y, key_from_value* key, basic_string* x, key_compare* comp)
 	{
-		en tag = default(en);
-		return Module1.dfc(top, y, key, x, comp, tag);
+		false_ tag = default(false_);
+		return Module1.ordered_index_find(top, y, key, x, comp, tag);
 	}
 
 	internal static unsafe ni* dfh(ni* a, md* _Right)
@@ -349,7 +349,7 @@ internal partial class Module1
 	/// each pointing 56 bytes into the next node, hence the -56 to recover the node start. Writes
 	/// the pair (lower, upper) into a; if no node compares equal, both halves are y.
 	/// </summary>
-	internal static unsafe ug* dbz(ug* a, sp* top, sp* y, tu* key, basic_string* x, tv* comp, en A_6)
+	internal static unsafe node_pair* ordered_index_equal_range(node_pair* a, ordered_index_node* top, ordered_index_node* y, key_from_value* key, basic_string* x, key_compare* comp, false_ A_6)
 	{
 		while (top != null)
 		{
@@ -360,7 +360,7 @@ internal partial class Module1
 				{
 					break;
 				}
-				top = (sp*)(num - 56);
+				top = (ordered_index_node*)(num - 56);
 			}
 			else
 			{
@@ -370,14 +370,14 @@ internal partial class Module1
 				if (Module1.basic_string_compare(x, (basic_string*)top) >= 0)
 				{
 					int num3 = *(int*)((byte*)top + 64);
-					sp* value = num3 != 0 ? (sp*)(num3 - 56) : null;
-					en upperTag = default(en);
-					sp* upper = Module1.dhp(value, y, key, x, comp, upperTag);
+					ordered_index_node* value = num3 != 0 ? (ordered_index_node*)(num3 - 56) : null;
+					false_ upperTag = default(false_);
+					ordered_index_node* upper = Module1.ordered_index_upper_bound(value, y, key, x, comp, upperTag);
 					int num4 = *(int*)((byte*)top + 60);
-					sp* value2 = num4 != 0 ? (sp*)(num4 - 56) : null;
-					en lowerTag = default(en);
-					*(sp**)a = Module1.dho(value2, top, key, x, comp, lowerTag);
-					*(sp**)((byte*)a + 4) = upper;
+					ordered_index_node* value2 = num4 != 0 ? (ordered_index_node*)(num4 - 56) : null;
+					false_ lowerTag = default(false_);
+					*(ordered_index_node**)a = Module1.ordered_index_lower_bound(value2, top, key, x, comp, lowerTag);
+					*(ordered_index_node**)((byte*)a + 4) = upper;
 					return a;
 				}
 				y = top;
@@ -386,11 +386,11 @@ internal partial class Module1
 				{
 					break;
 				}
-				top = (sp*)(num2 - 56);
+				top = (ordered_index_node*)(num2 - 56);
 			}
 		}
-		*(sp**)a = y;
-		*(sp**)((byte*)a + 4) = y;
+		*(ordered_index_node**)a = y;
+		*(ordered_index_node**)((byte*)a + 4) = y;
 		return a;
 	}
 
@@ -418,7 +418,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dft(sbyte** arg, basic_string* result)
+	internal static unsafe bool lexical_try_convert(sbyte** arg, basic_string* result)
 	{
 		sbyte* b = *arg;
 		uint s;
@@ -440,19 +440,19 @@ internal partial class Module1
 		return true;
 	}
 
-	internal static unsafe sv* dfw(sv* a)
+	internal static unsafe copy_map_entry* dfw(copy_map_entry* a)
 	{
 		return a;
 	}
 
-	internal unsafe static void dfx(sv* f, sv* _Last, em* _Pred)
+	internal unsafe static void sort(copy_map_entry* f, copy_map_entry* _Last, less* _Pred)
 	{
 		// The byte distance shifted right by 3 gives an element count, since each element is 8
 		// bytes.
-		Module1.dhz(f, _Last, (int)(((byte*)_Last - (byte*)f) >> 3), _Pred);
+		Module1._Sort_unchecked(f, _Last, (int)(((byte*)_Last - (byte*)f) >> 3), _Pred);
 	}
 
-	internal static unsafe sv* dfy(sv* a)
+	internal static unsafe copy_map_entry* dfy(copy_map_entry* a)
 	{
 		return a;
 	}
@@ -463,7 +463,7 @@ internal partial class Module1
 	/// is less, f moves to 3 and 5-1-2 leaves 2; half=1, index 4 is not less, 1 remains; half=0,
 	/// index 3 is not less, 0 remains, so index 3 is returned.
 	/// </summary>
-	internal unsafe static sv* dfz(sv* f, sv* _Last, sv* _Val, em* _Pred)
+	internal unsafe static copy_map_entry* lower_bound(copy_map_entry* f, copy_map_entry* _Last, copy_map_entry* _Val, less* _Pred)
 	{
 		int num = (int)(((byte*)_Last - (byte*)f) >> 3);
 		if (0 < num)
@@ -472,10 +472,10 @@ internal partial class Module1
 			do
 			{
 				int num3 = num / 2;
-				sv* ptr = (sv*)((byte*)f + num3 * 8);
+				copy_map_entry* ptr = (copy_map_entry*)((byte*)f + num3 * 8);
 				if ((uint)(*(int*)ptr) < num2)
 				{
-					f = (sv*)((byte*)ptr + 8);
+					f = (copy_map_entry*)((byte*)ptr + 8);
 					num = -1 - num3 + num;
 				}
 				else
@@ -488,21 +488,21 @@ internal partial class Module1
 		return f;
 	}
 
-	internal static unsafe sv** dga(sv** _Dest, sv* _Src)
+	internal static unsafe copy_map_entry** dga(copy_map_entry** _Dest, copy_map_entry* _Src)
 	{
 		*_Dest = _Src;
 		return _Dest;
 	}
 
-	internal static unsafe sm** dgc(sm** A_0)
+	internal static unsafe final_node** dgc(final_node** A_0)
 	{
 		return A_0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dgg(PTreeString* arg, basic_string* result)
+	internal static unsafe bool try_lexical_convert(PTreeString* arg, basic_string* result)
 	{
-		return Module1.dgp(arg, result);
+		return Module1.lexical_try_convert(arg, result);
 	}
 
 	internal static unsafe basic_string* dgi(basic_string* t)
@@ -530,25 +530,25 @@ internal partial class Module1
 		return (dp*)a;
 	}
 
-	internal static unsafe rw.link_info* dgy(rw.link_info* a)
+	internal static unsafe ordered_index.link_info* link_info_ctor(ordered_index.link_info* a)
 	{
 		*(int*)a = 0;
 		return a;
 	}
 
-	internal static unsafe basic_string* dgz(vn* a, hq* x)
+	internal static unsafe basic_string* key_member_call(key_member* a, pair* x)
 	{
 		return (basic_string*)x;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dhb(rw* a, basic_string* k, rw.link_info* inf, ordered_non_unique_tag A_3)
+	internal unsafe static bool ordered_index_link_point(ordered_index* a, basic_string* k, ordered_index.link_info* inf, ordered_non_unique_tag A_3)
 	{
 		// The header is taken at 9 bytes before the index pointer; a null index gives a null
 		// header, which is then dereferenced.
 		byte* header = a != null ? (byte*)a - 9 : null;
-		sp* ptr = *(sp**)(header + 4);
-		sp* ptr2 = Module1.cwe(a);
+		ordered_index_node* ptr = *(ordered_index_node**)(header + 4);
+		ordered_index_node* ptr2 = Module1.ordered_index_root(a);
 		bool toLeft = true;
 		while (ptr2 != null)
 		{
@@ -559,16 +559,16 @@ internal partial class Module1
 			{
 				break;
 			}
-			ptr2 = (sp*)(child - 56);
+			ptr2 = (ordered_index_node*)(child - 56);
 		}
 		*(ordered_index_side*)inf = toLeft ? ordered_index_side.to_left : ordered_index_side.to_right;
-		sp* ptr4 = ptr != null ? (sp*)((byte*)ptr + 56) : null;
-		*(sp**)((byte*)inf + 4) = ptr4;
+		ordered_index_node* ptr4 = ptr != null ? (ordered_index_node*)((byte*)ptr + 56) : null;
+		*(ordered_index_node**)((byte*)inf + 4) = ptr4;
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dhd(tv* a, basic_string* _Left, basic_string* _Right)
+	internal static unsafe bool key_compare_call(key_compare* a, basic_string* _Left, basic_string* _Right)
 	{
 		return Module1.basic_string_compare(_Left, _Right) < 0;
 	}
@@ -613,9 +613,9 @@ internal partial class Module1
 	/// Lower-bound search that returns y unchanged unless the found node compares equal to x, so it
 	/// acts as a find: the caller's end marker means "no match".
 	/// </summary>
-	internal unsafe static sp* dfc(sp* top, sp* y, tu* key, basic_string* x, tv* comp, en A_5)
+	internal unsafe static ordered_index_node* ordered_index_find(ordered_index_node* top, ordered_index_node* y, key_from_value* key, basic_string* x, key_compare* comp, false_ A_5)
 	{
-		sp* ptr = y;
+		ordered_index_node* ptr = y;
 		if (top != null)
 		{
 			do
@@ -628,7 +628,7 @@ internal partial class Module1
 					{
 						break;
 					}
-					top = (sp*)(num - 56);
+					top = (ordered_index_node*)(num - 56);
 				}
 				else
 				{
@@ -637,7 +637,7 @@ internal partial class Module1
 					{
 						break;
 					}
-					top = (sp*)(num2 - 56);
+					top = (ordered_index_node*)(num2 - 56);
 				}
 			}
 			while (top != null);
@@ -681,7 +681,7 @@ internal partial class Module1
 	/// Lower bound: the last node visited that is not less than x, or the incoming y when every
 	/// node is less.
 	/// </summary>
-	internal unsafe static sp* dho(sp* top, sp* y, tu* key, basic_string* x, tv* comp, en A_5)
+	internal unsafe static ordered_index_node* ordered_index_lower_bound(ordered_index_node* top, ordered_index_node* y, key_from_value* key, basic_string* x, key_compare* comp, false_ A_5)
 	{
 		if (top != null)
 		{
@@ -695,7 +695,7 @@ internal partial class Module1
 					{
 						break;
 					}
-					top = (sp*)(num - 56);
+					top = (ordered_index_node*)(num - 56);
 				}
 				else
 				{
@@ -704,7 +704,7 @@ internal partial class Module1
 					{
 						break;
 					}
-					top = (sp*)(num2 - 56);
+					top = (ordered_index_node*)(num2 - 56);
 				}
 			}
 			while (top != null);
@@ -716,7 +716,7 @@ internal partial class Module1
 	/// Upper bound: the last node visited that x is strictly less than, or the incoming y when none
 	/// is greater.
 	/// </summary>
-	internal unsafe static sp* dhp(sp* top, sp* y, tu* key, basic_string* x, tv* comp, en A_5)
+	internal unsafe static ordered_index_node* ordered_index_upper_bound(ordered_index_node* top, ordered_index_node* y, key_from_value* key, basic_string* x, key_compare* comp, false_ A_5)
 	{
 		if (top != null)
 		{
@@ -730,7 +730,7 @@ internal partial class Module1
 					{
 						break;
 					}
-					top = (sp*)(num - 56);
+					top = (ordered_index_node*)(num - 56);
 				}
 				else
 				{
@@ -739,7 +739,7 @@ internal partial class Module1
 					{
 						break;
 					}
-					top = (sp*)(num2 - 56);
+					top = (ordered_index_node*)(num2 - 56);
 				}
 			}
 			while (top != null);
@@ -747,14 +747,14 @@ internal partial class Module1
 		return y;
 	}
 
-	internal static unsafe ug* dhq(ug* A_0, sp** A_1, sp** A_2)
+	internal static unsafe node_pair* dhq(node_pair* A_0, ordered_index_node** A_1, ordered_index_node** A_2)
 	{
 		*(int*)A_0 = *(int*)A_1;
 		*(int*)((byte*)A_0 + 4) = *(int*)A_2;
 		return A_0;
 	}
 
-	internal static unsafe ug* dhr(ug* A_0, sp** A_1, sp** A_2)
+	internal static unsafe node_pair* dhr(node_pair* A_0, ordered_index_node** A_1, ordered_index_node** A_2)
 	{
 		*(int*)A_0 = *(int*)A_1;
 		*(int*)((byte*)A_0 + 4) = *(int*)A_2;
@@ -779,34 +779,34 @@ internal partial class Module1
 		return x;
 	}
 
-	internal static unsafe int dia(sv* _First, sv* _Last)
+	internal static unsafe int distance(copy_map_entry* _First, copy_map_entry* _Last)
 	{
 		return (int)(((byte*)_Last - (byte*)_First) >> 3);
 	}
 
-	internal static unsafe void dib(sv** _Where, int _Off)
+	internal static unsafe void advance(copy_map_entry** _Where, int _Off)
 	{
 		*(int*)_Where += _Off << 3;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dic(em* A_0, sv* _Left, sv* _Right)
+	internal unsafe static bool less_call(less* A_0, copy_map_entry* _Left, copy_map_entry* _Right)
 	{
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal static unsafe PTreeType dif(basic_string* val)
+	internal static unsafe PTreeType PTreeType_of(basic_string* val)
 	{
 		return PTreeType.String;
 	}
 
-	internal static unsafe PTreeType dih(int* val)
+	internal static unsafe PTreeType PTreeType_of(int* val)
 	{
 		return PTreeType.Int;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dii(basic_string_view* a, basic_string* str)
+	internal static unsafe bool try_lexical_convert(basic_string_view* a, basic_string* str)
 	{
 		Module1.basic_string_assign(str, *(sbyte**)a, *(uint*)((byte*)a + 4));
 		return true;
@@ -817,19 +817,19 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool dik(basic_string* _Left, basic_string* _Right)
+	internal unsafe static bool operator_less(basic_string* _Left, basic_string* _Right)
 	{
 		return Module1.basic_string_compare(_Left, _Right) < 0;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool diw(sv* A_0, sv* A_1)
+	internal static unsafe bool copy_map_entry_less(copy_map_entry* A_0, copy_map_entry* A_1)
 	{
 		return (uint)(*(int*)A_0) < (uint)(*(int*)A_1);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool diz(vw* A_0, sm** A_1, sm** A_2)
+	internal static unsafe bool diz(vw* A_0, final_node** A_1, final_node** A_2)
 	{
 		return (uint)(*(int*)A_1) < (uint)(*(int*)A_2);
 	}
@@ -871,37 +871,37 @@ internal partial class Module1
 		return result != 0;
 	}
 
-	internal static unsafe sp** djd(sp** A_0)
+	internal static unsafe ordered_index_node** djd(ordered_index_node** A_0)
 	{
 		return A_0;
 	}
 
-	internal static unsafe sp** dje(sp** A_0)
+	internal static unsafe ordered_index_node** dje(ordered_index_node** A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static int djl(sv* f, sv* _Last, random_access_iterator_tag A_2)
+	internal unsafe static int _Distance1(copy_map_entry* f, copy_map_entry* _Last, random_access_iterator_tag A_2)
 	{
 		return (int)(((byte*)_Last - (byte*)f) >> 3);
 	}
 
-	internal static unsafe void djm(sv** _Where, int _Off, random_access_iterator_tag A_2)
+	internal static unsafe void _Advance1(copy_map_entry** _Where, int _Off, random_access_iterator_tag A_2)
 	{
 		*(int*)_Where += _Off << 3;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool djn(basic_string* arg, basic_string* result)
+	internal static unsafe bool try_lexical_convert(basic_string* arg, basic_string* result)
 	{
 		Module1.basic_string_assign(result, arg);
 		return true;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool djp(int* arg, basic_string* result)
+	internal static unsafe bool try_lexical_convert(int* arg, basic_string* result)
 	{
-		return Module1.djs(arg, result);
+		return Module1.lexical_try_convert(arg, result);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -932,19 +932,19 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool djy(em* A_0, sv* _Left, sv* _Right)
+	internal unsafe static bool djy(less* A_0, copy_map_entry* _Left, copy_map_entry* _Right)
 	{
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal static unsafe vy* dka(vy* A_0, sv** A_1, sv** A_2)
+	internal static unsafe vy* dka(vy* A_0, copy_map_entry** A_1, copy_map_entry** A_2)
 	{
 		*(int*)A_0 = *(int*)A_1;
 		*(int*)((byte*)A_0 + 4) = *(int*)A_2;
 		return A_0;
 	}
 
-	internal static unsafe sv* dkb(sv* A_0)
+	internal static unsafe copy_map_entry* dkb(copy_map_entry* A_0)
 	{
 		return A_0;
 	}
@@ -953,14 +953,14 @@ internal partial class Module1
 	/// Backward copy: the block [_First, _Last) is placed so that it ends at _Dest, and the start
 	/// of the copy is returned. memmove is used because source and destination may overlap.
 	/// </summary>
-	internal static unsafe sv* dke(sv* _First, sv* _Last, sv* _Dest)
+	internal static unsafe copy_map_entry* _Copy_backward_memmove(copy_map_entry* _First, copy_map_entry* _Last, copy_map_entry* _Dest)
 	{
 		uint _N = (uint)((byte*)_Last - (byte*)_First);
-		return (sv*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)_First, _N);
+		return (copy_map_entry*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)_First, _N);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool dkf(basic_string* arg, basic_string* result)
+	internal static unsafe bool lexical_try_convert(basic_string* arg, basic_string* result)
 	{
 		Module1.basic_string_assign(result, arg);
 		return true;
@@ -991,20 +991,20 @@ internal partial class Module1
 		return *(sbyte**)((byte*)a + 4);
 	}
 
-	internal static unsafe sv** dko(sv** A_0)
+	internal static unsafe copy_map_entry** dko(copy_map_entry** A_0)
 	{
 		return A_0;
 	}
 
-	internal unsafe static _Trivially_copyable_ptr_iterator_tag* dkr(_Trivially_copyable_ptr_iterator_tag* A_0, sv** A_1, sv** A_2)
+	internal unsafe static _Trivially_copyable_ptr_iterator_tag* dkr(_Trivially_copyable_ptr_iterator_tag* A_0, copy_map_entry** A_1, copy_map_entry** A_2)
 	{
 		return A_0;
 	}
 
-	internal unsafe static sv* dks(sv* f, sv* _Last, sv* _Dest, _Trivially_copyable_ptr_iterator_tag A_3)
+	internal unsafe static copy_map_entry* _Copy_backward_unchecked(copy_map_entry* f, copy_map_entry* _Last, copy_map_entry* _Dest, _Trivially_copyable_ptr_iterator_tag A_3)
 	{
 		uint _N = (uint)((byte*)_Last - (byte*)f);
-		return (sv*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)f, _N);
+		return (copy_map_entry*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)f, _N);
 	}
 
 	/// <summary>
@@ -1025,10 +1025,10 @@ internal partial class Module1
 		return (uint)num;
 	}
 
-	internal unsafe static sv* dku(sv* _First, sv* _Last, sv* _Dest)
+	internal unsafe static copy_map_entry* copy_backward(copy_map_entry* _First, copy_map_entry* _Last, copy_map_entry* _Dest)
 	{
 		uint _N = (uint)((byte*)_Last - (byte*)_First);
-		return (sv*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)_First, _N);
+		return (copy_map_entry*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)_First, _N);
 	}
 
 	internal unsafe static void* memchr(void* _Pv, int _C, uint _N)

@@ -320,7 +320,7 @@ internal partial class Module1
     {
         return a;
     }
-    internal static unsafe PTreeType bye(PTreeString* a)
+    internal static unsafe PTreeType PTreeString_type(PTreeString* a)
     {
         return (PTreeType)(*((int*)((byte*)a + 24)));
     }
@@ -375,45 +375,45 @@ internal partial class Module1
     {
         return a;
     }
-    internal static unsafe PTree* bzc(PTree* a)
+    internal static unsafe PTree* PTree_ctor(PTree* a)
     {
-        cmc((boost.property_tree.ds*)a);
+        basic_ptree_ctor((boost.property_tree.basic_ptree*)a);
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe PTree* bzc(PTree* a, PTree* other)
+    internal static unsafe PTree* PTree_ctor(PTree* a, PTree* other)
     {
-        cmc((boost.property_tree.ds*)a, (boost.property_tree.ds*)other);
+        basic_ptree_ctor((boost.property_tree.basic_ptree*)a, (boost.property_tree.basic_ptree*)other);
         return a;
     }
-    internal static unsafe PTree* bzc(PTree* a, boost.property_tree.ds* node)
+    internal static unsafe PTree* PTree_ctor(PTree* a, boost.property_tree.basic_ptree* node)
     {
-        cmc((boost.property_tree.ds*)a, node);
+        basic_ptree_ctor((boost.property_tree.basic_ptree*)a, node);
         return a;
     }
-    internal static unsafe boost.property_tree.ds* bzd(PTree* a)
+    internal static unsafe boost.property_tree.basic_ptree* PTree_base(PTree* a)
     {
-        return (boost.property_tree.ds*)(a);
+        return (boost.property_tree.basic_ptree*)(a);
     }
     /// <summary>
-    /// dfi swaps the string parts. The pointer at offset 28 is then swapped by hand, so nothing is
-    /// copied or allocated.
+    /// PTreeString_swap swaps the string parts. The pointer at offset 28 is then swapped by hand,
+    /// so nothing is copied or allocated.
     /// </summary>
-    internal static unsafe PTree* bze(PTree* a, PTree* other)
+    internal static unsafe PTree* PTree_swap(PTree* a, PTree* other)
     {
-        dfi((PTreeString*)a, (PTreeString*)other);
+        PTreeString_swap((PTreeString*)a, (PTreeString*)other);
         void* b = (void*)(*((int*)((byte*)a + 28)));
         *((int*)((byte*)a + 28)) = *((int*)((byte*)other + 28));
         *((int*)((byte*)other + 28)) = (int)b;
         return a;
     }
-    internal static unsafe PTree* bzg(boost.property_tree.ds* t)
+    internal static unsafe PTree* PTree_from_base(boost.property_tree.basic_ptree* t)
     {
         return (PTree*)(t);
     }
-    internal static unsafe void bzh(PTree* a)
+    internal static unsafe void PTree_dtor(PTree* a)
     {
-        cme((boost.property_tree.ds*)a);
+        basic_ptree_dtor((boost.property_tree.basic_ptree*)a);
     }
     internal static unsafe void bzq(boost.property_tree.json_parser.json_parser_error* a)
     {
@@ -425,18 +425,18 @@ internal partial class Module1
     }
     internal static unsafe void caf(std.basic_ostream* os, PTree* root, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
-        cmq(os, (boost.property_tree.ds*)root, pretty);
+        cmq(os, (boost.property_tree.basic_ptree*)root, pretty);
     }
     /// <summary>
     /// With a positive indent, a node whose header field at offset 12 is zero is written through
     /// cah and returns early. Every other node goes to cms.
     /// </summary>
-    internal static unsafe void cai(std.basic_ostream* stream, boost.property_tree.ds* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void cai(std.basic_ostream* stream, boost.property_tree.basic_ptree* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
-        boost.multi_index.detail.rx* it;
+        boost.multi_index.detail.sequenced_index* it;
         if (indent > 0)
         {
-            it = (boost.multi_index.detail.rx*)(*((int*)((byte*)pt + 28)) + 9);
+            it = (boost.multi_index.detail.sequenced_index*)(*((int*)((byte*)pt + 28)) + 9);
             byte* node = it != null ? ((byte*)it - 9) : null;
             if ((*((int*)(node + 12)) == 0))
             {
@@ -446,7 +446,7 @@ internal partial class Module1
         }
         cms(stream, (boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type*)pt, indent, pretty);
     }
-    internal static unsafe PTreeString* caj(PTreeString* a, PTreeString* A_0)
+    internal static unsafe PTreeString* PTreeString_operator_assign(PTreeString* a, PTreeString* A_0)
     {
         basic_string_operator_assign((std.basic_string*)a, (std.basic_string*)A_0);
         *((int*)((byte*)a + 24)) = *((int*)((byte*)A_0 + 24));
@@ -919,34 +919,34 @@ internal partial class Module1
         *((int*)a) = (int)dqp(_Bytes);
         return a;
     }
-    internal static unsafe std.hq* cfm(boost.iterators.detail.jz* a)
+    internal static unsafe std.pair* cfm(boost.iterators.detail.jz* a)
     {
-        return (std.hq*)(*((int*)a));
+        return (std.pair*)(*((int*)a));
     }
-    internal static unsafe std.hq* cfn(boost.iterators.detail.ka* a)
+    internal static unsafe std.pair* cfn(boost.iterators.detail.ka* a)
     {
-        return (std.hq*)(*((int*)a));
+        return (std.pair*)(*((int*)a));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cfo(boost.kk* a)
+    internal static unsafe bool optional_basic_ptree_ref_is_initialized(boost.optional_basic_ptree_ref* a)
     {
         return *((int*)a) != 0 ? true : false;
     }
-    internal static unsafe boost.property_tree.ds* cfp(boost.kk* a)
+    internal static unsafe boost.property_tree.basic_ptree* optional_basic_ptree_ref_get(boost.optional_basic_ptree_ref* a)
     {
-        return (boost.property_tree.ds*)(*((int*)a));
+        return (boost.property_tree.basic_ptree*)(*((int*)a));
     }
     /// <summary>
-    /// The flag byte is cleared before the value is built at offset 4 and set only after. If dsh
-    /// throws, the object stays marked empty.
+    /// The flag byte is cleared before the value is built at offset 4 and set only after. If
+    /// PTreeString_ctor throws, the object stays marked empty.
     /// </summary>
-    internal static unsafe boost.hk* cfr(boost.hk* a, PTreeString* val)
+    internal static unsafe boost.optional_PTreeString* optional_PTreeString_ctor(boost.optional_PTreeString* a, PTreeString* val)
     {
         *((sbyte*)a) = 0;
         PTreeString* storage = (PTreeString*)((byte*)a + 4);
         if ((storage != null))
         {
-            dsh(storage, val);
+            PTreeString_ctor(storage, val);
         }
         *((sbyte*)a) = 1;
         return a;
@@ -1136,42 +1136,42 @@ internal partial class Module1
     internal static unsafe void chi(std.my* a)
     {
     }
-    internal static unsafe std.hq* chk(std.hq* x)
+    internal static unsafe std.pair* chk(std.pair* x)
     {
         return x;
     }
-    internal static unsafe boost.property_tree.ds.const_iterator* chl(boost.iterators.detail.jz* a)
+    internal static unsafe boost.property_tree.basic_ptree.const_iterator* chl(boost.iterators.detail.jz* a)
     {
-        return (boost.property_tree.ds.const_iterator*)(a);
+        return (boost.property_tree.basic_ptree.const_iterator*)(a);
     }
-    internal static unsafe std.hq* chm(boost.iterators.detail.jz* a)
+    internal static unsafe std.pair* chm(boost.iterators.detail.jz* a)
     {
-        return (std.hq*)(*((int*)a));
+        return (std.pair*)(*((int*)a));
     }
-    internal static unsafe std.hq* chn(std.hq* x)
+    internal static unsafe std.pair* chn(std.pair* x)
     {
         return x;
     }
-    internal static unsafe boost.property_tree.ds.iterator* cho(boost.iterators.detail.ka* a)
+    internal static unsafe boost.property_tree.basic_ptree.iterator* cho(boost.iterators.detail.ka* a)
     {
-        return (boost.property_tree.ds.iterator*)(a);
+        return (boost.property_tree.basic_ptree.iterator*)(a);
     }
-    internal static unsafe std.hq* chp(boost.iterators.detail.ka* a)
+    internal static unsafe std.pair* chp(boost.iterators.detail.ka* a)
     {
-        return (std.hq*)(*((int*)a));
+        return (std.pair*)(*((int*)a));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool chq(boost.kk* a)
+    internal static unsafe bool optional_basic_ptree_ref_operator_not(boost.optional_basic_ptree_ref* a)
     {
         return *((int*)a) == 0 ? true : false;
     }
-    internal static unsafe boost.optional_detail.kn* chs(boost.optional_detail.kn* a, PTreeString* val)
+    internal static unsafe boost.optional_detail.optional_base_PTreeString* optional_base_PTreeString_ctor(boost.optional_detail.optional_base_PTreeString* a, PTreeString* val)
     {
         *((sbyte*)a) = 0;
-        boost.optional_detail.kn* storage = (boost.optional_detail.kn*)((byte*)a + 4);
+        boost.optional_detail.optional_base_PTreeString* storage = (boost.optional_detail.optional_base_PTreeString*)((byte*)a + 4);
         if ((storage != null))
         {
-            dsh((PTreeString*)storage, val);
+            PTreeString_ctor((PTreeString*)storage, val);
         }
         *((sbyte*)a) = 1;
         return a;
@@ -1407,7 +1407,7 @@ internal partial class Module1
     /// Swaps the two values, text and type. A string holds no pointer into itself, so its 28
     /// bytes are swapped as they are.
     /// </summary>
-    internal static unsafe void dfi(PTreeString* a, PTreeString* _Right)
+    internal static unsafe void PTreeString_swap(PTreeString* a, PTreeString* _Right)
     {
         for (int _Idx = 0; _Idx < 28; _Idx += 4)
         {
@@ -1416,12 +1416,12 @@ internal partial class Module1
             *((int*)((byte*)_Right + _Idx)) = _Word;
         }
     }
-    internal static unsafe void dsh(PTreeString* a, PTreeString* _Right)
+    internal static unsafe void PTreeString_ctor(PTreeString* a, PTreeString* _Right)
     {
         basic_string_Tidy((std.basic_string*)a, false, 0);
-        caj(a, _Right);
+        PTreeString_operator_assign(a, _Right);
     }
-    internal static unsafe void dsu(boost.optional_detail.rn* a, std.basic_string* val)
+    internal static unsafe void optional_base_string_construct(boost.optional_detail.optional_base_string* a, std.basic_string* val)
     {
         std.basic_string* storage = (std.basic_string*)((byte*)a + 4);
         basic_string_Tidy(storage, false, 0);
@@ -1429,7 +1429,7 @@ internal partial class Module1
         *((sbyte*)a) = 1;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dgp(PTreeString* a, std.basic_string* result)
+    internal static unsafe bool lexical_try_convert(PTreeString* a, std.basic_string* result)
     {
         basic_string_assign(result, (std.basic_string*)a);
         return true;
@@ -1439,7 +1439,7 @@ internal partial class Module1
     /// at 4, node count at 12) whose header node has no root and links to itself in insertion
     /// order.
     /// </summary>
-    internal static unsafe void cmc(boost.property_tree.ds* a)
+    internal static unsafe void basic_ptree_ctor(boost.property_tree.basic_ptree* a)
     {
         basic_string_Tidy((std.basic_string*)a, false, 0);
         *((int*)((byte*)a + 24)) = (int)PTreeType.String;
@@ -1453,34 +1453,34 @@ internal partial class Module1
         *((int*)((byte*)a + 28)) = (int)container;
     }
     /// <summary>
-    /// A deep copy: the data, then each child in insertion order through cmd.
+    /// A deep copy: the data, then each child in insertion order through basic_ptree_push_back.
     /// </summary>
-    internal static unsafe void cmc(boost.property_tree.ds* a, boost.property_tree.ds* other)
+    internal static unsafe void basic_ptree_ctor(boost.property_tree.basic_ptree* a, boost.property_tree.basic_ptree* other)
     {
-        cmc(a);
-        caj((PTreeString*)a, (PTreeString*)other);
+        basic_ptree_ctor(a);
+        PTreeString_operator_assign((PTreeString*)a, (PTreeString*)other);
         byte* header = (byte*)(*((int*)((byte*)(*((int*)((byte*)other + 28))) + 4)));
         for (byte* link = (byte*)(*((int*)(header + 72))); link != header + 68; link = (byte*)(*((int*)(link + 4))))
         {
-            cmd(a, (std.hq*)(link - 68));
+            basic_ptree_push_back(a, (std.pair*)(link - 68));
         }
     }
     /// <summary>
-    /// Adds a copy of v as the last child: allocates the node, links it through ddi and counts it
-    /// at offset 12 of the children container.
+    /// Adds a copy of v as the last child: allocates the node, links it through
+    /// sequenced_index_insert_ and counts it at offset 12 of the children container.
     /// </summary>
-    internal static unsafe boost.multi_index.detail.sm* cmd(boost.property_tree.ds* a, std.hq* v)
+    internal static unsafe boost.multi_index.detail.final_node* basic_ptree_push_back(boost.property_tree.basic_ptree* a, std.pair* v)
     {
         byte* container = (byte*)(*((int*)((byte*)a + 28)));
-        boost.multi_index.detail.sm* node = (boost.multi_index.detail.sm*)@new(76);
-        boost.multi_index.detail.sm* result = ddi((boost.multi_index.detail.rx*)(container + 9), v, &node, default(boost.multi_index.detail.lvalue_tag));
+        boost.multi_index.detail.final_node* node = (boost.multi_index.detail.final_node*)@new(76);
+        boost.multi_index.detail.final_node* result = sequenced_index_insert_((boost.multi_index.detail.sequenced_index*)(container + 9), v, &node, default(boost.multi_index.detail.lvalue_tag));
         *((int*)(container + 12)) += 1;
         return result;
     }
     /// <summary>
     /// Destroys each child (key, tree, node), then the header, the container and the data.
     /// </summary>
-    internal static unsafe void cme(boost.property_tree.ds* a)
+    internal static unsafe void basic_ptree_dtor(boost.property_tree.basic_ptree* a)
     {
         byte* container = (byte*)(*((int*)((byte*)a + 28)));
         byte* header = (byte*)(*((int*)(container + 4)));
@@ -1490,7 +1490,7 @@ internal partial class Module1
             byte* node = link - 68;
             link = (byte*)(*((int*)(link + 4)));
             basic_string_Tidy((std.basic_string*)node, true, 0);
-            cme((boost.property_tree.ds*)(node + 24));
+            basic_ptree_dtor((boost.property_tree.basic_ptree*)(node + 24));
             delete(node);
         }
         delete(header);
@@ -1500,24 +1500,24 @@ internal partial class Module1
     /// <summary>
     /// The root: the header node's parent link, or null in an empty tree.
     /// </summary>
-    internal static unsafe boost.multi_index.detail.sp* cwe(boost.multi_index.detail.rw* a)
+    internal static unsafe boost.multi_index.detail.ordered_index_node* ordered_index_root(boost.multi_index.detail.ordered_index* a)
     {
         byte* header = (byte*)(*((int*)((byte*)a - 9 + 4)));
         int root = *((int*)(header + 56));
-        return root != 0 ? (boost.multi_index.detail.sp*)(root - 56) : null;
+        return root != 0 ? (boost.multi_index.detail.ordered_index_node*)(root - 56) : null;
     }
     /// <summary>
-    /// Finds the link point with dhb, copies v into the node the caller allocated and links it
-    /// there as a leaf; under the header it becomes the root.
+    /// Finds the link point with ordered_index_link_point, copies v into the node the caller
+    /// allocated and links it there as a leaf; under the header it becomes the root.
     /// </summary>
-    internal static unsafe boost.multi_index.detail.sm* dgb(boost.multi_index.detail.rw* a, std.hq* v, boost.multi_index.detail.sm** x, boost.multi_index.detail.lvalue_tag variant)
+    internal static unsafe boost.multi_index.detail.final_node* ordered_index_insert_(boost.multi_index.detail.ordered_index* a, std.pair* v, boost.multi_index.detail.final_node** x, boost.multi_index.detail.lvalue_tag variant)
     {
         long inf;
-        dhb(a, (std.basic_string*)v, (boost.multi_index.detail.rw.link_info*)&inf, default(boost.multi_index.detail.ordered_non_unique_tag));
+        ordered_index_link_point(a, (std.basic_string*)v, (boost.multi_index.detail.ordered_index.link_info*)&inf, default(boost.multi_index.detail.ordered_non_unique_tag));
         byte* node = (byte*)(*x);
         basic_string_Tidy((std.basic_string*)node, false, 0);
         basic_string_copy_contents((std.basic_string*)node, (std.basic_string*)v);
-        cmc((boost.property_tree.ds*)(node + 24), (boost.property_tree.ds*)((byte*)v + 24));
+        basic_ptree_ctor((boost.property_tree.basic_ptree*)(node + 24), (boost.property_tree.basic_ptree*)((byte*)v + 24));
         byte* parent = (byte*)(*((int*)((byte*)&inf + 4)));
         byte* header = (byte*)(*((int*)((byte*)a - 9 + 4)));
         *((int*)(node + 56)) = (int)parent;
@@ -1540,7 +1540,7 @@ internal partial class Module1
     /// <summary>
     /// Links node x last in insertion order, between the header's prior link and the header.
     /// </summary>
-    internal static unsafe void del(boost.multi_index.detail.rx* a, uint x)
+    internal static unsafe void sequenced_index_link(boost.multi_index.detail.sequenced_index* a, uint x)
     {
         byte* header = (byte*)(*((int*)((byte*)a - 9 + 4)));
         byte* link = (byte*)x + 68;
@@ -1551,15 +1551,15 @@ internal partial class Module1
         *((int*)(header + 68)) = (int)link;
     }
     /// <summary>
-    /// Sorts _Count 8-byte entries by their first word, compared unsigned through dic.
+    /// Sorts _Count 8-byte entries by their first word, compared unsigned through less_call.
     /// </summary>
-    internal static unsafe void dhz(boost.multi_index.detail.sv* _First, boost.multi_index.detail.sv* _Last, int _Count, std.em* _Pred)
+    internal static unsafe void _Sort_unchecked(boost.multi_index.detail.copy_map_entry* _First, boost.multi_index.detail.copy_map_entry* _Last, int _Count, std.less* _Pred)
     {
         for (int _Idx = 1; _Idx < _Count; _Idx++)
         {
             long _Val = *((long*)((byte*)_First + _Idx * 8));
             int _Hole = _Idx;
-            while (_Hole > 0 && dic(_Pred, (boost.multi_index.detail.sv*)&_Val, (boost.multi_index.detail.sv*)((byte*)_First + (_Hole - 1) * 8)))
+            while (_Hole > 0 && less_call(_Pred, (boost.multi_index.detail.copy_map_entry*)&_Val, (boost.multi_index.detail.copy_map_entry*)((byte*)_First + (_Hole - 1) * 8)))
             {
                 *((long*)((byte*)_First + _Hole * 8)) = *((long*)((byte*)_First + (_Hole - 1) * 8));
                 _Hole = _Hole - 1;
@@ -1651,7 +1651,7 @@ internal partial class Module1
     /// <summary>
     /// Writes the root as an object, and in the pretty form a newline after it.
     /// </summary>
-    internal static unsafe void cmq(std.basic_ostream* stream, boost.property_tree.ds* pt, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void cmq(std.basic_ostream* stream, boost.property_tree.basic_ptree* pt, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
         cai(stream, pt, 0, pretty);
         if (pretty)
@@ -1697,7 +1697,7 @@ internal partial class Module1
                     basic_ostream_put(stream, (sbyte)' ', 1);
                 }
             }
-            cai(stream, (boost.property_tree.ds*)(link - 68 + 24), indent + 1, pretty);
+            cai(stream, (boost.property_tree.basic_ptree*)(link - 68 + 24), indent + 1, pretty);
             if ((byte*)(*((int*)(link + 4))) != header + 68)
             {
                 basic_ostream_put(stream, (sbyte)',', 1);
@@ -1718,7 +1718,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void cah(std.basic_ostream* stream, PTreeString* data)
     {
-        if (bye(data) == PTreeType.Int)
+        if (PTreeString_type(data) == PTreeType.Int)
         {
             sbyte* _Ptr = basic_string_c_str((std.basic_string*)data);
             for (uint _Idx = 0; _Idx < basic_string_size((std.basic_string*)data); _Idx++)
@@ -1765,7 +1765,7 @@ internal partial class Module1
     /// Writes the number into a we buffer through djw and djt, then assigns the text.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool djs(int* arg, std.basic_string* result)
+    internal static unsafe bool lexical_try_convert(int* arg, std.basic_string* result)
     {
         byte* buffer = stackalloc byte[32];
         boost.detail.we* interpreter = djw((boost.detail.we*)buffer);

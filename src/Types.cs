@@ -103,7 +103,7 @@ namespace std
     /// A child: the const key string (0..23) and its PTree (24..55).
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 56)]
-    internal struct hq
+    internal struct pair
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 24)]
@@ -211,7 +211,7 @@ namespace std
     internal struct _Any_tag
     {
     }
-    internal struct em
+    internal struct less
     {
     }
     internal struct random_access_iterator_tag
@@ -247,11 +247,11 @@ namespace boost
     /// An optional PTreeString: the flag at 0, the value at 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct hk
+    internal struct optional_PTreeString
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct kk
+    internal struct optional_basic_ptree_ref
     {
     }
     internal struct none_t
@@ -287,18 +287,18 @@ namespace boost.detail
 namespace boost.optional_detail
 {
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct kn
+    internal struct optional_base_PTreeString
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct qy
+    internal struct optional_string
     {
     }
     /// <summary>
     /// An optional string: the flag at 0, the string at 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct rn
+    internal struct optional_base_string
     {
     }
 }
@@ -306,7 +306,7 @@ namespace boost.optional_detail
 namespace boost.property_tree
 {
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct ds
+    internal struct basic_ptree
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator
@@ -355,13 +355,13 @@ namespace boost.multi_index.detail
     /// <summary>
     /// The sequenced (insertion order) index, 9 bytes into the children container.
     /// </summary>
-    internal struct rx
+    internal struct sequenced_index
     {
     }
     /// <summary>
     /// The ordered index, 9 bytes into the children container.
     /// </summary>
-    internal struct rw
+    internal struct ordered_index
     {
         /// <summary>
         /// Where a node goes: the side at 0, the parent node's links at 4.
@@ -412,11 +412,11 @@ namespace boost.multi_index.detail
     /// each pointing at another node's +56, then insertion-order links at 68 (prior), 72 (next).
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 76)]
-    internal struct sm
+    internal struct final_node
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 76)]
-    internal struct sp
+    internal struct ordered_index_node
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 76)]
@@ -431,28 +431,28 @@ namespace boost.multi_index.detail
     /// A copy-map entry: the word compared at 0, the second at 4.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct sv
+    internal struct copy_map_entry
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct sx
     {
     }
-    internal struct tu
+    internal struct key_from_value
     {
     }
-    internal struct tv
+    internal struct key_compare
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ug
+    internal struct node_pair
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct ux
     {
     }
-    internal struct vn
+    internal struct key_member
     {
     }
     internal struct vw
@@ -508,10 +508,10 @@ namespace boost.exception_detail
 
 namespace boost.mpl
 {
-    internal struct ec
+    internal struct true_
     {
     }
-    internal struct en
+    internal struct false_
     {
     }
 }

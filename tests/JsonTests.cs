@@ -30,7 +30,7 @@ public unsafe class JsonTests
     public void WritesIntegersAsText(int number, string text)
     {
         basic_string* result = Str("old");
-        Assert.True(Module1.djp(&number, result));
+        Assert.True(Module1.try_lexical_convert(&number, result));
         Assert.Equal(text, Text(result));
     }
 

@@ -38,7 +38,7 @@ internal static unsafe class Native
     internal static PTree* Tree(string data)
     {
         PTree* tree = (PTree*)Alloc(32);
-        Module1.bzc(tree);
+        Module1.PTree_ctor(tree);
         Module1.basic_string_operator_assign((basic_string*)tree, C(data));
         return tree;
     }
@@ -50,18 +50,18 @@ internal static unsafe class Native
         byte* value = Alloc(56);
         Module1.basic_string_Tidy((basic_string*)value, false, 0);
         Module1.basic_string_operator_assign((basic_string*)value, C(key));
-        Module1.bzc((PTree*)(value + 24));
+        Module1.PTree_ctor((PTree*)(value + 24));
         Module1.basic_string_operator_assign((basic_string*)(value + 24), C(data));
-        byte* node = (byte*)Module1.cmd((boost.property_tree.ds*)parent, (hq*)value);
-        Module1.bzh((PTree*)(value + 24));
+        byte* node = (byte*)Module1.basic_ptree_push_back((boost.property_tree.basic_ptree*)parent, (pair*)value);
+        Module1.PTree_dtor((PTree*)(value + 24));
         Module1.basic_string_Tidy((basic_string*)value, true, 0);
         return (PTree*)(node + 24);
     }
     internal static PTree* Add(PTree* parent, string key, int number)
     {
         PTree* child = Add(parent, key, "");
-        Module1.djp(&number, (basic_string*)child);
-        *(PTreeType*)((byte*)child + 24) = Module1.dih(&number);
+        Module1.try_lexical_convert(&number, (basic_string*)child);
+        *(PTreeType*)((byte*)child + 24) = Module1.PTreeType_of(&number);
         return child;
     }
     /// <summary>

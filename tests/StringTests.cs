@@ -34,12 +34,12 @@ public unsafe class StringTests
     [Fact]
     public void OrdersStringsByUnsignedBytesThenLength()
     {
-        Assert.True(Module1.dik(Str("abc"), Str("abd")));
-        Assert.True(Module1.dik(Str("\x7f"), Str("\x80")));
-        Assert.False(Module1.dik(Str("\x80"), Str("\x7f")));
-        Assert.True(Module1.dhd(null, Str("ab"), Str("abc")));
-        Assert.False(Module1.dhd(null, Str("abc"), Str("ab")));
-        Assert.False(Module1.dik(Str("same"), Str("same")));
+        Assert.True(Module1.operator_less(Str("abc"), Str("abd")));
+        Assert.True(Module1.operator_less(Str("\x7f"), Str("\x80")));
+        Assert.False(Module1.operator_less(Str("\x80"), Str("\x7f")));
+        Assert.True(Module1.key_compare_call(null, Str("ab"), Str("abc")));
+        Assert.False(Module1.key_compare_call(null, Str("abc"), Str("ab")));
+        Assert.False(Module1.operator_less(Str("same"), Str("same")));
     }
 
     [Fact]
@@ -48,29 +48,29 @@ public unsafe class StringTests
         PTreeString* shortText = (PTreeString*)Str("short");
         PTreeString* longText = (PTreeString*)Str("a text longer than fifteen");
         *(PTreeType*)((byte*)longText + 24) = PTreeType.Int;
-        Module1.dbx(shortText, longText);
+        Module1.swap(shortText, longText);
         Assert.Equal("a text longer than fifteen", Text((basic_string*)shortText));
-        Assert.Equal(PTreeType.Int, Module1.bye(shortText));
+        Assert.Equal(PTreeType.Int, Module1.PTreeString_type(shortText));
         Assert.Equal("short", Text((basic_string*)longText));
-        Module1.caj(longText, shortText);
-        Assert.Equal(PTreeType.Int, Module1.bye(longText));
-        Module1.drn(shortText, (PTreeString*)Str("copied"));
+        Module1.PTreeString_operator_assign(longText, shortText);
+        Assert.Equal(PTreeType.Int, Module1.PTreeString_type(longText));
+        Module1.PTreeString_assign(shortText, (PTreeString*)Str("copied"));
         Assert.Equal("copied", Text((basic_string*)shortText));
-        Assert.Equal(PTreeType.String, Module1.bye(shortText));
+        Assert.Equal(PTreeType.String, Module1.PTreeString_type(shortText));
 
         basic_string* result = Str("old");
         sbyte* text = C("from c");
-        Assert.True(Module1.dcp(&text, result));
+        Assert.True(Module1.try_lexical_convert(&text, result));
         Assert.Equal("from c", Text(result));
-        Assert.True(Module1.dft(&text, result));
+        Assert.True(Module1.lexical_try_convert(&text, result));
         long view = (uint)C("viewed") | (4L << 32);
-        Assert.True(Module1.dii((basic_string_view*)&view, result));
+        Assert.True(Module1.try_lexical_convert((basic_string_view*)&view, result));
         Assert.Equal("view", Text(result));
-        Assert.True(Module1.djn(Str("djn"), result));
+        Assert.True(Module1.try_lexical_convert(Str("djn"), result));
         Assert.Equal("djn", Text(result));
-        Assert.True(Module1.dkf(Str("dkf"), result));
+        Assert.True(Module1.lexical_try_convert(Str("dkf"), result));
         Assert.Equal("dkf", Text(result));
-        Assert.True(Module1.dgg(longText, result));
+        Assert.True(Module1.try_lexical_convert(longText, result));
         Assert.Equal("a text longer than fifteen", Text(result));
     }
 
@@ -78,25 +78,25 @@ public unsafe class StringTests
     public void BuildsAndEmptiesOptionals()
     {
         PTreeString* value = (PTreeString*)Str("value");
-        hk* data = (hk*)Alloc(32);
-        Module1.cfr(data, value);
-        Assert.True(Module1.den(data));
-        Assert.False(Module1.dex(data));
-        Assert.Equal("value", Text((basic_string*)Module1.deo(data)));
-        kn* other = (kn*)Alloc(32);
-        Module1.chs(other, value);
-        Assert.True(Module1.dfa(other));
-        Assert.Equal("value", Text((basic_string*)Module1.dez(other)));
+        optional_PTreeString* data = (optional_PTreeString*)Alloc(32);
+        Module1.optional_PTreeString_ctor(data, value);
+        Assert.True(Module1.optional_PTreeString_is_initialized(data));
+        Assert.False(Module1.optional_PTreeString_operator_not(data));
+        Assert.Equal("value", Text((basic_string*)Module1.optional_PTreeString_get(data)));
+        optional_base_PTreeString* other = (optional_base_PTreeString*)Alloc(32);
+        Module1.optional_base_PTreeString_ctor(other, value);
+        Assert.True(Module1.optional_base_PTreeString_is_initialized(other));
+        Assert.Equal("value", Text((basic_string*)Module1.optional_base_PTreeString_get_impl(other)));
 
-        qy* text = (qy*)Alloc(28);
-        Module1.dsr(text, Str("text"));
+        optional_string* text = (optional_string*)Alloc(28);
+        Module1.optional_string_ctor(text, Str("text"));
         Assert.Equal(1, *(byte*)text);
         Assert.Equal("text", Text((basic_string*)((byte*)text + 4)));
-        rn* more = (rn*)Alloc(28);
-        Module1.dss(more, Str("more"));
+        optional_base_string* more = (optional_base_string*)Alloc(28);
+        Module1.optional_base_string_ctor(more, Str("more"));
         Assert.Equal("more", Text((basic_string*)((byte*)more + 4)));
-        Module1.ctq(text, default(none_t));
-        Module1.cug(more, default(none_t));
+        Module1.optional_string_ctor(text, default(none_t));
+        Module1.optional_base_string_ctor(more, default(none_t));
         Assert.Equal(0, *(byte*)text + *(byte*)more);
     }
 }

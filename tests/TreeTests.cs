@@ -9,7 +9,7 @@ public unsafe class TreeTests
     public void BuildsCopiesSwapsAndDestroysTrees()
     {
         PTree* empty = (PTree*)Alloc(32);
-        Module1.bzc(empty);
+        Module1.PTree_ctor(empty);
         Assert.Equal("{}", Json(empty, false));
 
         PTree* tree = Tree("root");
@@ -18,19 +18,19 @@ public unsafe class TreeTests
         Add(nested, "x", "3");
         Add(tree, "b", "4");
         PTree* copy = (PTree*)Alloc(32);
-        Module1.bzc(copy, tree);
+        Module1.PTree_ctor(copy, tree);
         Add(nested, "y", "5");
         Module1.basic_string_operator_assign((basic_string*)tree, C("changed"));
         Assert.Equal("root", Text((basic_string*)copy));
         Assert.Equal("{\"b\":\"1\",\"a\":{\"x\":\"3\"},\"b\":\"4\"}", Json(copy, false));
 
-        Module1.bze(copy, empty);
+        Module1.PTree_swap(copy, empty);
         Assert.Equal("root", Text((basic_string*)empty));
         Assert.Equal("{}", Json(copy, false));
         Assert.Equal("{\"b\":\"1\",\"a\":{\"x\":\"3\"},\"b\":\"4\"}", Json(empty, false));
-        Module1.bzh(empty);
-        Module1.bzh(copy);
-        Module1.bzh(tree);
+        Module1.PTree_dtor(empty);
+        Module1.PTree_dtor(copy);
+        Module1.PTree_dtor(tree);
     }
 
     [Fact]
@@ -43,21 +43,21 @@ public unsafe class TreeTests
         }
         Add(tree, "b", "second");
         byte* container = (byte*)*(int*)((byte*)tree + 28);
-        sp* root = Module1.cwe((rw*)(container + 9));
-        sp* end = *(sp**)(container + 4);
+        ordered_index_node* root = Module1.ordered_index_root((ordered_index*)(container + 9));
+        ordered_index_node* end = *(ordered_index_node**)(container + 4);
 
-        sp* found = Module1.dfc(root, end, null, Str("c"), null);
+        ordered_index_node* found = Module1.ordered_index_find(root, end, null, Str("c"), null);
         Assert.Equal("c", Text((basic_string*)found));
-        Assert.True(Module1.dfc(root, end, null, Str("bb"), null) == end);
+        Assert.True(Module1.ordered_index_find(root, end, null, Str("bb"), null) == end);
 
-        ug range;
-        Module1.dbz(&range, root, end, null, Str("b"), null);
+        node_pair range;
+        Module1.ordered_index_equal_range(&range, root, end, null, Str("b"), null);
         Assert.Equal("first", Text((basic_string*)(*(byte**)&range + 24)));
         Assert.Equal("c", Text(*(basic_string**)((byte*)&range + 4)));
-        Module1.dbz(&range, root, end, null, Str("d"), null);
-        Assert.True(*(sp**)&range == end && *(sp**)((byte*)&range + 4) == end);
-        Assert.Equal("c", Text((basic_string*)Module1.dho(root, end, null, Str("bb"), null, default)));
-        Assert.True(Module1.dhp(root, end, null, Str("c"), null, default) == end);
+        Module1.ordered_index_equal_range(&range, root, end, null, Str("d"), null);
+        Assert.True(*(ordered_index_node**)&range == end && *(ordered_index_node**)((byte*)&range + 4) == end);
+        Assert.Equal("c", Text((basic_string*)Module1.ordered_index_lower_bound(root, end, null, Str("bb"), null, default)));
+        Assert.True(Module1.ordered_index_upper_bound(root, end, null, Str("c"), null, default) == end);
     }
 
     [Fact]
@@ -66,15 +66,15 @@ public unsafe class TreeTests
         uint[] entries = { 0x80000000u, 1, 5, 2, 0xFFFFFFFFu, 3, 4, 4 };
         fixed (uint* first = entries)
         {
-            Module1.dfx((sv*)first, (sv*)(first + 8), null);
+            Module1.sort((copy_map_entry*)first, (copy_map_entry*)(first + 8), null);
             Assert.Equal(new uint[] { 4, 4, 5, 2, 0x80000000u, 1, 0xFFFFFFFFu, 3 }, entries);
             uint value = 0x80000000u;
-            Assert.True(Module1.dfz((sv*)first, (sv*)(first + 8), (sv*)&value, null) == (sv*)(first + 4));
+            Assert.True(Module1.lower_bound((copy_map_entry*)first, (copy_map_entry*)(first + 8), (copy_map_entry*)&value, null) == (copy_map_entry*)(first + 4));
 
-            Assert.True(Module1.dke((sv*)first, (sv*)(first + 4), (sv*)(first + 6)) == (sv*)(first + 2));
+            Assert.True(Module1._Copy_backward_memmove((copy_map_entry*)first, (copy_map_entry*)(first + 4), (copy_map_entry*)(first + 6)) == (copy_map_entry*)(first + 2));
             Assert.Equal(new uint[] { 4, 4, 4, 4, 5, 2, 0xFFFFFFFFu, 3 }, entries);
-            Assert.True(Module1.dks((sv*)(first + 4), (sv*)(first + 8), (sv*)(first + 4), default) == (sv*)first);
-            Assert.True(Module1.dku((sv*)first, (sv*)(first + 2), (sv*)(first + 8)) == (sv*)(first + 6));
+            Assert.True(Module1._Copy_backward_unchecked((copy_map_entry*)(first + 4), (copy_map_entry*)(first + 8), (copy_map_entry*)(first + 4), default) == (copy_map_entry*)first);
+            Assert.True(Module1.copy_backward((copy_map_entry*)first, (copy_map_entry*)(first + 2), (copy_map_entry*)(first + 8)) == (copy_map_entry*)(first + 6));
             Assert.Equal(new uint[] { 5, 2, 0xFFFFFFFFu, 3, 5, 2, 5, 2 }, entries);
         }
     }
