@@ -22,7 +22,7 @@ internal static unsafe class Example
         Add(servers, "", "us", 0);
 
         basic_ostringstream* stream = Module1.basic_ostringstream_ctor((basic_ostringstream*)Marshal.AllocHGlobal(68));
-        Module1.caf((basic_ostream*)stream, settings, true);
+        Module1.write_json((basic_ostream*)stream, settings, true);
         basic_stringbuf* buffer = Module1.basic_ostringstream_rdbuf(stream);
         for (int ch = Module1.basic_stringbuf_underflow(buffer); ch != -1; ch = Module1.basic_stringbuf_underflow(buffer))
         {

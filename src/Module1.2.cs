@@ -905,17 +905,17 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool djt(we* a, int n)
+	internal static unsafe bool lexical_istream_limited_src_operator_shl(lexical_istream_limited_src* a, int n)
 	{
-		return Module1.dkh(a, n);
+		return Module1.lexical_istream_limited_src_shl_signed(a, n);
 	}
 
-	internal static unsafe sbyte* dju(we* a)
+	internal static unsafe sbyte* lexical_istream_limited_src_cend(lexical_istream_limited_src* a)
 	{
 		return *(sbyte**)((byte*)a + 28);
 	}
 
-	internal static unsafe sbyte* djv(we* a)
+	internal static unsafe sbyte* lexical_istream_limited_src_cbegin(lexical_istream_limited_src* a)
 	{
 		return *(sbyte**)((byte*)a + 24);
 	}
@@ -924,7 +924,7 @@ internal partial class Module1
 	/// The begin and end pointers at 24 and 28 point into the object itself, at bytes 1 and 22,
 	/// giving a 21-byte inline buffer.
 	/// </summary>
-	internal static unsafe we* djw(we* a)
+	internal static unsafe lexical_istream_limited_src* lexical_istream_limited_src_ctor(lexical_istream_limited_src* a)
 	{
 		*(sbyte**)((byte*)a + 24) = (sbyte*)a + 1;
 		*(sbyte**)((byte*)a + 28) = (sbyte*)a + 22;
@@ -967,10 +967,10 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Sets the digit count and the write cursor that dkk moves backwards; 48 is the character '0',
-	/// used for the fill character and the zero digit.
+	/// Sets the digit count and the write cursor that lcast_put_unsigned_convert moves backwards;
+	/// 48 is the character '0', used for the fill character and the zero digit.
 	/// </summary>
-	internal static unsafe wj* dkj(wj* a, uint n_param, sbyte* finish)
+	internal static unsafe lcast_put_unsigned* lcast_put_unsigned_ctor(lcast_put_unsigned* a, uint n_param, sbyte* finish)
 	{
 		*(uint*)a = n_param;
 		*(sbyte**)((byte*)a + 4) = finish;
@@ -980,12 +980,12 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// dkl is called until it returns false, then the position the cursor reached is returned as
-	/// the start of the text.
+	/// lcast_put_unsigned_main_convert_iteration is called until it returns false, then the
+	/// position the cursor reached is returned as the start of the text.
 	/// </summary>
-	internal unsafe static sbyte* dkk(wj* a)
+	internal unsafe static sbyte* lcast_put_unsigned_convert(lcast_put_unsigned* a)
 	{
-		while (Module1.dkl(a))
+		while (Module1.lcast_put_unsigned_main_convert_iteration(a))
 		{
 		}
 		return *(sbyte**)((byte*)a + 4);
@@ -1011,7 +1011,7 @@ internal partial class Module1
 	/// Absolute value as unsigned; int.MinValue negates to itself, and the cast then gives
 	/// 2147483648 as intended.
 	/// </summary>
-	internal static uint dkt(int value)
+	internal static uint lcast_to_unsigned(int value)
 	{
 		int num;
 		if (value < 0)

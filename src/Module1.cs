@@ -423,15 +423,15 @@ internal partial class Module1
     {
         locale_dtor((std.locale*)((byte*)a + 4));
     }
-    internal static unsafe void caf(std.basic_ostream* os, PTree* root, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void write_json(std.basic_ostream* os, PTree* root, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
-        cmq(os, (boost.property_tree.basic_ptree*)root, pretty);
+        write_json_internal(os, (boost.property_tree.basic_ptree*)root, pretty);
     }
     /// <summary>
     /// With a positive indent, a node whose header field at offset 12 is zero is written through
-    /// cah and returns early. Every other node goes to cms.
+    /// write_json_value and returns early. Every other node goes to write_json_object.
     /// </summary>
-    internal static unsafe void cai(std.basic_ostream* stream, boost.property_tree.basic_ptree* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void write_json_helper(std.basic_ostream* stream, boost.property_tree.basic_ptree* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
         boost.multi_index.detail.sequenced_index* it;
         if (indent > 0)
@@ -440,11 +440,11 @@ internal partial class Module1
             byte* node = it != null ? ((byte*)it - 9) : null;
             if ((*((int*)(node + 12)) == 0))
             {
-                cah(stream, (PTreeString*)pt);
+                write_json_value(stream, (PTreeString*)pt);
                 return;
             }
         }
-        cms(stream, (boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type*)pt, indent, pretty);
+        write_json_object(stream, (boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type*)pt, indent, pretty);
     }
     internal static unsafe PTreeString* PTreeString_operator_assign(PTreeString* a, PTreeString* A_0)
     {
@@ -1651,9 +1651,9 @@ internal partial class Module1
     /// <summary>
     /// Writes the root as an object, and in the pretty form a newline after it.
     /// </summary>
-    internal static unsafe void cmq(std.basic_ostream* stream, boost.property_tree.basic_ptree* pt, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void write_json_internal(std.basic_ostream* stream, boost.property_tree.basic_ptree* pt, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
-        cai(stream, pt, 0, pretty);
+        write_json_helper(stream, pt, 0, pretty);
         if (pretty)
         {
             basic_ostream_put(stream, (sbyte)'\n', 1);
@@ -1664,7 +1664,7 @@ internal partial class Module1
     /// object. Children are written in insertion order, indented by four spaces a level when
     /// pretty.
     /// </summary>
-    internal static unsafe void cms(std.basic_ostream* stream, boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
+    internal static unsafe void write_json_object(std.basic_ostream* stream, boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type* pt, int indent, [MarshalAs(UnmanagedType.U1)] bool pretty)
     {
         byte* header = (byte*)(*((int*)((byte*)(*((int*)((byte*)pt + 28))) + 4)));
         bool array = indent > 0;
@@ -1689,7 +1689,7 @@ internal partial class Module1
             if (!array)
             {
                 basic_ostream_put(stream, (sbyte)'"', 1);
-                cak(stream, (std.basic_string*)(link - 68));
+                write_escaped(stream, (std.basic_string*)(link - 68));
                 basic_ostream_put(stream, (sbyte)'"', 1);
                 basic_ostream_put(stream, (sbyte)':', 1);
                 if (pretty)
@@ -1697,7 +1697,7 @@ internal partial class Module1
                     basic_ostream_put(stream, (sbyte)' ', 1);
                 }
             }
-            cai(stream, (boost.property_tree.basic_ptree*)(link - 68 + 24), indent + 1, pretty);
+            write_json_helper(stream, (boost.property_tree.basic_ptree*)(link - 68 + 24), indent + 1, pretty);
             if ((byte*)(*((int*)(link + 4))) != header + 68)
             {
                 basic_ostream_put(stream, (sbyte)',', 1);
@@ -1716,7 +1716,7 @@ internal partial class Module1
     /// <summary>
     /// A value: Int data bare, String data quoted with its escapes.
     /// </summary>
-    internal static unsafe void cah(std.basic_ostream* stream, PTreeString* data)
+    internal static unsafe void write_json_value(std.basic_ostream* stream, PTreeString* data)
     {
         if (PTreeString_type(data) == PTreeType.Int)
         {
@@ -1728,14 +1728,14 @@ internal partial class Module1
             return;
         }
         basic_ostream_put(stream, (sbyte)'"', 1);
-        cak(stream, (std.basic_string*)data);
+        write_escaped(stream, (std.basic_string*)data);
         basic_ostream_put(stream, (sbyte)'"', 1);
     }
     /// <summary>
     /// Writes the text with ", \ and / escaped, \b \f \n \r \t by name and other control
     /// characters as \u00XX.
     /// </summary>
-    internal static unsafe void cak(std.basic_ostream* stream, std.basic_string* text)
+    internal static unsafe void write_escaped(std.basic_ostream* stream, std.basic_string* text)
     {
         sbyte* _Ptr = basic_string_c_str(text);
         for (uint _Idx = 0; _Idx < basic_string_size(text); _Idx++)
@@ -1762,18 +1762,19 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Writes the number into a we buffer through djw and djt, then assigns the text.
+    /// Writes the number into a we buffer through lexical_istream_limited_src_ctor and
+    /// lexical_istream_limited_src_operator_shl, then assigns the text.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool lexical_try_convert(int* arg, std.basic_string* result)
     {
         byte* buffer = stackalloc byte[32];
-        boost.detail.we* interpreter = djw((boost.detail.we*)buffer);
-        if (!djt(interpreter, *arg))
+        boost.detail.lexical_istream_limited_src* interpreter = lexical_istream_limited_src_ctor((boost.detail.lexical_istream_limited_src*)buffer);
+        if (!lexical_istream_limited_src_operator_shl(interpreter, *arg))
         {
             return false;
         }
-        basic_string_assign(result, djv(interpreter), (uint)(dju(interpreter) - djv(interpreter)));
+        basic_string_assign(result, lexical_istream_limited_src_cbegin(interpreter), (uint)(lexical_istream_limited_src_cend(interpreter) - lexical_istream_limited_src_cbegin(interpreter)));
         return true;
     }
     /// <summary>
@@ -1781,11 +1782,11 @@ internal partial class Module1
     /// moves the begin at offset 24 to the first character.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dkh(boost.detail.we* a, int n)
+    internal static unsafe bool lexical_istream_limited_src_shl_signed(boost.detail.lexical_istream_limited_src* a, int n)
     {
         byte* writer = stackalloc byte[16];
-        dkj((boost.detail.wj*)writer, dkt(n), dju(a));
-        sbyte* start = dkk((boost.detail.wj*)writer);
+        lcast_put_unsigned_ctor((boost.detail.lcast_put_unsigned*)writer, lcast_to_unsigned(n), lexical_istream_limited_src_cend(a));
+        sbyte* start = lcast_put_unsigned_convert((boost.detail.lcast_put_unsigned*)writer);
         if (n < 0)
         {
             start = start - 1;
@@ -1799,7 +1800,7 @@ internal partial class Module1
     /// whether digits are left.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dkl(boost.detail.wj* a)
+    internal static unsafe bool lcast_put_unsigned_main_convert_iteration(boost.detail.lcast_put_unsigned* a)
     {
         uint value = *((uint*)a);
         sbyte* cursor = *((sbyte**)((byte*)a + 4)) - 1;

@@ -272,14 +272,14 @@ namespace boost.detail
     /// Integer-to-text buffer: the text inline, begin at 24, end at 28.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct we
+    internal struct lexical_istream_limited_src
     {
     }
     /// <summary>
     /// Digit writer: the value at 0, the cursor at 4, the fill at 8, the zero at 12.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct wj
+    internal struct lcast_put_unsigned
     {
     }
 }

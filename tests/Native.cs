@@ -65,13 +65,13 @@ internal static unsafe class Native
         return child;
     }
     /// <summary>
-    /// Writes the tree through caf into a string stream and reads the text back through
+    /// Writes the tree through write_json into a string stream and reads the text back through
     /// basic_stringbuf_underflow.
     /// </summary>
     internal static string Json(PTree* tree, bool pretty)
     {
         basic_ostringstream* stream = Module1.basic_ostringstream_ctor((basic_ostringstream*)Alloc(68));
-        Module1.caf((basic_ostream*)stream, tree, pretty);
+        Module1.write_json((basic_ostream*)stream, tree, pretty);
         string text = ReadAll(Module1.basic_ostringstream_rdbuf(stream));
         Module1.basic_ostringstream_dtor(stream);
         return text;
