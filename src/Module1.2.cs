@@ -13,13 +13,13 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-	internal static unsafe tx* dbt(tx* x, gz* y)
+	internal static unsafe tx* set_info(tx* x, throw_file* y)
 	{
 		*(int*)((byte*)x + 28) = *(int*)y;
 		return x;
 	}
 
-	internal static unsafe tx* dbt(tx* x, gy* y)
+	internal static unsafe tx* set_info(tx* x, throw_function* y)
 	{
 		*(int*)((byte*)x + 24) = *(int*)y;
 		return x;
@@ -76,19 +76,19 @@ internal partial class Module1
 		return *(int*)f1 == *(int*)f2;
 	}
 
-	internal static unsafe tw* dcm(tw* x, ha* y)
+	internal static unsafe tw* set_info(tw* x, throw_line* y)
 	{
 		*(int*)((byte*)x + 80) = *(int*)y;
 		return x;
 	}
 
-	internal static unsafe tw* dcm(tw* x, gz* y)
+	internal static unsafe tw* set_info(tw* x, throw_file* y)
 	{
 		*(int*)((byte*)x + 76) = *(int*)y;
 		return x;
 	}
 
-	internal static unsafe tw* dcm(tw* x, gy* y)
+	internal static unsafe tw* set_info(tw* x, throw_function* y)
 	{
 		*(int*)((byte*)x + 72) = *(int*)y;
 		return x;
@@ -761,19 +761,19 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal static unsafe vi* dhv(vi* x, ha* y)
+	internal static unsafe vi* set_info(vi* x, throw_line* y)
 	{
 		*(int*)((byte*)x + 32) = *(int*)y;
 		return x;
 	}
 
-	internal static unsafe vi* dhv(vi* x, gz* y)
+	internal static unsafe vi* set_info(vi* x, throw_file* y)
 	{
 		*(int*)((byte*)x + 28) = *(int*)y;
 		return x;
 	}
 
-	internal static unsafe vi* dhv(vi* x, gy* y)
+	internal static unsafe vi* set_info(vi* x, throw_function* y)
 	{
 		*(int*)((byte*)x + 24) = *(int*)y;
 		return x;
@@ -1058,26 +1058,26 @@ internal partial class Module1
 	/// Thrown when cleanup after a module load failure fails too; both exceptions are kept so
 	/// neither is lost.
 	/// </summary>
-	internal unsafe static void dmg(Exception innerException, Exception nestedException)
+	internal unsafe static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		throw new i.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+		throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
 	}
 
-	internal static void dmh(string errorMessage)
+	internal static void ThrowModuleLoadException(string errorMessage)
 	{
-		throw new i.ModuleLoadException(errorMessage);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
 	}
 
-	internal static void dmh(string errorMessage, Exception innerException)
+	internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
 	{
-		throw new i.ModuleLoadException(errorMessage, innerException);
+		throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
 	}
 
 	/// <summary>
 	/// The handler is registered to run when the module is uninitialized.
 	/// </summary>
-	internal static void dmi(EventHandler handler)
+	internal static void RegisterModuleUninitializer(EventHandler handler)
 	{
-		i.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+		CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
 	}
 }

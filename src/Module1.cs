@@ -12,12 +12,12 @@ internal partial class Module1
     {
         return a;
     }
-    internal static unsafe void bvi(std.exception_ptr* a)
+    internal static unsafe void exception_ptr_dtor(std.exception_ptr* a)
     {
         __ExceptionPtrDestroy((void*)a);
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.exception_ptr* bvj(std.exception_ptr* a, std.exception_ptr* _Rhs)
+    internal static unsafe std.exception_ptr* exception_ptr_ctor(std.exception_ptr* a, std.exception_ptr* _Rhs)
     {
         __ExceptionPtrCopy((void*)a, (void*)_Rhs);
         return a;
@@ -293,22 +293,22 @@ internal partial class Module1
         *((int*)((byte*)a + 4)) = (int)locale_Init(true);
         return a;
     }
-    internal static unsafe boost.gy* bxc(boost.gy* a, sbyte* v)
+    internal static unsafe boost.throw_function* throw_function_ctor(boost.throw_function* a, sbyte* v)
     {
         *((int*)a) = (int)v;
         return a;
     }
-    internal static unsafe boost.gz* bxd(boost.gz* a, sbyte* v)
+    internal static unsafe boost.throw_file* throw_file_ctor(boost.throw_file* a, sbyte* v)
     {
         *((int*)a) = (int)v;
         return a;
     }
-    internal static unsafe boost.ha* bxe(boost.ha* a, int v)
+    internal static unsafe boost.throw_line* throw_line_ctor(boost.throw_line* a, int v)
     {
         *((int*)a) = v;
         return a;
     }
-    internal static unsafe void bxk(std.exception* A_0)
+    internal static unsafe void exception_dtor(std.exception* A_0)
     {
     }
     [System.Runtime.CompilerServices.SpecialName]
@@ -316,7 +316,7 @@ internal partial class Module1
     {
         return a;
     }
-    internal static unsafe boost.none_t* byc(boost.none_t* a, boost.none_t.init_tag A_0)
+    internal static unsafe boost.none_t* none_t_ctor(boost.none_t* a, boost.none_t.init_tag A_0)
     {
         return a;
     }
@@ -330,21 +330,21 @@ internal partial class Module1
         basic_ios_dtor(member);
         ios_base_dtor((std.ios_base*)member);
     }
-    internal static unsafe boost.typeindex.stl_type_index* byj(boost.typeindex.stl_type_index* a, type_info* data)
+    internal static unsafe boost.typeindex.stl_type_index* stl_type_index_ctor(boost.typeindex.stl_type_index* a, type_info* data)
     {
         *((int*)a) = (int)data;
         return a;
     }
-    internal static unsafe type_info* byk(boost.typeindex.stl_type_index* a)
+    internal static unsafe type_info* stl_type_index_type_info(boost.typeindex.stl_type_index* a)
     {
         return (type_info*)(*((int*)a));
     }
-    internal static unsafe boost.any* byl(boost.any* a)
+    internal static unsafe boost.any* any_ctor(boost.any* a)
     {
         *((int*)a) = 0;
         return a;
     }
-    internal static unsafe void byx(boost.multi_index.detail.scope_guard_impl_base* a)
+    internal static unsafe void scope_guard_impl_base_dismiss(boost.multi_index.detail.scope_guard_impl_base* a)
     {
         *((sbyte*)a) = 1;
     }
@@ -352,26 +352,26 @@ internal partial class Module1
     /// Copies other's flag, then sets other's flag to 1, so only the new guard keeps the old state.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.multi_index.detail.scope_guard_impl_base* byy(boost.multi_index.detail.scope_guard_impl_base* a, boost.multi_index.detail.scope_guard_impl_base* other)
+    internal static unsafe boost.multi_index.detail.scope_guard_impl_base* scope_guard_impl_base_ctor(boost.multi_index.detail.scope_guard_impl_base* a, boost.multi_index.detail.scope_guard_impl_base* other)
     {
         *((byte*)a) = *((byte*)other);
         *((sbyte*)other) = 1;
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.serialization.version_type* byz(boost.serialization.version_type* a, boost.serialization.version_type* t_)
+    internal static unsafe boost.serialization.version_type* version_type_ctor(boost.serialization.version_type* a, boost.serialization.version_type* t_)
     {
         *((int*)a) = *((int*)t_);
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.serialization.collection_size_type* bza(boost.serialization.collection_size_type* a, boost.serialization.collection_size_type* t_)
+    internal static unsafe boost.serialization.collection_size_type* collection_size_type_ctor(boost.serialization.collection_size_type* a, boost.serialization.collection_size_type* t_)
     {
         *((int*)a) = *((int*)t_);
         return a;
     }
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe boost.multi_index.detail.unbounded_helper* bzb(boost.multi_index.detail.unbounded_helper* a, boost.multi_index.detail.unbounded_helper* A_0)
+    internal static unsafe boost.multi_index.detail.unbounded_helper* unbounded_helper_ctor(boost.multi_index.detail.unbounded_helper* a, boost.multi_index.detail.unbounded_helper* A_0)
     {
         return a;
     }
@@ -415,11 +415,11 @@ internal partial class Module1
     {
         basic_ptree_dtor((boost.property_tree.basic_ptree*)a);
     }
-    internal static unsafe void bzq(boost.property_tree.json_parser.json_parser_error* a)
+    internal static unsafe void json_parser_error_dtor(boost.property_tree.json_parser.json_parser_error* a)
     {
-        bzl((boost.property_tree.file_parser_error*)a);
+        file_parser_error_dtor((boost.property_tree.file_parser_error*)a);
     }
-    internal static unsafe void cae(boost.algorithm.detail.is_classifiedF* a)
+    internal static unsafe void is_classifiedF_dtor(boost.algorithm.detail.is_classifiedF* a)
     {
         locale_dtor((std.locale*)((byte*)a + 4));
     }
@@ -456,7 +456,7 @@ internal partial class Module1
     /// Returns the number of wide characters needed, including one for the terminator. A count
     /// above INT_MAX is refused because MultiByteToWideChar takes an int. An empty input returns 1.
     /// </summary>
-    internal static unsafe uint cam(sbyte* _str, uint _count)
+    internal static unsafe uint GetUnicodeStringSize(sbyte* _str, uint _count)
     {
         uint _size;
         if (_count > 2147483647)
@@ -473,9 +473,9 @@ internal partial class Module1
     }
     /// <summary>
     /// Converts into _dest and writes a terminator after the converted characters. _size must
-    /// include room for that terminator, as returned by cam.
+    /// include room for that terminator, as returned by GetUnicodeStringSize.
     /// </summary>
-    internal static unsafe void can(char* _dest, uint _size, sbyte* _src, uint _count)
+    internal static unsafe void WriteUnicodeString(char* _dest, uint _size, sbyte* _src, uint _count)
     {
         uint _written;
         if (_size > 2147483647)
@@ -493,7 +493,8 @@ internal partial class Module1
         {
             throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
         }
-        // Zero written is accepted only for a size of 1, the empty-input case from cam.
+        // Zero written is accepted only for a size of 1, the empty-input case from
+        // GetUnicodeStringSize.
         if (_written == 0 && _size != 1)
         {
             throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
@@ -505,7 +506,7 @@ internal partial class Module1
     /// *piResult is left unwritten in that case. For example, 65536 * 65536 fails, while 65535 *
     /// 65537 = 4294967295 succeeds.
     /// </summary>
-    internal static unsafe int cas(uint* piResult, uint iLeft, uint iRight)
+    internal static unsafe int AtlMultiply(uint* piResult, uint iLeft, uint iRight)
     {
         ulong iResult;
         int result;
@@ -537,16 +538,16 @@ internal partial class Module1
             return 0;
         }
     }
-    internal static unsafe void cau(uint dwExceptionCode, uint dwExceptionFlags)
+    internal static unsafe void _AtlRaiseException(uint dwExceptionCode, uint dwExceptionFlags)
     {
         RaiseException(dwExceptionCode, dwExceptionFlags, 0, null);
     }
-    internal static unsafe ATL.CAtlException* cav(ATL.CAtlException* a, int hr)
+    internal static unsafe ATL.CAtlException* CAtlException_ctor(ATL.CAtlException* a, int hr)
     {
         *((int*)a) = hr;
         return a;
     }
-    internal static unsafe void cay(ATL.CComCriticalSection* a)
+    internal static unsafe void CComCriticalSection_ctor(ATL.CComCriticalSection* a)
     {
     }
     /// <summary>
@@ -554,13 +555,13 @@ internal partial class Module1
     /// their low 16 bits under 0x80070000, so error 5 becomes 0x80070005. Zero or negative values
     /// pass through unchanged.
     /// </summary>
-    internal static unsafe int caz(ATL.CComCriticalSection* a)
+    internal static unsafe int CComCriticalSection_Init(ATL.CComCriticalSection* a)
     {
         uint _Error;
         int result;
         uint _Hr;
         result = 0;
-        if (dpe((_RTL_CRITICAL_SECTION*)a, 0, 0) == 0)
+        if (InitializeCriticalSectionEx((_RTL_CRITICAL_SECTION*)a, 0, 0) == 0)
         {
             _Error = GetLastError();
             if ((int)_Error <= 0)
@@ -575,12 +576,12 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe int cba(ATL.CComCriticalSection* a)
+    internal static unsafe int CComCriticalSection_Term(ATL.CComCriticalSection* a)
     {
         DeleteCriticalSection((_RTL_CRITICAL_SECTION*)a);
         return 0;
     }
-    internal static unsafe HINSTANCE__* cbb(ATL.CAtlBaseModule* a)
+    internal static unsafe HINSTANCE__* CAtlBaseModule_GetModuleInstance(ATL.CAtlBaseModule* a)
     {
         return (HINSTANCE__*)(*((int*)((byte*)a + 4)));
     }
@@ -589,18 +590,18 @@ internal partial class Module1
     /// source copies as null with no error.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe ATL.CComBSTR* cbf(ATL.CComBSTR* a, ATL.CComBSTR* src)
+    internal static unsafe ATL.CComBSTR* CComBSTR_ctor(ATL.CComBSTR* a, ATL.CComBSTR* src)
     {
         char* _WideCharStr;
-        _WideCharStr = cbg(src);
+        _WideCharStr = CComBSTR_Copy(src);
         *((int*)a) = (int)_WideCharStr;
         if ((*((int*)src) != 0) && (_WideCharStr == null))
         {
-            caw(-2147024882);
+            AtlThrowImpl(-2147024882);
         }
         return a;
     }
-    internal static unsafe char* cbg(ATL.CComBSTR* a)
+    internal static unsafe char* CComBSTR_Copy(ATL.CComBSTR* a)
     {
         uint _Bstr;
         _Bstr = (uint)(*((int*)a));
@@ -612,17 +613,17 @@ internal partial class Module1
         return SysAllocStringByteLen((sbyte*)(*((int*)a)), SysStringByteLen((char*)_Bstr));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cbh(ATL.CComBSTR* a)
+    internal static unsafe bool CComBSTR_operator_not(ATL.CComBSTR* a)
     {
         return *((int*)a) == 0 ? true : false;
     }
     /// <summary>
     /// The variant type is zeroed first because VariantCopy clears its destination, and this
     /// destination holds no valid variant yet. On failure the variant is left as type 10 holding hr
-    /// before caw is called.
+    /// before AtlThrowImpl is called.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe ATL.CComVariant* cco(ATL.CComVariant* a, ATL.CComVariant* varSrc)
+    internal static unsafe ATL.CComVariant* CComVariant_ctor(ATL.CComVariant* a, ATL.CComVariant* varSrc)
     {
         *((ushort*)a) = 0;
         int hr;
@@ -631,15 +632,15 @@ internal partial class Module1
         {
             *((ushort*)a) = 10;
             *((int*)((byte*)a + 8)) = hr;
-            caw(hr);
+            AtlThrowImpl(hr);
         }
         return a;
     }
-    internal static unsafe int ccp(ATL.CComVariant* a, tagVARIANT* pSrc)
+    internal static unsafe int CComVariant_Copy(ATL.CComVariant* a, tagVARIANT* pSrc)
     {
         return VariantCopy((tagVARIANT*)a, pSrc);
     }
-    internal static unsafe void ccq(ATL.CComVariant* a, tagVARIANT* pSrc)
+    internal static unsafe void CComVariant_InternalCopy(ATL.CComVariant* a, tagVARIANT* pSrc)
     {
         int hr;
         hr = VariantCopy((tagVARIANT*)a, pSrc);
@@ -647,14 +648,14 @@ internal partial class Module1
         {
             *((ushort*)a) = 10;
             *((int*)((byte*)a + 8)) = hr;
-            caw(hr);
+            AtlThrowImpl(hr);
         }
     }
     /// <summary>
     /// Moves the handle and zeroes the source, so only one object holds it.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe ATL.CHandle* ccr(ATL.CHandle* a, ATL.CHandle* h)
+    internal static unsafe ATL.CHandle* CHandle_ctor(ATL.CHandle* a, ATL.CHandle* h)
     {
         void* _Handle;
         _Handle = (void*)(*((int*)h));
@@ -662,21 +663,21 @@ internal partial class Module1
         *((int*)a) = (int)_Handle;
         return a;
     }
-    internal static unsafe void ccs(ATL.CHandle* a, void* h)
+    internal static unsafe void CHandle_Attach(ATL.CHandle* a, void* h)
     {
         *((int*)a) = (int)h;
     }
     /// <summary>
     /// Returns the handle and leaves the object holding zero. The caller then owns the handle.
     /// </summary>
-    internal static unsafe void* cct(ATL.CHandle* a)
+    internal static unsafe void* CHandle_Detach(ATL.CHandle* a)
     {
         void* _Handle;
         _Handle = (void*)(*((int*)a));
         *((int*)a) = 0;
         return _Handle;
     }
-    internal static unsafe ATL.CAtlReleaseManagedClassFactories* cdd(ATL.CAtlReleaseManagedClassFactories* a)
+    internal static unsafe ATL.CAtlReleaseManagedClassFactories* CAtlReleaseManagedClassFactories_ctor(ATL.CAtlReleaseManagedClassFactories* a)
     {
         return a;
     }
@@ -689,7 +690,7 @@ internal partial class Module1
     /// three in key. Only the destination is left holding the key.
     /// </summary>
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe ATL.CRegKey* cdh(ATL.CRegKey* a, ATL.CRegKey* key)
+    internal static unsafe ATL.CRegKey* CRegKey_ctor(ATL.CRegKey* a, ATL.CRegKey* key)
     {
         HKEY__* _hKey;
         uint _result;
@@ -709,7 +710,7 @@ internal partial class Module1
     /// Gives up the key without closing it, clearing all three fields. The caller owns the returned
     /// key.
     /// </summary>
-    internal static unsafe HKEY__* cdi(ATL.CRegKey* a)
+    internal static unsafe HKEY__* CRegKey_Detach(ATL.CRegKey* a)
     {
         HKEY__* _hKey;
         _hKey = (HKEY__*)(*((int*)a));
@@ -718,7 +719,7 @@ internal partial class Module1
         *((int*)((byte*)a + 8)) = 0;
         return _hKey;
     }
-    internal static unsafe void cdj(ATL.CRegKey* a, HKEY__* hKey)
+    internal static unsafe void CRegKey_Attach(ATL.CRegKey* a, HKEY__* hKey)
     {
         *((int*)a) = (int)hKey;
         *((int*)((byte*)a + 4)) = 0;
@@ -728,7 +729,7 @@ internal partial class Module1
     /// Rejects a null module and one whose first field is not 44, the size checked for the expected
     /// layout. Offset 28 is zeroed before the critical section at offset 4 is initialised.
     /// </summary>
-    internal static unsafe int cdl(ATL._ATL_WIN_MODULE70* pWinModule)
+    internal static unsafe int AtlWinModuleInit(ATL._ATL_WIN_MODULE70* pWinModule)
     {
         if (pWinModule == null)
         {
@@ -739,27 +740,27 @@ internal partial class Module1
             return -2147024809;
         }
         *((int*)((byte*)pWinModule + 28)) = 0;
-        return caz((ATL.CComCriticalSection*)((byte*)pWinModule + 4));
+        return CComCriticalSection_Init((ATL.CComCriticalSection*)((byte*)pWinModule + 4));
     }
-    internal static unsafe void* cdo(ATL.CWin32Heap* a, uint nBytes)
+    internal static unsafe void* CWin32Heap_Allocate(ATL.CWin32Heap* a, uint nBytes)
     {
         return HeapAlloc((void*)(*((int*)((byte*)a + 4))), 0, nBytes);
     }
     /// <summary>
     /// A null pointer is ignored.
     /// </summary>
-    internal static unsafe void cdp(ATL.CWin32Heap* a, void* p)
+    internal static unsafe void CWin32Heap_Free(ATL.CWin32Heap* a, void* p)
     {
         if ((p != null))
         {
             HeapFree((void*)(*((int*)((byte*)a + 4))), 0, p);
         }
     }
-    internal static unsafe uint cdr(ATL.CWin32Heap* a, void* p)
+    internal static unsafe uint CWin32Heap_GetSize(ATL.CWin32Heap* a, void* p)
     {
         return HeapSize((void*)(*((int*)((byte*)a + 4))), 0, p);
     }
-    internal static unsafe ATL.CNilStringData* cdu(ATL.CNilStringData* a)
+    internal static unsafe ATL.CNilStringData* CNilStringData_ctor(ATL.CNilStringData* a)
     {
         *((int*)a) = 0;
         *((int*)((byte*)a + 12)) = 2;
@@ -769,7 +770,7 @@ internal partial class Module1
         *((ushort*)((byte*)a + 18)) = 0;
         return a;
     }
-    internal static unsafe void cdv(ATL.CNilStringData* a, ATL.IAtlStringMgr* pMgr)
+    internal static unsafe void CNilStringData_SetManager(ATL.CNilStringData* a, ATL.IAtlStringMgr* pMgr)
     {
         *((int*)a) = (int)pMgr;
     }
@@ -836,7 +837,7 @@ internal partial class Module1
     /// Returns the address of two-byte element nIndex after checking it against the count at offset
     /// 4. Out-of-range indexes raise a structured exception instead of returning an address.
     /// </summary>
-    internal static unsafe ushort* cex(ATL.jn* a, int nIndex)
+    internal static unsafe ushort* CSimpleArray_operator_index(ATL.CSimpleArray* a, int nIndex)
     {
         if ((nIndex >= 0) && (nIndex < *((int*)((byte*)a + 4))))
         {
@@ -849,7 +850,7 @@ internal partial class Module1
     /// Frees the buffer and zeroes the pointer and both counts. A second call finds a null pointer
     /// and frees nothing.
     /// </summary>
-    internal static unsafe void cey(ATL.jn* a)
+    internal static unsafe void CSimpleArray_RemoveAll(ATL.CSimpleArray* a)
     {
         if ((*((int*)a) != 0))
         {
@@ -859,11 +860,11 @@ internal partial class Module1
         *((int*)((byte*)a + 4)) = 0;
         *((int*)((byte*)a + 8)) = 0;
     }
-    internal static unsafe int cez(ATL.jn* a)
+    internal static unsafe int CSimpleArray_GetSize(ATL.CSimpleArray* a)
     {
         return *((int*)((byte*)a + 4));
     }
-    internal static unsafe ATL.jn* cfa(ATL.jn* a)
+    internal static unsafe ATL.CSimpleArray* CSimpleArray_ctor(ATL.CSimpleArray* a)
     {
         *((int*)a) = 0;
         *((int*)((byte*)a + 4)) = 0;
@@ -871,41 +872,42 @@ internal partial class Module1
         return a;
     }
     /// <summary>
-    /// Hands the pointer to the caller and clears it here, so cfh will not free it as well.
+    /// Hands the pointer to the caller and clears it here, so char_buffer_dtor will not free it as
+    /// well.
     /// </summary>
-    internal static unsafe sbyte* cff(msclr.interop.details.ju* a)
+    internal static unsafe sbyte* char_buffer_release(msclr.interop.details.char_buffer* a)
     {
         sbyte* temp;
         temp = (sbyte*)(*((int*)a));
         *((int*)a) = 0;
         return temp;
     }
-    internal static unsafe sbyte* cfg(msclr.interop.details.ju* a)
+    internal static unsafe sbyte* char_buffer_get(msclr.interop.details.char_buffer* a)
     {
         return (sbyte*)(*((int*)a));
     }
-    internal static unsafe void cfh(msclr.interop.details.ju* a)
+    internal static unsafe void char_buffer_dtor(msclr.interop.details.char_buffer* a)
     {
-        dqr((void*)(*((int*)a)));
+        delete_array((void*)(*((int*)a)));
     }
-    internal static unsafe msclr.interop.details.ju* cfi(msclr.interop.details.ju* a, uint _size)
+    internal static unsafe msclr.interop.details.char_buffer* char_buffer_ctor(msclr.interop.details.char_buffer* a, uint _size)
     {
-        *((int*)a) = (int)dqp(_size);
+        *((int*)a) = (int)new_array(_size);
         return a;
     }
-    internal static unsafe char* cfj(msclr.interop.details.jv* a)
+    internal static unsafe char* wchar_buffer_get(msclr.interop.details.wchar_buffer* a)
     {
         return (char*)(*((int*)a));
     }
-    internal static unsafe void cfk(msclr.interop.details.jv* a)
+    internal static unsafe void wchar_buffer_dtor(msclr.interop.details.wchar_buffer* a)
     {
-        dqr((void*)(*((int*)a)));
+        delete_array((void*)(*((int*)a)));
     }
     /// <summary>
     /// Allocates _size two-byte characters. Above INT_MAX, doubling would overflow, so the request
     /// is set to uint.MaxValue instead of wrapping to a smaller byte count.
     /// </summary>
-    internal static unsafe msclr.interop.details.jv* cfl(msclr.interop.details.jv* a, uint _size)
+    internal static unsafe msclr.interop.details.wchar_buffer* wchar_buffer_ctor(msclr.interop.details.wchar_buffer* a, uint _size)
     {
         uint _Bytes;
         if (_size <= 2147483647)
@@ -916,7 +918,7 @@ internal partial class Module1
         {
             _Bytes = uint.MaxValue;
         }
-        *((int*)a) = (int)dqp(_Bytes);
+        *((int*)a) = (int)new_array(_Bytes);
         return a;
     }
     internal static unsafe std.pair* cfm(boost.iterators.detail.jz* a)
@@ -951,16 +953,16 @@ internal partial class Module1
         *((sbyte*)a) = 1;
         return a;
     }
-    internal static unsafe boost.exception_detail.error_info_container* cfs(boost.exception_detail.lh* a)
+    internal static unsafe boost.exception_detail.error_info_container* refcount_ptr_get(boost.exception_detail.refcount_ptr* a)
     {
         return (boost.exception_detail.error_info_container*)(*((int*)a));
     }
-    internal static unsafe boost.exception_detail.lh* cft(boost.exception_detail.lh* a, boost.exception_detail.lh* x)
+    internal static unsafe boost.exception_detail.refcount_ptr* refcount_ptr_ctor(boost.exception_detail.refcount_ptr* a, boost.exception_detail.refcount_ptr* x)
     {
-        chz(a, (boost.exception_detail.error_info_container*)(*((int*)x)));
+        refcount_ptr_adopt(a, (boost.exception_detail.error_info_container*)(*((int*)x)));
         return a;
     }
-    internal static unsafe boost.exception_detail.lh* cfv(boost.exception_detail.lh* a)
+    internal static unsafe boost.exception_detail.refcount_ptr* refcount_ptr_ctor(boost.exception_detail.refcount_ptr* a)
     {
         *((int*)a) = 0;
         return a;
@@ -1237,11 +1239,11 @@ internal partial class Module1
     {
         throw new OutOfMemoryException("bad array new length");
     }
-    internal static unsafe void* dqp(uint _Size)
+    internal static unsafe void* new_array(uint _Size)
     {
         return @new(_Size);
     }
-    internal static unsafe void dqr(void* _Ptr)
+    internal static unsafe void delete_array(void* _Ptr)
     {
         delete(_Ptr);
     }
@@ -1812,27 +1814,13 @@ internal partial class Module1
     /// <summary>
     /// Throws for a failed HRESULT.
     /// </summary>
-    internal static void caw(int hr)
+    internal static void AtlThrowImpl(int hr)
     {
         throw new COMException("The operation failed with HRESULT 0x" + hr.ToString("X8") + ".", hr);
     }
     /// <summary>
-    /// Initialises the critical section: no debug info, lock count -1, no owner, the spin count.
-    /// Returns nonzero on success.
-    /// </summary>
-    internal static unsafe int dpe(_RTL_CRITICAL_SECTION* a, uint dwSpinCount, uint Flags)
-    {
-        *((int*)a) = 0;
-        *((int*)((byte*)a + 4)) = -1;
-        *((int*)((byte*)a + 8)) = 0;
-        *((int*)((byte*)a + 12)) = 0;
-        *((int*)((byte*)a + 16)) = 0;
-        *((int*)((byte*)a + 20)) = (int)dwSpinCount;
-        return 1;
-    }
-    /// <summary>
-    /// The module's static initialisers, run once: the ATL window module (size 44) through cdl,
-    /// then cdf, which registers cdg for the unload.
+    /// The module's static initialisers, run once: the ATL window module (size 44) through
+    /// AtlWinModuleInit, then cdf, which registers cdg for the unload.
     /// </summary>
     internal static unsafe void cdy()
     {
@@ -1846,7 +1834,7 @@ internal partial class Module1
             *((int*)((byte*)bnj + _Idx)) = 0;
         }
         *((int*)bnj) = 44;
-        cdl((ATL._ATL_WIN_MODULE70*)bnj);
+        AtlWinModuleInit((ATL._ATL_WIN_MODULE70*)bnj);
         cdf();
     }
     /// <summary>
@@ -1854,8 +1842,8 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void cdg()
     {
-        cey((ATL.jn*)((byte*)bnj + 32));
-        cba((ATL.CComCriticalSection*)((byte*)bnj + 4));
+        CSimpleArray_RemoveAll((ATL.CSimpleArray*)((byte*)bnj + 32));
+        CComCriticalSection_Term((ATL.CComCriticalSection*)((byte*)bnj + 4));
         delete((void*)bnj);
         bnj = 0;
     }
@@ -1894,7 +1882,7 @@ internal partial class Module1
     /// <summary>
     /// Takes a counted reference to the container (its count at 0).
     /// </summary>
-    internal static unsafe void chz(boost.exception_detail.lh* a, boost.exception_detail.error_info_container* x)
+    internal static unsafe void refcount_ptr_adopt(boost.exception_detail.refcount_ptr* a, boost.exception_detail.error_info_container* x)
     {
         *((int*)a) = (int)x;
         if (x != null)
@@ -1919,7 +1907,7 @@ internal partial class Module1
     /// <summary>
     /// Releases the message and file name strings at 0 and 24.
     /// </summary>
-    internal static unsafe void bzl(boost.property_tree.file_parser_error* a)
+    internal static unsafe void file_parser_error_dtor(boost.property_tree.file_parser_error* a)
     {
         basic_string_Tidy((std.basic_string*)a, true, 0);
         basic_string_Tidy((std.basic_string*)((byte*)a + 24), true, 0);

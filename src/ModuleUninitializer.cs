@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 
 // The parts of the C++/CLI runtime that load and unload this module.
-namespace i
+namespace CrtImplementationDetails
 {
     /// <summary>
     /// Thrown when the module fails to load.

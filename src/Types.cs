@@ -232,15 +232,15 @@ namespace std
 namespace boost
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct gy
+    internal struct throw_function
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct gz
+    internal struct throw_file
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct ha
+    internal struct throw_line
     {
     }
     /// <summary>
@@ -482,7 +482,7 @@ namespace boost.exception_detail
     /// A counted pointer to an error_info_container.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct lh
+    internal struct refcount_ptr
     {
     }
     /// <summary>
@@ -591,7 +591,7 @@ namespace ATL
     /// A simple array: data at 0, count at 4, capacity at 8.
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct jn
+    internal struct CSimpleArray
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
@@ -619,11 +619,11 @@ namespace ATL
 namespace msclr.interop.details
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct ju
+    internal struct char_buffer
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct jv
+    internal struct wchar_buffer
     {
     }
 }

@@ -30,7 +30,7 @@ internal partial class Module1
     internal static unsafe void _atexit_m(delegate*<void> _Func)
     {
         IntPtr _Address = (IntPtr)_Func;
-        dmi((source, arguments) => ((delegate*<void>)_Address)());
+        RegisterModuleUninitializer((source, arguments) => ((delegate*<void>)_Address)());
     }
     /// <summary>
     /// An exception_ptr is the exception object at 0 and its counted block at 4 (count at 0 of

@@ -18,6 +18,20 @@ internal partial class Module1
     /// </summary>
     internal static readonly Dictionary<IntPtr, uint> HeapBlocks = new Dictionary<IntPtr, uint>();
 
+    /// <summary>
+    /// Initialises the critical section: no debug info, lock count -1, no owner, the spin count.
+    /// Returns nonzero on success.
+    /// </summary>
+    internal static unsafe int InitializeCriticalSectionEx(_RTL_CRITICAL_SECTION* lpCriticalSection, uint dwSpinCount, uint Flags)
+    {
+        *((int*)lpCriticalSection) = 0;
+        *((int*)((byte*)lpCriticalSection + 4)) = -1;
+        *((int*)((byte*)lpCriticalSection + 8)) = 0;
+        *((int*)((byte*)lpCriticalSection + 12)) = 0;
+        *((int*)((byte*)lpCriticalSection + 16)) = 0;
+        *((int*)((byte*)lpCriticalSection + 20)) = (int)dwSpinCount;
+        return 1;
+    }
     internal static uint GetLastError()
     {
         return LastError;

@@ -37,16 +37,16 @@ public class ClientTests
         Assert.True(Module1.cee());
         Assert.NotEqual(0, Module1.bnj);
         Assert.Equal(44, System.Runtime.InteropServices.Marshal.ReadInt32((IntPtr)Module1.bnj));
-        i.ModuleUninitializer._ModuleUninitializer.SingletonDomainUnload(null, EventArgs.Empty);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.SingletonDomainUnload(null, EventArgs.Empty);
         Assert.Equal(0, Module1.bnj);
 
         var inner = new InvalidOperationException("inner");
         var nested = new ArgumentException("nested");
-        var load = Assert.Throws<i.ModuleLoadException>(() => Module1.dmh("load failed", inner));
+        var load = Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Module1.ThrowModuleLoadException("load failed", inner));
         Assert.Equal("load failed", load.Message);
         Assert.Same(inner, load.InnerException);
-        Assert.Equal("plain", Assert.Throws<i.ModuleLoadException>(() => Module1.dmh("plain")).Message);
-        var handler = Assert.Throws<i.ModuleLoadExceptionHandlerException>(() => Module1.dmg(inner, nested));
+        Assert.Equal("plain", Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Module1.ThrowModuleLoadException("plain")).Message);
+        var handler = Assert.Throws<CrtImplementationDetails.ModuleLoadExceptionHandlerException>(() => Module1.ThrowNestedModuleLoadException(inner, nested));
         Assert.Same(inner, handler.InnerException);
         Assert.Same(nested, handler.NestedException);
     }

@@ -60,34 +60,34 @@ public unsafe class TextTests
     public void ConvertsTextToWideCharacters()
     {
         sbyte* text = C("hello");
-        Assert.Equal(6u, Module1.cam(text, 5));
-        Assert.Equal(1u, Module1.cam(text, 0));
+        Assert.Equal(6u, Module1.GetUnicodeStringSize(text, 5));
+        Assert.Equal(1u, Module1.GetUnicodeStringSize(text, 0));
         char* wide = stackalloc char[6];
-        Module1.can(wide, 6, text, 5);
+        Module1.WriteUnicodeString(wide, 6, text, 5);
         Assert.Equal("hello", new string(wide));
-        Module1.can(wide, 1, text, 0);
+        Module1.WriteUnicodeString(wide, 1, text, 0);
         Assert.Equal(0, wide[0]);
-        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.cam(text, 2147483648));
-        Assert.Throws<ArgumentException>(() => Module1.can(wide, 3, text, 5));
+        Assert.Throws<ArgumentOutOfRangeException>(() => Module1.GetUnicodeStringSize(text, 2147483648));
+        Assert.Throws<ArgumentException>(() => Module1.WriteUnicodeString(wide, 3, text, 5));
     }
 
     [Fact]
     public void HandsOverAndFreesMarshalBuffers()
     {
-        ju narrow;
-        Module1.cfi(&narrow, 8);
-        sbyte* held = Module1.cfg(&narrow);
+        char_buffer narrow;
+        Module1.char_buffer_ctor(&narrow, 8);
+        sbyte* held = Module1.char_buffer_get(&narrow);
         Assert.True(held != null);
-        Assert.True(Module1.cff(&narrow) == held);
-        Assert.True(Module1.cfg(&narrow) == null);
-        Module1.cfh(&narrow);
-        Module1.dqr(held);
+        Assert.True(Module1.char_buffer_release(&narrow) == held);
+        Assert.True(Module1.char_buffer_get(&narrow) == null);
+        Module1.char_buffer_dtor(&narrow);
+        Module1.delete_array(held);
 
-        jv wide;
-        Module1.cfl(&wide, 3);
-        char* chars = Module1.cfj(&wide);
+        wchar_buffer wide;
+        Module1.wchar_buffer_ctor(&wide, 3);
+        char* chars = Module1.wchar_buffer_get(&wide);
         chars[0] = 'a'; chars[1] = 'b'; chars[2] = '\0';
         Assert.Equal("ab", new string(chars));
-        Module1.cfk(&wide);
+        Module1.wchar_buffer_dtor(&wide);
     }
 }
