@@ -8,10 +8,10 @@ internal static unsafe class Example
 {
     private static void Main()
     {
-        Module1.cei();
-        Module1.ceu(FxCmd.Activate);
-        Module1.ceu(FxCmd.NavigateToSettings);
-        Console.WriteLine("running: " + Module1.cet() + ", main window visible: " + Module1.cev());
+        Module1.Initialize();
+        Module1.ExecuteCommand(FxCmd.Activate);
+        Module1.ExecuteCommand(FxCmd.NavigateToSettings);
+        Console.WriteLine("running: " + Module1.IsApplicationRunning() + ", main window visible: " + Module1.IsMainWindowVisible());
 
         PTree* settings = (PTree*)Marshal.AllocHGlobal(32);
         Module1.PTree_ctor(settings);
@@ -32,8 +32,8 @@ internal static unsafe class Example
         Module1.basic_ostringstream_dtor(stream);
         Module1.PTree_dtor(settings);
 
-        Module1.cew();
-        Console.WriteLine("running: " + Module1.cet());
+        Module1.QuitApplication();
+        Console.WriteLine("running: " + Module1.IsApplicationRunning());
     }
 
     /// <summary>

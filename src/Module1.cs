@@ -681,9 +681,9 @@ internal partial class Module1
     {
         return a;
     }
-    internal static unsafe void cdf()
+    internal static unsafe void RegisterWinModuleTeardown()
     {
-        _atexit_m(&cdg);
+        _atexit_m(&TeardownWinModule);
     }
     /// <summary>
     /// Takes the key, its value at offset 4 and the pointer at offset 8 from key, then zeroes all
@@ -779,25 +779,25 @@ internal partial class Module1
         return (ATL.IAtlStringMgr*)(a);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool cee()
+    internal static unsafe bool InitializeNative()
     {
-        cdy();
+        InitializeWinModule();
         return true;
     }
-    internal static unsafe void cei()
+    internal static unsafe void Initialize()
     {
-        cdy();
-        bnh = true;
+        InitializeWinModule();
+        initialized = true;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cet()
+    internal static bool IsApplicationRunning()
     {
         return global::Hss.Client.Integration.Application.IsRunning();
     }
     /// <summary>
     /// Commands not listed here are ignored.
     /// </summary>
-    internal static void ceu(FxCmd cmd)
+    internal static void ExecuteCommand(FxCmd cmd)
     {
         switch (cmd)
         {
@@ -821,14 +821,14 @@ internal partial class Module1
         }
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static bool cev()
+    internal static bool IsMainWindowVisible()
     {
         return global::Hss.Client.Integration.Application.IsMainWindowVisible();
     }
     /// <summary>
     /// bng is zeroed before Quit, so anything Quit triggers already reads 0.
     /// </summary>
-    internal static unsafe void cew()
+    internal static unsafe void QuitApplication()
     {
         bng = 0;
         global::Hss.Client.Integration.Application.Quit();
@@ -1222,16 +1222,17 @@ internal partial class Module1
     {
         return (std.ni*)(a);
     }
-    internal static bool bnh;
+    internal static bool initialized;
     internal static int bng;
     /// <summary>
     /// The shared locale implementation that locale_Init hands out, or 0 while nobody holds it.
     /// </summary>
     internal static int shared_locale_impl;
     /// <summary>
-    /// The module's ATL window module, set up by cdy and torn down by cdg.
+    /// The module's ATL window module, set up by InitializeWinModule and torn down by
+    /// TeardownWinModule.
     /// </summary>
-    internal static int bnj;
+    internal static int atl_win_module;
     /// <summary>
     /// A count times size that does not fit in 32 bits.
     /// </summary>
@@ -1820,32 +1821,33 @@ internal partial class Module1
     }
     /// <summary>
     /// The module's static initialisers, run once: the ATL window module (size 44) through
-    /// AtlWinModuleInit, then cdf, which registers cdg for the unload.
+    /// AtlWinModuleInit, then RegisterWinModuleTeardown, which registers TeardownWinModule for the
+    /// unload.
     /// </summary>
-    internal static unsafe void cdy()
+    internal static unsafe void InitializeWinModule()
     {
-        if (bnj != 0)
+        if (atl_win_module != 0)
         {
             return;
         }
-        bnj = (int)@new(44);
+        atl_win_module = (int)@new(44);
         for (int _Idx = 0; _Idx < 44; _Idx += 4)
         {
-            *((int*)((byte*)bnj + _Idx)) = 0;
+            *((int*)((byte*)atl_win_module + _Idx)) = 0;
         }
-        *((int*)bnj) = 44;
-        AtlWinModuleInit((ATL._ATL_WIN_MODULE70*)bnj);
-        cdf();
+        *((int*)atl_win_module) = 44;
+        AtlWinModuleInit((ATL._ATL_WIN_MODULE70*)atl_win_module);
+        RegisterWinModuleTeardown();
     }
     /// <summary>
     /// Tears the window module down: its atom array at 32, its critical section at 4, its memory.
     /// </summary>
-    internal static unsafe void cdg()
+    internal static unsafe void TeardownWinModule()
     {
-        CSimpleArray_RemoveAll((ATL.CSimpleArray*)((byte*)bnj + 32));
-        CComCriticalSection_Term((ATL.CComCriticalSection*)((byte*)bnj + 4));
-        delete((void*)bnj);
-        bnj = 0;
+        CSimpleArray_RemoveAll((ATL.CSimpleArray*)((byte*)atl_win_module + 32));
+        CComCriticalSection_Term((ATL.CComCriticalSection*)((byte*)atl_win_module + 4));
+        delete((void*)atl_win_module);
+        atl_win_module = 0;
     }
     /// <summary>
     /// The shared locale implementation (its count at 0), made on first use; with _Incref the

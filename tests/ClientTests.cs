@@ -8,37 +8,37 @@ public class ClientTests
     public void ControlsTheClientApplication()
     {
         Application.Running = true;
-        Module1.ceu(FxCmd.Activate);
-        Assert.True(Module1.cev());
-        Module1.ceu(FxCmd.MinimizeMainWindow);
+        Module1.ExecuteCommand(FxCmd.Activate);
+        Assert.True(Module1.IsMainWindowVisible());
+        Module1.ExecuteCommand(FxCmd.MinimizeMainWindow);
         Assert.True(Application.MainWindowMinimized);
-        Module1.ceu(FxCmd.NavigateToSignIn);
+        Module1.ExecuteCommand(FxCmd.NavigateToSignIn);
         Assert.Equal("SignIn", Application.Page);
-        Module1.ceu(FxCmd.NavigateToSettings);
+        Module1.ExecuteCommand(FxCmd.NavigateToSettings);
         Assert.Equal("Settings", Application.Page);
-        Module1.ceu(FxCmd.HideMainWindow);
-        Assert.False(Module1.cev());
-        Module1.ceu((FxCmd)99);
-        Assert.False(Module1.cev());
+        Module1.ExecuteCommand(FxCmd.HideMainWindow);
+        Assert.False(Module1.IsMainWindowVisible());
+        Module1.ExecuteCommand((FxCmd)99);
+        Assert.False(Module1.IsMainWindowVisible());
         Assert.Equal("Settings", Application.Page);
 
-        Assert.True(Module1.cet());
+        Assert.True(Module1.IsApplicationRunning());
         Module1.bng = 5;
-        Module1.cew();
+        Module1.QuitApplication();
         Assert.Equal(0, Module1.bng);
-        Assert.False(Module1.cet());
+        Assert.False(Module1.IsApplicationRunning());
     }
 
     [Fact]
     public void StartsAndTearsDownTheModule()
     {
-        Module1.cei();
-        Assert.True(Module1.bnh);
-        Assert.True(Module1.cee());
-        Assert.NotEqual(0, Module1.bnj);
-        Assert.Equal(44, System.Runtime.InteropServices.Marshal.ReadInt32((IntPtr)Module1.bnj));
+        Module1.Initialize();
+        Assert.True(Module1.initialized);
+        Assert.True(Module1.InitializeNative());
+        Assert.NotEqual(0, Module1.atl_win_module);
+        Assert.Equal(44, System.Runtime.InteropServices.Marshal.ReadInt32((IntPtr)Module1.atl_win_module));
         CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.SingletonDomainUnload(null, EventArgs.Empty);
-        Assert.Equal(0, Module1.bnj);
+        Assert.Equal(0, Module1.atl_win_module);
 
         var inner = new InvalidOperationException("inner");
         var nested = new ArgumentException("nested");
