@@ -834,7 +834,7 @@ internal partial class Module1
 		return (uint)(*(int*)A_1) < (uint)(*(int*)A_2);
 	}
 
-	internal unsafe static _Any_tag* dja(_Any_tag* A_0, true_type* A_1)
+	internal unsafe static _Any_tag* _Any_tag_ctor(_Any_tag* A_0, true_type* A_1)
 	{
 		return A_0;
 	}
@@ -856,7 +856,7 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool djc(sbyte* _Val, true_type _Any_tag0_1, true_type _Any_tag0_2, _Any_tag A_3)
+	internal unsafe static bool _Within_limits(sbyte* _Val, true_type _Any_tag0_1, true_type _Any_tag0_2, _Any_tag A_3)
 	{
 		sbyte b = *_Val;
 		int result;

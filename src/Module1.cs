@@ -774,7 +774,7 @@ internal partial class Module1
     {
         *((int*)a) = (int)pMgr;
     }
-    internal static unsafe ATL.IAtlStringMgr* ced(ATL.CAtlStringMgr* a)
+    internal static unsafe ATL.IAtlStringMgr* CAtlStringMgr_Clone(ATL.CAtlStringMgr* a)
     {
         return (ATL.IAtlStringMgr*)(a);
     }
@@ -921,11 +921,11 @@ internal partial class Module1
         *((int*)a) = (int)new_array(_Bytes);
         return a;
     }
-    internal static unsafe std.pair* cfm(boost.iterators.detail.jz* a)
+    internal static unsafe std.pair* cfm(boost.iterators.detail.const_iterator_facade_base* a)
     {
         return (std.pair*)(*((int*)a));
     }
-    internal static unsafe std.pair* cfn(boost.iterators.detail.ka* a)
+    internal static unsafe std.pair* cfn(boost.iterators.detail.iterator_facade_base* a)
     {
         return (std.pair*)(*((int*)a));
     }
@@ -1142,11 +1142,11 @@ internal partial class Module1
     {
         return x;
     }
-    internal static unsafe boost.property_tree.basic_ptree.const_iterator* chl(boost.iterators.detail.jz* a)
+    internal static unsafe boost.property_tree.basic_ptree.const_iterator* const_iterator_facade_base_derived(boost.iterators.detail.const_iterator_facade_base* a)
     {
         return (boost.property_tree.basic_ptree.const_iterator*)(a);
     }
-    internal static unsafe std.pair* chm(boost.iterators.detail.jz* a)
+    internal static unsafe std.pair* chm(boost.iterators.detail.const_iterator_facade_base* a)
     {
         return (std.pair*)(*((int*)a));
     }
@@ -1154,11 +1154,11 @@ internal partial class Module1
     {
         return x;
     }
-    internal static unsafe boost.property_tree.basic_ptree.iterator* cho(boost.iterators.detail.ka* a)
+    internal static unsafe boost.property_tree.basic_ptree.iterator* iterator_facade_base_derived(boost.iterators.detail.iterator_facade_base* a)
     {
         return (boost.property_tree.basic_ptree.iterator*)(a);
     }
-    internal static unsafe std.pair* chp(boost.iterators.detail.ka* a)
+    internal static unsafe std.pair* chp(boost.iterators.detail.iterator_facade_base* a)
     {
         return (std.pair*)(*((int*)a));
     }
@@ -1765,8 +1765,9 @@ internal partial class Module1
         }
     }
     /// <summary>
-    /// Writes the number into a we buffer through lexical_istream_limited_src_ctor and
-    /// lexical_istream_limited_src_operator_shl, then assigns the text.
+    /// Writes the number into a lexical_istream_limited_src buffer through
+    /// lexical_istream_limited_src_ctor and lexical_istream_limited_src_operator_shl, then assigns
+    /// the text.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool lexical_try_convert(int* arg, std.basic_string* result)

@@ -29,7 +29,8 @@ internal struct PTreeString
 }
 /// <summary>
 /// A property tree: its data (PTreeString) and at 28 a pointer to the children container, whose
-/// header node pointer is at +4 and node count at +12. The same object as boost.property_tree.ds.
+/// header node pointer is at +4 and node count at +12. The same object as
+/// boost.property_tree.basic_ptree.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct PTree
@@ -408,7 +409,7 @@ namespace boost.multi_index.detail
     {
     }
     /// <summary>
-    /// A child node: the hq value (0..55), ordered links at 56 (parent), 60 (left), 64 (right),
+    /// A child node: the pair value (0..55), ordered links at 56 (parent), 60 (left), 64 (right),
     /// each pointing at another node's +56, then insertion-order links at 68 (prior), 72 (next).
     /// </summary>
     [StructLayout(LayoutKind.Sequential, Size = 76)]
@@ -467,11 +468,11 @@ namespace boost.multi_index.detail
 namespace boost.iterators.detail
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct jz
+    internal struct const_iterator_facade_base
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct ka
+    internal struct iterator_facade_base
     {
     }
 }
