@@ -956,7 +956,7 @@ internal partial class Module1
 	internal static unsafe copy_map_entry* _Copy_backward_memmove(copy_map_entry* _First, copy_map_entry* _Last, copy_map_entry* _Dest)
 	{
 		uint _N = (uint)((byte*)_Last - (byte*)_First);
-		return (copy_map_entry*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)_First, _N);
+		return (copy_map_entry*)Module1.memmove((byte*)_Dest - (int)_N, _First, _N);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1004,7 +1004,7 @@ internal partial class Module1
 	internal unsafe static copy_map_entry* _Copy_backward_unchecked(copy_map_entry* f, copy_map_entry* _Last, copy_map_entry* _Dest, _Trivially_copyable_ptr_iterator_tag A_3)
 	{
 		uint _N = (uint)((byte*)_Last - (byte*)f);
-		return (copy_map_entry*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)f, _N);
+		return (copy_map_entry*)Module1.memmove((byte*)_Dest - (int)_N, f, _N);
 	}
 
 	/// <summary>
@@ -1028,7 +1028,7 @@ internal partial class Module1
 	internal unsafe static copy_map_entry* copy_backward(copy_map_entry* _First, copy_map_entry* _Last, copy_map_entry* _Dest)
 	{
 		uint _N = (uint)((byte*)_Last - (byte*)_First);
-		return (copy_map_entry*)Module1.memmove((void*)((byte*)_Dest - (int)_N), (void*)_First, _N);
+		return (copy_map_entry*)Module1.memmove((byte*)_Dest - (int)_N, _First, _N);
 	}
 
 	internal unsafe static void* memchr(void* _Pv, int _C, uint _N)

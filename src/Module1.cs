@@ -14,12 +14,12 @@ internal partial class Module1
     }
     internal static unsafe void exception_ptr_dtor(std.exception_ptr* a)
     {
-        __ExceptionPtrDestroy((void*)a);
+        __ExceptionPtrDestroy(a);
     }
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.exception_ptr* exception_ptr_ctor(std.exception_ptr* a, std.exception_ptr* _Rhs)
     {
-        __ExceptionPtrCopy((void*)a, (void*)_Rhs);
+        __ExceptionPtrCopy(a, _Rhs);
         return a;
     }
     /// <summary>
@@ -107,7 +107,7 @@ internal partial class Module1
     {
         sbyte* _Ptr;
         uint result;
-        if (*((sbyte*)_First) == ((sbyte)0))
+        if (*_First == 0)
         {
             result = 0;
         }
@@ -117,7 +117,7 @@ internal partial class Module1
             while (true)
             {
                 _Ptr = _Ptr + 1;
-                if (!(*((sbyte*)_Ptr) != ((sbyte)0))) break;
+                if (*_Ptr == 0) break;
             }
             result = (uint)(_Ptr - _First);
         }
@@ -131,12 +131,12 @@ internal partial class Module1
     }
     internal static unsafe void char_traits_assign(sbyte* _Left, sbyte* _Right)
     {
-        *((sbyte*)_Left) = *((sbyte*)_Right);
+        *_Left = *_Right;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool char_traits_eq(sbyte* _Left, sbyte* _Right)
     {
-        return *((sbyte*)_Left) == *((sbyte*)_Right) ? true : false;
+        return *_Left == *_Right;
     }
     internal static unsafe sbyte char_traits_to_char_type(int* _Meta)
     {
@@ -152,7 +152,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool char_traits_eq_int_type(int* _Left, int* _Right)
     {
-        return *((int*)_Left) == *((int*)_Right) ? true : false;
+        return *_Left == *_Right;
     }
     /// <summary>
     /// Maps -1 to 0 and leaves every other value as it is.
@@ -161,7 +161,7 @@ internal partial class Module1
     {
         int value;
         int result;
-        value = *((int*)_Meta);
+        value = *_Meta;
         if (value == -1)
         {
             result = 0;
@@ -217,7 +217,7 @@ internal partial class Module1
             _Throw_bad_array_new_length();
         }
         _Bytes = _Count * _Sz;
-        if ((_Try_aligned_allocation && 4096 <= _Bytes))
+        if (_Try_aligned_allocation && 4096 <= _Bytes)
         {
             // 35 is 31 bytes of alignment slack plus 4 bytes for the stored original pointer. The
             // check below catches the sum wrapping past uint.MaxValue.
@@ -438,7 +438,7 @@ internal partial class Module1
         {
             it = (boost.multi_index.detail.sequenced_index*)(*((int*)((byte*)pt + 28)) + 9);
             byte* node = it != null ? ((byte*)it - 9) : null;
-            if ((*((int*)(node + 12)) == 0))
+            if (*((int*)(node + 12)) == 0)
             {
                 write_json_value(stream, (PTreeString*)pt);
                 return;
@@ -459,7 +459,7 @@ internal partial class Module1
     internal static unsafe uint GetUnicodeStringSize(sbyte* _str, uint _count)
     {
         uint _size;
-        if (_count > 2147483647)
+        if (_count > int.MaxValue)
         {
             throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
         }
@@ -478,11 +478,11 @@ internal partial class Module1
     internal static unsafe void WriteUnicodeString(char* _dest, uint _size, sbyte* _src, uint _count)
     {
         uint _written;
-        if (_size > 2147483647)
+        if (_size > int.MaxValue)
         {
             throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
         }
-        if (_count > 2147483647)
+        if (_count > int.MaxValue)
         {
             throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
         }
@@ -509,32 +509,28 @@ internal partial class Module1
     internal static unsafe int AtlMultiply(uint* piResult, uint iLeft, uint iRight)
     {
         ulong iResult;
-        int result;
         iResult = ((ulong)iLeft) * ((ulong)iRight);
-        if ((iResult > (ulong)4294967295))
+        if (iResult > uint.MaxValue)
         {
-            result = -2147024362;
-            return result;
+            return -2147024362;
         }
         else
         {
-            *((uint*)piResult) = (uint)iResult;
+            *piResult = (uint)iResult;
             return 0;
         }
     }
     internal static unsafe int cat(uint* piResult, uint iLeft, uint iRight)
     {
         ulong iResult;
-        int result;
         iResult = ((ulong)iLeft) * ((ulong)iRight);
-        if ((iResult > (ulong)4294967295))
+        if (iResult > uint.MaxValue)
         {
-            result = -2147024362;
-            return result;
+            return -2147024362;
         }
         else
         {
-            *((uint*)piResult) = (uint)iResult;
+            *piResult = (uint)iResult;
             return 0;
         }
     }
@@ -605,7 +601,7 @@ internal partial class Module1
     {
         uint _Bstr;
         _Bstr = (uint)(*((int*)a));
-        if ((_Bstr == 0))
+        if (_Bstr == 0)
         {
             return null;
         }
@@ -615,7 +611,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool CComBSTR_operator_not(ATL.CComBSTR* a)
     {
-        return *((int*)a) == 0 ? true : false;
+        return *((int*)a) == 0;
     }
     /// <summary>
     /// The variant type is zeroed first because VariantCopy clears its destination, and this
@@ -735,7 +731,7 @@ internal partial class Module1
         {
             return -2147024809;
         }
-        if (*((int*)pWinModule) != 44)
+        if (*((int*)pWinModule) != sizeof(ATL._ATL_WIN_MODULE70))
         {
             return -2147024809;
         }
@@ -751,7 +747,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CWin32Heap_Free(ATL.CWin32Heap* a, void* p)
     {
-        if ((p != null))
+        if (p != null)
         {
             HeapFree((void*)(*((int*)((byte*)a + 4))), 0, p);
         }
@@ -852,7 +848,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void CSimpleArray_RemoveAll(ATL.CSimpleArray* a)
     {
-        if ((*((int*)a) != 0))
+        if (*((int*)a) != 0)
         {
             free((void*)(*((int*)a)));
             *((int*)a) = 0;
@@ -910,7 +906,7 @@ internal partial class Module1
     internal static unsafe msclr.interop.details.wchar_buffer* wchar_buffer_ctor(msclr.interop.details.wchar_buffer* a, uint _size)
     {
         uint _Bytes;
-        if (_size <= 2147483647)
+        if (_size <= int.MaxValue)
         {
             _Bytes = _size << 1;
         }
@@ -932,7 +928,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool optional_basic_ptree_ref_is_initialized(boost.optional_basic_ptree_ref* a)
     {
-        return *((int*)a) != 0 ? true : false;
+        return *((int*)a) != 0;
     }
     internal static unsafe boost.property_tree.basic_ptree* optional_basic_ptree_ref_get(boost.optional_basic_ptree_ref* a)
     {
@@ -946,7 +942,7 @@ internal partial class Module1
     {
         *((sbyte*)a) = 0;
         PTreeString* storage = (PTreeString*)((byte*)a + 4);
-        if ((storage != null))
+        if (storage != null)
         {
             PTreeString_ctor(storage, val);
         }
@@ -978,7 +974,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool basic_string_empty(std.basic_string* a)
     {
-        return *((int*)((byte*)a + 16)) == 0 ? true : false;
+        return *((int*)((byte*)a + 16)) == 0;
     }
     internal static unsafe void basic_string_resize(std.basic_string* a, uint _Newsize)
     {
@@ -992,7 +988,7 @@ internal partial class Module1
     {
         sbyte* _End;
         uint _Length;
-        if ((*((sbyte*)_Ptr) == ((sbyte)0)))
+        if (*_Ptr == 0)
         {
             _Length = 0;
         }
@@ -1002,7 +998,7 @@ internal partial class Module1
             while (true)
             {
                 _End = _End + 1;
-                if (!(*((sbyte*)_End) != ((sbyte)0))) break;
+                if (*_End == 0) break;
             }
             _Length = (uint)(_End - _Ptr);
         }
@@ -1020,7 +1016,7 @@ internal partial class Module1
     {
         sbyte* _End;
         uint _Length;
-        if ((*((sbyte*)_Ptr) == ((sbyte)0)))
+        if (*_Ptr == 0)
         {
             _Length = 0;
         }
@@ -1030,7 +1026,7 @@ internal partial class Module1
             while (true)
             {
                 _End = _End + 1;
-                if (!(*((sbyte*)_End) != ((sbyte)0))) break;
+                if (*_End == 0) break;
             }
             _Length = (uint)(_End - _Ptr);
         }
@@ -1042,7 +1038,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe std.basic_string* basic_string_operator_assign(std.basic_string* a, std.basic_string* _Right)
     {
-        if ((a != _Right))
+        if (a != _Right)
         {
             basic_string_Tidy(a, true, 0);
             basic_string_copy_contents(a, _Right);
@@ -1165,13 +1161,13 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool optional_basic_ptree_ref_operator_not(boost.optional_basic_ptree_ref* a)
     {
-        return *((int*)a) == 0 ? true : false;
+        return *((int*)a) == 0;
     }
     internal static unsafe boost.optional_detail.optional_base_PTreeString* optional_base_PTreeString_ctor(boost.optional_detail.optional_base_PTreeString* a, PTreeString* val)
     {
         *((sbyte*)a) = 0;
         boost.optional_detail.optional_base_PTreeString* storage = (boost.optional_detail.optional_base_PTreeString*)((byte*)a + 4);
-        if ((storage != null))
+        if (storage != null)
         {
             PTreeString_ctor((PTreeString*)storage, val);
         }
@@ -1447,7 +1443,7 @@ internal partial class Module1
         basic_string_Tidy((std.basic_string*)a, false, 0);
         *((int*)((byte*)a + 24)) = (int)PTreeType.String;
         byte* container = (byte*)@new(16);
-        byte* header = (byte*)@new(76);
+        byte* header = (byte*)@new((uint)sizeof(boost.multi_index.detail.final_node));
         *((int*)(header + 56)) = 0;
         *((int*)(header + 68)) = (int)(header + 68);
         *((int*)(header + 72)) = (int)(header + 68);
@@ -1475,7 +1471,7 @@ internal partial class Module1
     internal static unsafe boost.multi_index.detail.final_node* basic_ptree_push_back(boost.property_tree.basic_ptree* a, std.pair* v)
     {
         byte* container = (byte*)(*((int*)((byte*)a + 28)));
-        boost.multi_index.detail.final_node* node = (boost.multi_index.detail.final_node*)@new(76);
+        boost.multi_index.detail.final_node* node = (boost.multi_index.detail.final_node*)@new((uint)sizeof(boost.multi_index.detail.final_node));
         boost.multi_index.detail.final_node* result = sequenced_index_insert_((boost.multi_index.detail.sequenced_index*)(container + 9), v, &node, default(boost.multi_index.detail.lvalue_tag));
         *((int*)(container + 12)) += 1;
         return result;
@@ -1831,12 +1827,12 @@ internal partial class Module1
         {
             return;
         }
-        atl_win_module = (int)@new(44);
-        for (int _Idx = 0; _Idx < 44; _Idx += 4)
+        atl_win_module = (int)@new((uint)sizeof(ATL._ATL_WIN_MODULE70));
+        for (int _Idx = 0; _Idx < sizeof(ATL._ATL_WIN_MODULE70); _Idx += 4)
         {
             *((int*)((byte*)atl_win_module + _Idx)) = 0;
         }
-        *((int*)atl_win_module) = 44;
+        *((int*)atl_win_module) = sizeof(ATL._ATL_WIN_MODULE70);
         AtlWinModuleInit((ATL._ATL_WIN_MODULE70*)atl_win_module);
         RegisterWinModuleTeardown();
     }
