@@ -103,23 +103,23 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool try_lexical_convert(sbyte** arg, basic_string* result)
 	{
-		sbyte* b = *arg;
-		uint s;
-		if (*b == 0)
+		sbyte* text = *arg;
+		uint length;
+		if (*text == 0)
 		{
-			s = 0U;
+			length = 0U;
 		}
 		else
 		{
-			sbyte* i = b;
+			sbyte* end = text;
 			do
 			{
-				i++;
+				end++;
 			}
-			while (*i != 0);
-			s = (uint)(i - b);
+			while (*end != 0);
+			length = (uint)(end - text);
 		}
-		Module1.basic_string_assign(result, b, s);
+		Module1.basic_string_assign(result, text, length);
 		return true;
 	}
 
@@ -355,12 +355,12 @@ internal partial class Module1
 		{
 			if (Module1.basic_string_compare((basic_string*)top, x) < 0)
 			{
-				int num = *(int*)((byte*)top + 64);
-				if (num == 0)
+				int right = *(int*)((byte*)top + 64);
+				if (right == 0)
 				{
 					break;
 				}
-				top = (ordered_index_node*)(num - 56);
+				top = (ordered_index_node*)(right - 56);
 			}
 			else
 			{
@@ -369,24 +369,24 @@ internal partial class Module1
 				// upper-bound search of the right subtree.
 				if (Module1.basic_string_compare(x, (basic_string*)top) >= 0)
 				{
-					int num3 = *(int*)((byte*)top + 64);
-					ordered_index_node* value = num3 != 0 ? (ordered_index_node*)(num3 - 56) : null;
+					int rightLink = *(int*)((byte*)top + 64);
+					ordered_index_node* rightChild = rightLink != 0 ? (ordered_index_node*)(rightLink - 56) : null;
 					false_ upperTag = default(false_);
-					ordered_index_node* upper = Module1.ordered_index_upper_bound(value, y, key, x, comp, upperTag);
-					int num4 = *(int*)((byte*)top + 60);
-					ordered_index_node* value2 = num4 != 0 ? (ordered_index_node*)(num4 - 56) : null;
+					ordered_index_node* upper = Module1.ordered_index_upper_bound(rightChild, y, key, x, comp, upperTag);
+					int leftLink = *(int*)((byte*)top + 60);
+					ordered_index_node* leftChild = leftLink != 0 ? (ordered_index_node*)(leftLink - 56) : null;
 					false_ lowerTag = default(false_);
-					*(ordered_index_node**)a = Module1.ordered_index_lower_bound(value2, top, key, x, comp, lowerTag);
+					*(ordered_index_node**)a = Module1.ordered_index_lower_bound(leftChild, top, key, x, comp, lowerTag);
 					*(ordered_index_node**)((byte*)a + 4) = upper;
 					return a;
 				}
 				y = top;
-				int num2 = *(int*)((byte*)top + 60);
-				if (num2 == 0)
+				int left = *(int*)((byte*)top + 60);
+				if (left == 0)
 				{
 					break;
 				}
-				top = (ordered_index_node*)(num2 - 56);
+				top = (ordered_index_node*)(left - 56);
 			}
 		}
 		*(ordered_index_node**)a = y;
@@ -420,23 +420,23 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool lexical_try_convert(sbyte** arg, basic_string* result)
 	{
-		sbyte* b = *arg;
-		uint s;
-		if (*b == 0)
+		sbyte* text = *arg;
+		uint length;
+		if (*text == 0)
 		{
-			s = 0U;
+			length = 0U;
 		}
 		else
 		{
-			sbyte* i = b;
+			sbyte* end = text;
 			do
 			{
-				i++;
+				end++;
 			}
-			while (*i != 0);
-			s = (uint)(i - b);
+			while (*end != 0);
+			length = (uint)(end - text);
 		}
-		Module1.basic_string_assign(result, b, s);
+		Module1.basic_string_assign(result, text, length);
 		return true;
 	}
 
@@ -445,11 +445,11 @@ internal partial class Module1
 		return a;
 	}
 
-	internal unsafe static void sort(copy_map_entry* f, copy_map_entry* _Last, less* _Pred)
+	internal unsafe static void sort(copy_map_entry* _First, copy_map_entry* _Last, less* _Pred)
 	{
 		// The byte distance shifted right by 3 gives an element count, since each element is 8
 		// bytes.
-		Module1._Sort_unchecked(f, _Last, (int)(((byte*)_Last - (byte*)f) >> 3), _Pred);
+		Module1._Sort_unchecked(_First, _Last, (int)(((byte*)_Last - (byte*)_First) >> 3), _Pred);
 	}
 
 	internal static unsafe copy_map_entry* dfy(copy_map_entry* a)
@@ -460,32 +460,32 @@ internal partial class Module1
 	/// <summary>
 	/// Binary search over 8-byte elements comparing the first 32-bit word as unsigned: returns the
 	/// first element not less than _Val. For 5 elements with the target at index 3: half=2, index 2
-	/// is less, f moves to 3 and 5-1-2 leaves 2; half=1, index 4 is not less, 1 remains; half=0,
-	/// index 3 is not less, 0 remains, so index 3 is returned.
+	/// is less, _First moves to 3 and 5-1-2 leaves 2; half=1, index 4 is not less, 1 remains;
+	/// half=0, index 3 is not less, 0 remains, so index 3 is returned.
 	/// </summary>
-	internal unsafe static copy_map_entry* lower_bound(copy_map_entry* f, copy_map_entry* _Last, copy_map_entry* _Val, less* _Pred)
+	internal unsafe static copy_map_entry* lower_bound(copy_map_entry* _First, copy_map_entry* _Last, copy_map_entry* _Val, less* _Pred)
 	{
-		int num = (int)(((byte*)_Last - (byte*)f) >> 3);
-		if (0 < num)
+		int count = (int)(((byte*)_Last - (byte*)_First) >> 3);
+		if (0 < count)
 		{
-			uint num2 = (uint)(*(int*)_Val);
+			uint value = (uint)(*(int*)_Val);
 			do
 			{
-				int num3 = num / 2;
-				copy_map_entry* ptr = (copy_map_entry*)((byte*)f + num3 * 8);
-				if ((uint)(*(int*)ptr) < num2)
+				int half = count / 2;
+				copy_map_entry* middle = (copy_map_entry*)((byte*)_First + half * 8);
+				if ((uint)(*(int*)middle) < value)
 				{
-					f = (copy_map_entry*)((byte*)ptr + 8);
-					num = -1 - num3 + num;
+					_First = (copy_map_entry*)((byte*)middle + 8);
+					count = -1 - half + count;
 				}
 				else
 				{
-					num = num3;
+					count = half;
 				}
 			}
-			while (0 < num);
+			while (0 < count);
 		}
-		return f;
+		return _First;
 	}
 
 	internal static unsafe copy_map_entry** dga(copy_map_entry** _Dest, copy_map_entry* _Src)
@@ -547,23 +547,23 @@ internal partial class Module1
 		// The header is taken at 9 bytes before the index pointer; a null index gives a null
 		// header, which is then dereferenced.
 		byte* header = a != null ? (byte*)a - 9 : null;
-		ordered_index_node* ptr = *(ordered_index_node**)(header + 4);
-		ordered_index_node* ptr2 = Module1.ordered_index_root(a);
+		ordered_index_node* parent = *(ordered_index_node**)(header + 4);
+		ordered_index_node* node = Module1.ordered_index_root(a);
 		bool toLeft = true;
-		while (ptr2 != null)
+		while (node != null)
 		{
-			ptr = ptr2;
-			toLeft = Module1.basic_string_compare(k, (basic_string*)ptr2) < 0;
-			int child = toLeft ? *(int*)((byte*)ptr2 + 60) : *(int*)((byte*)ptr2 + 64);
+			parent = node;
+			toLeft = Module1.basic_string_compare(k, (basic_string*)node) < 0;
+			int child = toLeft ? *(int*)((byte*)node + 60) : *(int*)((byte*)node + 64);
 			if (child == 0)
 			{
 				break;
 			}
-			ptr2 = (ordered_index_node*)(child - 56);
+			node = (ordered_index_node*)(child - 56);
 		}
 		*(ordered_index_side*)inf = toLeft ? ordered_index_side.to_left : ordered_index_side.to_right;
-		ordered_index_node* ptr4 = ptr != null ? (ordered_index_node*)((byte*)ptr + 56) : null;
-		*(ordered_index_node**)((byte*)inf + 4) = ptr4;
+		ordered_index_node* parentLinks = parent != null ? (ordered_index_node*)((byte*)parent + 56) : null;
+		*(ordered_index_node**)((byte*)inf + 4) = parentLinks;
 		return true;
 	}
 
@@ -598,13 +598,13 @@ internal partial class Module1
 		}
 		else
 		{
-			sbyte* i = _Ptr;
+			sbyte* _End = _Ptr;
 			do
 			{
-				i++;
+				_End++;
 			}
-			while (*i != 0);
-			_Count = (uint)(i - _Ptr);
+			while (*_End != 0);
+			_Count = (uint)(_End - _Ptr);
 		}
 		return Module1.basic_string_append(a, _Ptr, _Count);
 	}
@@ -615,7 +615,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static ordered_index_node* ordered_index_find(ordered_index_node* top, ordered_index_node* y, key_from_value* key, basic_string* x, key_compare* comp, false_ A_5)
 	{
-		ordered_index_node* ptr = y;
+		ordered_index_node* end = y;
 		if (top != null)
 		{
 			do
@@ -623,32 +623,32 @@ internal partial class Module1
 				if (Module1.basic_string_compare((basic_string*)top, x) >= 0)
 				{
 					y = top;
-					int num = *(int*)((byte*)top + 60);
-					if (num == 0)
+					int left = *(int*)((byte*)top + 60);
+					if (left == 0)
 					{
 						break;
 					}
-					top = (ordered_index_node*)(num - 56);
+					top = (ordered_index_node*)(left - 56);
 				}
 				else
 				{
-					int num2 = *(int*)((byte*)top + 64);
-					if (num2 == 0)
+					int right = *(int*)((byte*)top + 64);
+					if (right == 0)
 					{
 						break;
 					}
-					top = (ordered_index_node*)(num2 - 56);
+					top = (ordered_index_node*)(right - 56);
 				}
 			}
 			while (top != null);
 			// y moved only if some node was not less than x; the second compare confirms equality,
 			// since the first loop alone yields the first node not less than x.
-			if (y != ptr && Module1.basic_string_compare(x, (basic_string*)y) >= 0)
+			if (y != end && Module1.basic_string_compare(x, (basic_string*)y) >= 0)
 			{
 				return y;
 			}
 		}
-		return ptr;
+		return end;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -690,21 +690,21 @@ internal partial class Module1
 				if (Module1.basic_string_compare((basic_string*)top, x) >= 0)
 				{
 					y = top;
-					int num = *(int*)((byte*)top + 60);
-					if (num == 0)
+					int left = *(int*)((byte*)top + 60);
+					if (left == 0)
 					{
 						break;
 					}
-					top = (ordered_index_node*)(num - 56);
+					top = (ordered_index_node*)(left - 56);
 				}
 				else
 				{
-					int num2 = *(int*)((byte*)top + 64);
-					if (num2 == 0)
+					int right = *(int*)((byte*)top + 64);
+					if (right == 0)
 					{
 						break;
 					}
-					top = (ordered_index_node*)(num2 - 56);
+					top = (ordered_index_node*)(right - 56);
 				}
 			}
 			while (top != null);
@@ -725,21 +725,21 @@ internal partial class Module1
 				if (Module1.basic_string_compare(x, (basic_string*)top) < 0)
 				{
 					y = top;
-					int num = *(int*)((byte*)top + 60);
-					if (num == 0)
+					int left = *(int*)((byte*)top + 60);
+					if (left == 0)
 					{
 						break;
 					}
-					top = (ordered_index_node*)(num - 56);
+					top = (ordered_index_node*)(left - 56);
 				}
 				else
 				{
-					int num2 = *(int*)((byte*)top + 64);
-					if (num2 == 0)
+					int right = *(int*)((byte*)top + 64);
+					if (right == 0)
 					{
 						break;
 					}
-					top = (ordered_index_node*)(num2 - 56);
+					top = (ordered_index_node*)(right - 56);
 				}
 			}
 			while (top != null);
@@ -881,9 +881,9 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static int _Distance1(copy_map_entry* f, copy_map_entry* _Last, random_access_iterator_tag A_2)
+	internal unsafe static int _Distance1(copy_map_entry* _First, copy_map_entry* _Last, random_access_iterator_tag A_2)
 	{
-		return (int)(((byte*)_Last - (byte*)f) >> 3);
+		return (int)(((byte*)_Last - (byte*)_First) >> 3);
 	}
 
 	internal static unsafe void _Advance1(copy_map_entry** _Where, int _Off, random_access_iterator_tag A_2)
@@ -1001,10 +1001,10 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal unsafe static copy_map_entry* _Copy_backward_unchecked(copy_map_entry* f, copy_map_entry* _Last, copy_map_entry* _Dest, _Trivially_copyable_ptr_iterator_tag A_3)
+	internal unsafe static copy_map_entry* _Copy_backward_unchecked(copy_map_entry* _First, copy_map_entry* _Last, copy_map_entry* _Dest, _Trivially_copyable_ptr_iterator_tag A_3)
 	{
-		uint _N = (uint)((byte*)_Last - (byte*)f);
-		return (copy_map_entry*)Module1.memmove((byte*)_Dest - (int)_N, f, _N);
+		uint _N = (uint)((byte*)_Last - (byte*)_First);
+		return (copy_map_entry*)Module1.memmove((byte*)_Dest - (int)_N, _First, _N);
 	}
 
 	/// <summary>
@@ -1013,16 +1013,16 @@ internal partial class Module1
 	/// </summary>
 	internal static uint lcast_to_unsigned(int value)
 	{
-		int num;
+		int magnitude;
 		if (value < 0)
 		{
-			num = -value;
+			magnitude = -value;
 		}
 		else
 		{
-			num = value;
+			magnitude = value;
 		}
-		return (uint)num;
+		return (uint)magnitude;
 	}
 
 	internal unsafe static copy_map_entry* copy_backward(copy_map_entry* _First, copy_map_entry* _Last, copy_map_entry* _Dest)
@@ -1042,16 +1042,16 @@ internal partial class Module1
 	/// </summary>
 	internal static int HRESULT_FROM_WIN32(uint x)
 	{
-		uint num;
+		uint hr;
 		if ((int)x <= 0)
 		{
-			num = x;
+			hr = x;
 		}
 		else
 		{
-			num = (x & 65535U) | 2147942400U;
+			hr = (x & 65535U) | 2147942400U;
 		}
-		return (int)num;
+		return (int)hr;
 	}
 
 	/// <summary>
