@@ -66,10 +66,10 @@ public unsafe class StringTests
         long view = (uint)C("viewed") | (4L << 32);
         Assert.True(Module1.try_lexical_convert((basic_string_view*)&view, result));
         Assert.Equal("view", Text(result));
-        Assert.True(Module1.try_lexical_convert(Str("djn"), result));
-        Assert.Equal("djn", Text(result));
-        Assert.True(Module1.lexical_try_convert(Str("dkf"), result));
-        Assert.Equal("dkf", Text(result));
+        Assert.True(Module1.try_lexical_convert(Str("outer"), result));
+        Assert.Equal("outer", Text(result));
+        Assert.True(Module1.lexical_try_convert(Str("inner"), result));
+        Assert.Equal("inner", Text(result));
         Assert.True(Module1.try_lexical_convert(longText, result));
         Assert.Equal("a text longer than fifteen", Text(result));
     }
