@@ -147,12 +147,12 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe final_node* dda(final_node** p, true_ A_1)
+	internal static unsafe final_node* raw_ptr(final_node** p, true_ A_1)
 	{
 		return *p;
 	}
 
-	internal static unsafe copy_map_entry* ddb(copy_map_entry** p, true_ A_1)
+	internal static unsafe copy_map_entry* raw_ptr(copy_map_entry** p, true_ A_1)
 	{
 		return *p;
 	}
@@ -167,17 +167,17 @@ internal partial class Module1
 		return A_0;
 	}
 
-	internal static unsafe ss* ddf(ss** p, true_ A_1)
+	internal static unsafe ss* raw_ptr(ss** p, true_ A_1)
 	{
 		return *p;
 	}
 
-	internal static unsafe copy_map_entry* dag(copy_map_entry** p, false_ A_1)
+	internal static unsafe copy_map_entry* raw_ptr(copy_map_entry** p, false_ A_1)
 	{
 		return *p;
 	}
 
-	internal static unsafe tf* ddh(tf** p, true_ A_1)
+	internal static unsafe tf* raw_ptr(tf** p, true_ A_1)
 	{
 		return *p;
 	}
@@ -200,7 +200,7 @@ internal partial class Module1
 	/// <summary>
 	/// Lays out an (iterator, bool) pair: a 4-byte pointer followed by a flag byte at offset 4.
 	/// </summary>
-	internal static unsafe sx* ddj(sx* a, final_node** _Val1, bool* _Val2)
+	internal static unsafe node_bool_pair* node_bool_pair_ctor(node_bool_pair* a, final_node** _Val1, bool* _Val2)
 	{
 		*(int*)a = *(int*)_Val1;
 		*((byte*)a + 4) = *(byte*)_Val2;
@@ -220,10 +220,10 @@ internal partial class Module1
 	/// <summary>
 	/// Copies the string part first, then the 32-bit field at offset 24 that follows it.
 	/// </summary>
-	internal static unsafe PTreeString* PTreeString_assign(PTreeString* a, PTreeString* A_0)
+	internal static unsafe PTreeString* PTreeString_assign(PTreeString* a, PTreeString* _Right)
 	{
-		Module1.basic_string_assign((basic_string*)a, (basic_string*)A_0);
-		*(int*)((byte*)a + 24) = *(int*)((byte*)A_0 + 24);
+		Module1.basic_string_assign((basic_string*)a, (basic_string*)_Right);
+		*(int*)((byte*)a + 24) = *(int*)((byte*)_Right + 24);
 		return a;
 	}
 
@@ -747,11 +747,11 @@ internal partial class Module1
 		return y;
 	}
 
-	internal static unsafe node_pair* dhq(node_pair* A_0, ordered_index_node** A_1, ordered_index_node** A_2)
+	internal static unsafe node_pair* node_pair_ctor(node_pair* a, ordered_index_node** _Val1, ordered_index_node** _Val2)
 	{
-		*(int*)A_0 = *(int*)A_1;
-		*(int*)((byte*)A_0 + 4) = *(int*)A_2;
-		return A_0;
+		*(int*)a = *(int*)_Val1;
+		*(int*)((byte*)a + 4) = *(int*)_Val2;
+		return a;
 	}
 
 	internal static unsafe node_pair* dhr(node_pair* A_0, ordered_index_node** A_1, ordered_index_node** A_2)
@@ -823,9 +823,9 @@ internal partial class Module1
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool copy_map_entry_less(copy_map_entry* A_0, copy_map_entry* A_1)
+	internal static unsafe bool copy_map_entry_less(copy_map_entry* _Left, copy_map_entry* _Right)
 	{
-		return (uint)(*(int*)A_0) < (uint)(*(int*)A_1);
+		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -937,11 +937,11 @@ internal partial class Module1
 		return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
 	}
 
-	internal static unsafe vy* dka(vy* A_0, copy_map_entry** A_1, copy_map_entry** A_2)
+	internal static unsafe entry_pair* entry_pair_ctor(entry_pair* a, copy_map_entry** _Val1, copy_map_entry** _Val2)
 	{
-		*(int*)A_0 = *(int*)A_1;
-		*(int*)((byte*)A_0 + 4) = *(int*)A_2;
-		return A_0;
+		*(int*)a = *(int*)_Val1;
+		*(int*)((byte*)a + 4) = *(int*)_Val2;
+		return a;
 	}
 
 	internal static unsafe copy_map_entry* dkb(copy_map_entry* A_0)

@@ -446,10 +446,10 @@ internal partial class Module1
         }
         write_json_object(stream, (boost.property_tree.json_parser.z.__l7.derived_ptree_impl_type*)pt, indent, pretty);
     }
-    internal static unsafe PTreeString* PTreeString_operator_assign(PTreeString* a, PTreeString* A_0)
+    internal static unsafe PTreeString* PTreeString_operator_assign(PTreeString* a, PTreeString* _Right)
     {
-        basic_string_operator_assign((std.basic_string*)a, (std.basic_string*)A_0);
-        *((int*)((byte*)a + 24)) = *((int*)((byte*)A_0 + 24));
+        basic_string_operator_assign((std.basic_string*)a, (std.basic_string*)_Right);
+        *((int*)((byte*)a + 24)) = *((int*)((byte*)_Right + 24));
         return a;
     }
     /// <summary>

@@ -436,7 +436,7 @@ namespace boost.multi_index.detail
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct sx
+    internal struct node_bool_pair
     {
     }
     internal struct key_from_value
@@ -460,7 +460,7 @@ namespace boost.multi_index.detail
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct vy
+    internal struct entry_pair
     {
     }
 }
